@@ -1,0 +1,6 @@
+namespace Norrezo {
+    class bgLoadEntidadesPars {
+        public string appFilterList = "";
+        public bool loadNovasEntidades = false;
+    }
+}

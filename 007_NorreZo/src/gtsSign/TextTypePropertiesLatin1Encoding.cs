@@ -1,0 +1,15 @@
+namespace NorreZo.gtsSign {
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3190.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.safelayer.com/TWS")]
+    public enum TextTypePropertiesLatin1Encoding {
+        
+        [System.Xml.Serialization.XmlEnumAttribute("0")]
+        Item0,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("1")]
+        Item1,
+    }
+}
