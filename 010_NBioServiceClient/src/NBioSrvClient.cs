@@ -181,6 +181,7 @@ namespace NBioServiceClient
 
             x64Srv = null;
             x32Srv = null;
+            is64service = is32service = false;
 
             if (ServerAddress.Trim() == "") ServerAddress = "localhost";
 
@@ -210,7 +211,7 @@ namespace NBioServiceClient
             tcpBinding.ReaderQuotas.MaxNameTableCharCount = 16384;
             tcpBinding.ReaderQuotas.MaxStringContentLength = 8192;
 
-            tcpBinding.ReliableSession.Enabled = false;
+            tcpBinding.ReliableSession?.Enabled = false; // Mono's NetTcpBinding has no ReliableSession (null)
             tcpBinding.Security.Mode = System.ServiceModel.SecurityMode.None;
 
             System.Uri uri = new Uri(String.Format("net.tcp://{0}/NBioService", ServerAddress));

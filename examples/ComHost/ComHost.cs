@@ -142,8 +142,13 @@ namespace ComHost
         {
             if (value == null) return "(null)";
             if (value is string s) return s;
+            if (value is byte[] bytes) return "byte[" + bytes.Length + "]";
             if (value is System.Collections.IEnumerable e)
                 return "[" + string.Join(", ", e.Cast<object>().Select(Show)) + "]";
+            // An object returned to the caller (as a COM object would be): its properties.
+            if (value.GetType().IsClass && value.GetType().GetMethod("ToString", Type.EmptyTypes).DeclaringType == typeof(object))
+                return "{" + string.Join(", ", value.GetType().GetProperties().Where(p => p.GetIndexParameters().Length == 0)
+                    .Select(p => p.Name + "=" + Show(p.GetValue(value)))) + "}";
             return Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
         }
 

@@ -1,3 +1,6 @@
+// Another version of the data types (DeviceName, IsMatch, ...); NBioSrvClient reads the ones of the
+// other reference file (AllowAutoOn, Result, MatchKey, ...), so only the contract below is built.
+#if NBIO_OTHER_DATA_TYPES
 namespace NBioServiceClient.NBioSrvx64Ref {
     using System.Runtime.Serialization;
     using System;
@@ -258,6 +261,7 @@ namespace NBioServiceClient.NBioSrvx64Ref {
         }
     }
 }
+#endif
 
 
 namespace NBioServiceClient.NBioSrvx64Ref {
