@@ -1,0 +1,121 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.ServiceModel;
+using NBioServiceClient;
+using Xunit;
+using StandIn = NBioService.NBioService;
+
+namespace Enterprise.Tests.NBioServiceClient
+{
+    // Each test starts the NBio service stand-in in-process on a free loopback port; the finger
+    // "on the reader" is the text of a temp file.
+    public class NBioSrvClientTests : IDisposable
+    {
+        private readonly string finger = Path.GetTempFileName();
+        private readonly int port = FreePort();
+        private ServiceHost host;
+        private readonly NBioSrvClient client = new NBioSrvClient();
+
+        public NBioSrvClientTests() { host = StandIn.Start(port, finger); }
+
+        public void Dispose() { host.Abort(); File.Delete(finger); }
+
+        private static int FreePort()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int p = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return p;
+        }
+
+        private string Address => "127.0.0.1:" + port;
+
+        private NBioEnrolledFP Enroll(string fingerName)
+        {
+            File.WriteAllText(finger, fingerName);
+            return client.EnrollFP(0, "", 1, 5, 0);
+        }
+
+        private NBioReturnType VerifyOnReader(string fingerName, string clientId)
+        {
+            File.WriteAllText(finger, fingerName);
+            return client.VerifyMatchUsingHamster(clientId, 0, 5);
+        }
+
+        [Fact]
+        public void ChecksServiceAndDevice()
+        {
+            Assert.True(client.Init(Address));
+            Assert.True(client.CheckService());
+            Assert.True(client.CheckDevice(0));
+            Assert.True(client.Devices[0].AllowAutoOn);
+            Assert.False(client.CheckDevice(7));
+        }
+
+        [Fact]
+        public void EnrollsTwoFingerprints()
+        {
+            client.Init(Address);
+            NBioEnrolledFP alice = Enroll("alice-right-index"), bob = Enroll("bob-left-thumb");
+
+            Assert.False(alice.Error);
+            Assert.Equal(1, alice.FingerCount);
+            Assert.NotEqual("", alice.TextEncodedFir);
+            Assert.NotEqual(alice.TextEncodedFir, bob.TextEncodedFir);
+        }
+
+        [Fact]
+        public void VerifiesAMatchAndANonMatch()
+        {
+            client.Init(Address);
+            client.AppendFPForVerify("balcao1", "alice", Enroll("alice-right-index").TextEncodedFir);
+            client.AppendFPForVerify("balcao1", "bob", Enroll("bob-left-thumb").TextEncodedFir);
+
+            NBioReturnType match = VerifyOnReader("bob-left-thumb", "balcao1");
+            Assert.True(match.Result);
+            Assert.Equal("bob", match.MatchKey);
+            NBioReturnType none = VerifyOnReader("carol-right-index", "balcao1");
+            Assert.False(none.Result);
+            Assert.False(none.Error);
+        }
+
+        [Fact]
+        public void ClearRemovesOnlyThatClientsPrints()
+        {
+            client.Init(Address);
+            client.AppendFPForVerify("balcao1", "alice", Enroll("alice-right-index").TextEncodedFir);
+            client.AppendFPForVerify("balcao2", "bob", Enroll("bob-left-thumb").TextEncodedFir);
+
+            client.ClearFPForVerify("balcao2");
+
+            Assert.False(VerifyOnReader("bob-left-thumb", "balcao2").Result);
+            Assert.True(VerifyOnReader("alice-right-index", "balcao1").Result);
+        }
+
+        [Fact]
+        public void ReportsNoServiceRunning()
+        {
+            host.Abort();
+
+            Assert.False(client.Init(Address));
+            Assert.False(client.CheckService());
+            NBioReturnType ret = client.VerifyMatchUsingHamster("balcao1", 0, 5);
+            Assert.True(ret.Error);
+            Assert.Equal(-1, ret.ErrorCode);
+        }
+
+        [Fact]
+        public void ServiceGoneAfterInitIsReported()
+        {
+            Assert.True(client.Init(Address));
+            host.Abort();
+
+            Assert.False(client.CheckService());
+            Assert.False(client.Init(Address));
+            Assert.True(client.VerifyMatchUsingHamster("balcao1", 0, 5).Error);
+        }
+    }
+}
