@@ -60,8 +60,8 @@ namespace NBioServiceClient
 
         private bool m_onfingernomatch;
 
-        public event OnFinger_EventHandler onFinger;
-        public event OnFingerNoMatch_EventHandler onFingerNoMatch;
+        public event OnFinger_EventHandler OnFinger;
+        public event OnFingerNoMatch_EventHandler OnFingerNoMatch;
 
         private NBioDevice[] m_dev { get; set; }
 
@@ -843,14 +843,14 @@ namespace NBioServiceClient
 
                     if (nres.Error) return;
 
-                    if (onFinger != null)
-                        onFinger(nres.Result, nres.MatchKey);
+                    if (OnFinger != null)
+                        OnFinger(nres.Result, nres.MatchKey);
                 }
 
                 if (m_onfingernomatch)
                 {
-                    if (onFingerNoMatch != null)
-                        onFingerNoMatch();
+                    if (OnFingerNoMatch != null)
+                        OnFingerNoMatch();
                 }
 
 
