@@ -9,18 +9,6 @@ using System.Drawing.Imaging;
 
 namespace NorreZo
 {
-    [System.Runtime.InteropServices.ComVisible(true)]
-    [System.Runtime.InteropServices.Guid("3F6F8A19-EECE-4005-815E-3FAC45259C82"),
-     System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-    public interface IEBarCodeProcessor
-    {
-        int GetBarCodeCount { get; }
-        EBarCode GetBarCode(int BcNumber);
-        void SetImage(System.Drawing.Bitmap img);
-        void SetImagePath(string imgPath);
-        void ProcessBarCodes(bool tentaOutros);
-    }
-
     [
         System.Runtime.InteropServices.ComVisible(true),
             System.Runtime.InteropServices.Guid("3F6F8A19-EECE-4005-815E-3FAC45259C82"),

@@ -2,15 +2,6 @@ using System;
 
 namespace NorreZo
 {
-    [System.Runtime.InteropServices.ComVisible(true)]
-    [System.Runtime.InteropServices.Guid("D841BF2D-ED93-4DB1-BD8B-3BD568E6E83D"),
-        System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-    public interface IEBarCode
-    {
-        string BarCodeType { get; }
-        string BarcodeContent { get; }       
-	}
-
     [
       System.Runtime.InteropServices.ComVisible(true),
           System.Runtime.InteropServices.Guid("D841BF2D-ED93-4DB1-BD8B-3BD568E6E83D"),

@@ -8,8 +8,6 @@ using System.IO;
 
 namespace Norrezo {
 
-    public delegate void onProgressChange_EvHandler(int TotalTables, int TotalRegistosTabela, int NumTabela, int NumRegisto, string Tabela);
-
     [System.Runtime.InteropServices.ComVisible(true)]
     [System.Runtime.InteropServices.Guid("96783AFB-17A7-4A46-928A-61CA69A31359")]
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]

@@ -1,3 +1,5 @@
+using OtpNet;
+
 namespace NorreZo {
     /// <summary>
     /// Not COM-visible; used internally for HMAC computation in the given hash mode.

@@ -24,7 +24,7 @@ namespace NorreZo
                 value = cleanStringToCheckDigit(value, norma);
             }
 
-            string digitoVerificador = "";
+            string digitoVerificador = null;
             // Enum values of 10 or more select the two-character check digit; all others get a
             // single character.
             bool normaSegura = (int)norma >= 10;

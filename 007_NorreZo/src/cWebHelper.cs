@@ -2,11 +2,6 @@ using System.Runtime.InteropServices;
 
 namespace NorreZo
 {
-    /// <summary>
-    /// Setting Abort to true cancels the running download.
-    /// </summary>
-    public delegate void onFileDownload_EvHandler(long TotalBytesToReceive, long BytesReceived, int TotalPercentage, ref bool Abort);
-
     [ComVisible(true)]
     [GuidAttribute("361BE6D5-F167-41BB-998E-AFEFEE87380A")]
     [ClassInterface(ClassInterfaceType.None)]
@@ -16,7 +11,7 @@ namespace NorreZo
         /// <summary>
         /// Raised for every progress update of the client.
         /// </summary>
-        public event onFileDownload_EvHandler onDownload;
+        public event onFileDownload_EvHandler onFileDownload;
 
         private string mLastError = "";
         private bool mDownloadCompleted = false;
@@ -155,12 +150,12 @@ namespace NorreZo
 
         private void client_DownloadProgressChanged(object sender, System.Net.DownloadProgressChangedEventArgs e)
         { // Forward event
-            if (onDownload != null)
+            if (onFileDownload != null)
             {
                 // The subscriber sets this flag through the ref parameter to ask for the download
                 // to be cancelled.
                 bool a = false;
-                onDownload(e.TotalBytesToReceive, e.BytesReceived, e.ProgressPercentage, ref a);
+                onFileDownload(e.TotalBytesToReceive, e.BytesReceived, e.ProgressPercentage, ref a);
                 if (a)
                 {
                     // The sender is the WebClient that raised the event, so the cast holds for the

@@ -481,11 +481,8 @@ namespace NorreZo {
 		}
 	}
 
-	/// <summary>
-	/// Has no COM interface of its own, unlike its neighbours, although it is marked ComVisible.
-	/// </summary>
 	[ComVisible(true), Guid("94781074-3884-4A02-A1C9-3C5BFAFB0321"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces(typeof(iCSegSoc4_Events))]
-	public class SS2026_RespValComunicadosAcrt {
+	public class SS2026_RespValComunicadosAcrt : i_SS2026_RespValComunicadosAcrt {
 		[JsonProperty("valores", NullValueHandling = NullValueHandling.Ignore)]
 		public List<SS2026_RespValAcrt> valores { get { return mValores; } set { mValores = value; } }
 		/// <summary>

@@ -1,4 +1,4 @@
-namespace Norrezo.AndroidImportSrvRef {
+namespace NorreZo.AndroidImportSrvRef {
     using System.Web.Services;
     using System.ComponentModel;
     using System.Web.Services.Protocols;

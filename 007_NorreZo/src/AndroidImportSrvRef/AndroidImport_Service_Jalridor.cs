@@ -1,4 +1,4 @@
-namespace Norrezo.AndroidImportSrvRef {
+namespace NorreZo.AndroidImportSrvRef {
     using System.Diagnostics;
     using System.Xml.Serialization;
     using System.Web.Services.Protocols;

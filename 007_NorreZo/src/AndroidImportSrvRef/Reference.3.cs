@@ -1,4 +1,4 @@
-namespace Norrezo.AndroidImportSrvRef {
+namespace NorreZo.AndroidImportSrvRef {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9221.0")]
     public delegate void WeFatLine_Pontos_GravaCompletedEventHandler(object sender, WeFatLine_Pontos_GravaCompletedEventArgs e);

@@ -1,4 +1,4 @@
-namespace Norrezo.VIES {
+namespace NorreZo.VIES {
     
     
     /// <remarks/>

@@ -1,4 +1,4 @@
-namespace NorreZo.wcfMVOClient {
+namespace Norrezo.wcfMVOClient {
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9221.0")]
