@@ -170,7 +170,7 @@ namespace ZenriRo
             // 
             // eintPortNumber
             // 
-            this.eintPortNumber.displayType = RallaTro.evalDisplayType.Inteiro;
+            this.eintPortNumber.displayType = RallaTro.evalDisplayType.evalInteiro;
             this.eintPortNumber.Location = new System.Drawing.Point(197, 21);
             this.eintPortNumber.Maximo = new decimal(new int[] {
             2147483647,

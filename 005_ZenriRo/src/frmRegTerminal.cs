@@ -182,12 +182,11 @@ namespace ZenriRo
                         u.ID = "9999999999";
                         u.Name = "Administrador Terminais";
                         u.Pin = mCfg.AdminPwd;
-                        u.IDAuthMode = IDAuthModeEnum.FPTouch;
+                        u.IDAuthMode = IDAuthModeEnum.ID_BIOMETRIC_OR_PIN;
                         u.Level = 1;
 
-                        srv.User_EnrollUser(u);
                         //Adicionar ao Control da DB.
-                        srSupremaServer.OperationResult r = srv.User_EnrollUser(u);
+                        OperationResult r = srv.User_EnrollUser(u);
                         //Adição do User ao Terminal.
                         r = srv.User_AddUserToTerminal(this.txtSerialNumber.Text, u.ID);
                     }

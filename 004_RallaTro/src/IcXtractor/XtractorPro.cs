@@ -7,7 +7,7 @@ namespace IcXtractor
     /// <summary>
     /// Matches the Win32 resource-name enumeration callback. Returning false stops the enumeration.
     /// </summary>
-    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode, ExactSpelling = false, SetLastError = true)]
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     delegate bool ENUMRESNAMEPROC(IntPtr hModule, IntPtr lpszType, IntPtr lpszName, IntPtr lParam);
 }

@@ -31,16 +31,16 @@ namespace ZenriRo.srSupremaServer {
         bool Device_RemoveDevice(string DeviceID);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://pt.jalridor.suprema/ServerInterface/User_EnrollUser", ReplyAction="http://pt.jalridor.suprema/ServerInterface/User_EnrollUserResponse")]
-        ZenriRo.srSupremaServer.OperationResult User_EnrollUser(RallaTro.User user);
+        JalviTec.OperationResult User_EnrollUser(RallaTro.User user);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://pt.jalridor.suprema/ServerInterface/User_ExtractFP", ReplyAction="http://pt.jalridor.suprema/ServerInterface/User_ExtractFPResponse")]
         RallaTro.FPEnrollResult User_ExtractFP(string deviceID, RallaTro.FPEnrollResult enrolledFPs);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://pt.jalridor.suprema/ServerInterface/User_AddUserToTerminal", ReplyAction="http://pt.jalridor.suprema/ServerInterface/User_AddUserToTerminalResponse")]
-        ZenriRo.srSupremaServer.OperationResult User_AddUserToTerminal(string deviceID, string userID);
+        JalviTec.OperationResult User_AddUserToTerminal(string deviceID, string userID);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://pt.jalridor.suprema/ServerInterface/User_RemoveUserFromTerminal", ReplyAction="http://pt.jalridor.suprema/ServerInterface/User_RemoveUserFromTerminalResponse")]
-        ZenriRo.srSupremaServer.OperationResult User_RemoveUserFromTerminal(string deviceID, string userID);
+        JalviTec.OperationResult User_RemoveUserFromTerminal(string deviceID, string userID);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://pt.jalridor.suprema/ServerInterface/User_GetUserInfo", ReplyAction="http://pt.jalridor.suprema/ServerInterface/User_GetUserInfoResponse")]
         RallaTro.User User_GetUserInfo(string userID);
