@@ -677,13 +677,13 @@ namespace JalviTec
                 case BS2EventCodeEnum.DOOR_APB_ALARM:
                 case BS2EventCodeEnum.DOOR_APB_ALARM_CLEAR:
 
-                    record.Category = EventLogCategory.Door;
+                    record.Category = EventLogCategory.log_Door;
                     BS2EventDetail ev_detail = ConvertTo<BS2EventDetail>(eventLog.userID);
                     // A detail value of 0 or 1 marks the door event as a success. Any other value
                     // leaves Success at its default.
                     if (ev_detail.value == 0 || ev_detail.value == 1)
                     {
-                        record.Success = EventSuccess.Success;
+                        record.Success = EventSuccess.ev_Success;
                     }
                     record.DoorID = (int)ev_detail.doorID;
                     break;
@@ -700,13 +700,13 @@ namespace JalviTec
                 case BS2EventCodeEnum.ZONE_SCHEDULED_UNLOCK_END:
                 case BS2EventCodeEnum.ZONE_SCHEDULED_LOCK_ALARM:
                 case BS2EventCodeEnum.ZONE_SCHEDULED_LOCK_ALARM_CLEAR:
-                    record.Category = EventLogCategory.Zone;
-                    record.Success = EventSuccess.Unavailable;
+                    record.Category = EventLogCategory.log_Zone;
+                    record.Success = EventSuccess.ev_Undefined;
                     break;
                 case BS2EventCodeEnum.DEVICE_INPUT_DETECTED:
                 case BS2EventCodeEnum.SUPERVISED_INPUT_SHORT:
                 case BS2EventCodeEnum.SUPERVISED_INPUT_OPEN:
-                    record.Category = EventLogCategory.Input;
+                    record.Category = EventLogCategory.log_Device;
                     BS2EventDetail ev_detail2 = ConvertTo<BS2EventDetail>(eventLog.userID);
                     // For input events, the port number is stored in DoorID so callers can use one
                     // field for both door and input sources.
@@ -718,7 +718,7 @@ namespace JalviTec
                 case BS2EventCodeEnum.USER_UPDATE_FAIL:
                 case BS2EventCodeEnum.USER_DELETE_SUCCESS:
                 case BS2EventCodeEnum.USER_DELETE_FAIL:
-                    record.Category = EventLogCategory.User;
+                    record.Category = EventLogCategory.log_Enroll;
                     break;
                 case BS2EventCodeEnum.VERIFY_SUCCESS:
                 case BS2EventCodeEnum.VERIFY_FAIL:
@@ -726,18 +726,18 @@ namespace JalviTec
                 case BS2EventCodeEnum.IDENTIFY_SUCCESS:
                 case BS2EventCodeEnum.IDENTIFY_FAIL:
                 case BS2EventCodeEnum.IDENTIFY_DURESS:
-                    record.Category = EventLogCategory.Authentication;
+                    record.Category = EventLogCategory.log_Verify;
 
                     // The full, unmasked code is compared here. Only 0x1102 counts as a failure;
                     // other codes in the same group are treated as successes.
                     if (eventLog.code == 0x1102) // authentication failed
                     {
                         record.TnaFunctionNo = -1;
-                        record.Success = EventSuccess.Failed;
+                        record.Success = EventSuccess.ev_Fail;
                     }
                     else
                     {
-                        record.Success = EventSuccess.Success;
+                        record.Success = EventSuccess.ev_Success;
                         // The event's param field is read as a time-and-attendance key. Zero or
                         // negative values are stored as -1, meaning no function key was pressed.
                         BS2TNAKeyEnum keyEnum = (BS2TNAKeyEnum)eventLog.param;
@@ -753,15 +753,15 @@ namespace JalviTec
                     }
                     break;
                 default:
-                    record.Category = EventLogCategory.Unknown;
+                    record.Category = EventLogCategory.log_Unknonw;
                     break;
             }
 
             // authentication failure category
             if ((eventLog.code & 0xFF00) == 0x1800)
             {
-                record.Category = EventLogCategory.Authentication;
-                record.Success = EventSuccess.Failed;
+                record.Category = EventLogCategory.log_Verify;
+                record.Success = EventSuccess.ev_Fail;
                 record.TnaFunctionNo = -1;
             }            
 
@@ -1062,12 +1062,12 @@ namespace JalviTec
                 throw new Exception(string.Format("Error {0}", err));
             }
 
-            AddRemoveAdminOpEnum addRemove = AddRemoveAdminOpEnum.NoOperation;
+            AddRemoveAdminOpEnum addRemove = AddRemoveAdminOpEnum.RemoveAdmin;
             // Any non-zero Level is treated as an administrator. A user with Level 0 goes through
-            // NoOperation, which removes an existing admin entry.
+            // RemoveAdmin, which removes an existing admin entry.
             if (user.Level != 0)
             {
-                addRemove = AddRemoveAdminOpEnum.Add;
+                addRemove = AddRemoveAdminOpEnum.AddAdmin;
             }
             this.Device_AddRemoveAdminToDevice(DeviceID, user, addRemove);
         }
@@ -1186,7 +1186,7 @@ namespace JalviTec
             if (BS2ErrorCode.BS_SDK_SUCCESS != err)
             {
                 Console.WriteLine("Got error({0}).", err);
-                result.ResultFlag = FaceEnrollResultEnum.ERROR;
+                result.ResultFlag = FaceEnrollResultEnum.RESULT_ENROLL_ERROR;
                 return result;
             }
             else
@@ -1209,7 +1209,7 @@ namespace JalviTec
                     err = (BS2ErrorCode)API.BS2_ScanFace(this.sdkContext, deviceId, rawFace, enrollThreshold, this.cbFaceOnReadyToScan);
                     if (BS2ErrorCode.BS_SDK_SUCCESS != err)
                     {
-                        result.ResultFlag = FaceEnrollResultEnum.ERROR;
+                        result.ResultFlag = FaceEnrollResultEnum.RESULT_ENROLL_ERROR;
                         return result;
                     }
 
@@ -1234,7 +1234,7 @@ namespace JalviTec
 
                 result.Faces.Add(fd);
 
-                result.ResultFlag = FaceEnrollResultEnum.scanOK;
+                result.ResultFlag = FaceEnrollResultEnum.RESULT_OK;
 
                 return result;
             }
@@ -1275,11 +1275,11 @@ namespace JalviTec
                     {
                         if ((err == BS2ErrorCode.BS_SDK_ERROR_EXTRACTION_LOW_QUALITY) || (err == BS2ErrorCode.BS_SDK_ERROR_CAPTURE_LOW_QUALITY))
                         {
-                            result.ResultFlag = FPEnrollResultEnum.qualityTooLow;
+                            result.ResultFlag = FPEnrollResultEnum.RESULT_BAD_QUALITY;
                         }
                         else
                         {
-                            result.ResultFlag = FPEnrollResultEnum.ERROR;
+                            result.ResultFlag = FPEnrollResultEnum.RESULT_ENROLL_ERROR;
                             return result;
                         }
                     }
@@ -1290,14 +1290,14 @@ namespace JalviTec
                 if (err != BS2ErrorCode.BS_SDK_SUCCESS)
                 {
                     // A mismatch between the two scans returns with the result flag unchanged,
-                    // which is the qualityTooLow flag if that was set, otherwise the default.
+                    // which is the RESULT_BAD_QUALITY flag if that was set, otherwise the default.
                     if (err == BS2ErrorCode.BS_SDK_ERROR_NOT_SAME_FINGERPRINT)
                     {
                         return result;
                     }
                     else
                     {
-                        result.ResultFlag = FPEnrollResultEnum.ERROR;
+                        result.ResultFlag = FPEnrollResultEnum.RESULT_ENROLL_ERROR;
                         return result;
                     }
                 }
@@ -1315,7 +1315,7 @@ namespace JalviTec
                 result.Fingers.Add(fd);
                 if (result.Fingers.Count > 0)
                 {
-                    result.ResultFlag = FPEnrollResultEnum.scanOK;
+                    result.ResultFlag = FPEnrollResultEnum.RESULT_OK;
                 }
             }
             catch (Exception e) { throw e; }
@@ -1511,19 +1511,19 @@ namespace JalviTec
                 }
             }
 
-            // No change is needed if the user is already absent and the request is NoOperation, or
-            // already present and the request is Add. In both cases the device config is not
+            // No change is needed if the user is already absent and the request is RemoveAdmin, or
+            // already present and the request is AddAdmin. In both cases the device config is not
             // rewritten.
-            if ((!isAdminDict.ContainsKey(usrAdmin.ID) && AddRemove == AddRemoveAdminOpEnum.NoOperation)
-                || isAdminDict.ContainsKey(usrAdmin.ID) && AddRemove == AddRemoveAdminOpEnum.Add)
+            if ((!isAdminDict.ContainsKey(usrAdmin.ID) && AddRemove == AddRemoveAdminOpEnum.RemoveAdmin)
+                || isAdminDict.ContainsKey(usrAdmin.ID) && AddRemove == AddRemoveAdminOpEnum.AddAdmin)
             {
                 // no change needed
                 return true;
             }
 
-            // NoOperation here means the user should no longer be an administrator, so the entry
-            // is removed. Add inserts the user at level 1.
-            if (AddRemove == AddRemoveAdminOpEnum.NoOperation)
+            // RemoveAdmin here means the user should no longer be an administrator, so the entry
+            // is removed. AddAdmin inserts the user at level 1.
+            if (AddRemove == AddRemoveAdminOpEnum.RemoveAdmin)
             {
                 isAdminDict.Remove(usrAdmin.ID);
             }
