@@ -41,7 +41,7 @@ namespace JalviTec
             return dv;
         }
 
-        public List<Device> Device_Search()
+        public Device[] Device_Search()
         {
             List<Device> ret = new List<Device>();
 
@@ -55,10 +55,10 @@ namespace JalviTec
             {
                 throw ex;
             }
-            return (ret);
+            return (ret.ToArray());
         }
 
-        public List<Device> Device_GetRegistredDevices()
+        public Device[] Device_GetRegistredDevices()
         {
             List<Device> ret = new List<Device>();
             foreach (Device dev in StaticMembers.ServerConfig.Devices.Values)
@@ -66,7 +66,7 @@ namespace JalviTec
                 if (!dev.FromSearch)
                     ret.Add(dev);
             }
-            return (ret);
+            return (ret.ToArray());
         }
 
         public Boolean Device_SetLogo(string DeviceID, byte[] imageData)
@@ -620,7 +620,7 @@ namespace JalviTec
             return (ret);
         }
 
-        public List<User> User_GetUsersInDevice(string DeviceID)
+        public User[] User_GetUsersInDevice(string DeviceID)
         {
             List<User> ret = new List<User>();
             SqlConnection conn = new SqlConnection(StaticMembers.ServerConfig.SQLConnStr);
@@ -708,7 +708,7 @@ namespace JalviTec
                     conn.Close();
                 conn.Dispose();
             }
-            return (ret);
+            return (ret.ToArray());
         }
         #endregion
 
@@ -748,7 +748,7 @@ namespace JalviTec
             return (ret);
         }
 
-        public List<EventLogRecord> Log_GetLogs(string UserIDLike, string DateIni, string DateFim)
+        public EventLogRecord[] Log_GetLogs(string UserIDLike, string DateIni, string DateFim)
         {
             List<EventLogRecord> ret = new List<EventLogRecord>();
 
@@ -757,7 +757,7 @@ namespace JalviTec
                 EventLogRecord el = new EventLogRecord();
                 el.NoRecs = true;
                 ret.Add(el);
-                return (ret);
+                return (ret.ToArray());
             }
 
             if (StaticMembers.ServerConfig.SQLConnStr.Trim().Length == 0)
@@ -863,7 +863,7 @@ namespace JalviTec
                     conn.Close();
                 conn.Dispose();
             }
-            return (ret);
+            return (ret.ToArray());
         }
         #endregion
 
