@@ -431,7 +431,9 @@ namespace SqlServerStandIn
                     for (int i = 0; i < cols.Length; i++)
                     {
                         cols[i] = Col.FromDecl(rd.GetDataTypeName(i)) ?? Col.FromValues(rows.Select(r => r[i]));
-                        cols[i].Name = rd.GetName(i);
+                        // an expression without alias has no name in SQL Server (SQLite names it by its text)
+                        string name = rd.GetName(i);
+                        cols[i].Name = name.IndexOfAny(new[] { '(', '\'' }) >= 0 ? "" : name;
                     }
                     o.Write((byte)0x81); o.Write((ushort)cols.Length);
                     foreach (var c in cols) { o.Write(0); o.Write((ushort)0x09); c.WriteTypeInfo(o); BVarChar(c.Name); }
