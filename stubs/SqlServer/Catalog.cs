@@ -1,4 +1,5 @@
 // Stand-in for SQL Server: its system catalog as SQLite TEMP views over sqlite_master (sysobjects,
+// in tempdb with every session's temporary tables,
 // syscolumns, systypes, sysindexes, sysdatabases, INFORMATION_SCHEMA), SQLite errors turned into
 // SQL Server's numbers and messages, and RPC parameter values as SqlClient sends them.
 using System;
@@ -18,11 +19,13 @@ namespace SqlServerStandIn
 
         public static readonly string Views = string.Join(";\n", new[]
         {
+            "CREATE TEMP TABLE sessiontemps (name TEXT COLLATE NOCASE, id INTEGER)",
             "CREATE TEMP VIEW sysobjects AS SELECT m.name COLLATE NOCASE AS name, m.rowid AS id, "
                 + "CASE WHEN m.type = 'table' THEN 'U' WHEN m.type = 'view' THEN 'V' ELSE 'PK' END COLLATE NOCASE AS xtype, "
                 + "CASE WHEN m.type = 'table' THEN 'U' WHEN m.type = 'view' THEN 'V' ELSE 'K' END COLLATE NOCASE AS type, 1 AS uid, "
                 + "CASE WHEN m.type = 'index' THEN (SELECT t.rowid FROM sqlite_master t WHERE t.type = 'table' AND t.name = m.tbl_name) ELSE 0 END AS parent_obj "
-                + "FROM sqlite_master m WHERE m.name NOT LIKE 'sqlite%' AND (m.type IN ('table','view') OR m.sql LIKE '%/*PK*/%')",
+                + "FROM sqlite_master m WHERE m.name NOT LIKE 'sqlite%' AND (m.type IN ('table','view') OR m.sql LIKE '%/*PK*/%') "
+                + "UNION ALL SELECT name, -id, 'U', 'U', 1, 0 FROM temp.sessiontemps",
             "CREATE TEMP VIEW syscolumns AS SELECT p.name COLLATE NOCASE AS name, m.rowid AS id, p.cid + 1 AS colid, p.cid + 1 AS colorder, "
                 + "tds_xtype(p.type) AS xtype, tds_xtype(p.type) AS xusertype, tds_length(p.type) AS length, tds_prec(p.type) AS prec, tds_scale(p.type) AS scale, "
                 + "CASE WHEN p.[notnull] = 1 OR p.pk = 1 THEN 0 ELSE 1 END AS isnullable " + Columns,
@@ -38,11 +41,12 @@ namespace SqlServerStandIn
             "CREATE TEMP TABLE sysdatabases (name TEXT COLLATE NOCASE, dbid INTEGER)",
         });
 
-        public static void FillDatabases(SQLiteConnection db, List<string> names)
+        /// <summary>Refills temp.sysdatabases (the database files) or temp.sessiontemps (all sessions' temporary tables).</summary>
+        public static void Fill(SQLiteConnection db, string table, List<string> names)
         {
-            using (var cmd = new SQLiteCommand("DELETE FROM temp.sysdatabases", db)) cmd.ExecuteNonQuery();
+            using (var cmd = new SQLiteCommand("DELETE FROM temp." + table, db)) cmd.ExecuteNonQuery();
             for (int i = 0; i < names.Count; i++)
-                using (var cmd = new SQLiteCommand("INSERT INTO temp.sysdatabases VALUES (@n, @i)", db))
+                using (var cmd = new SQLiteCommand("INSERT INTO temp." + table + " VALUES (@n, @i)", db))
                 {
                     cmd.Parameters.AddWithValue("@n", names[i]);
                     cmd.Parameters.AddWithValue("@i", i + 1);

@@ -45,7 +45,7 @@ namespace SqlServerStandIn
     public class Server
     {
         public readonly string DataDir;
-        private readonly Dictionary<string, TdsSession> globalTemps = new Dictionary<string, TdsSession>(StringComparer.OrdinalIgnoreCase);
+        private readonly List<KeyValuePair<string, TdsSession>> temps = new List<KeyValuePair<string, TdsSession>>();
         private int nextSpid = 51;
 
         public Server(string dataDir)
@@ -76,36 +76,43 @@ namespace SqlServerStandIn
             return names;
         }
 
-        /// <summary>Takes ##name for the session; waits while another session holds it.</summary>
-        public bool TakeGlobalTemp(string name, TdsSession owner, int timeoutMs)
+        /// <summary>Records a temporary table (#name, ##name) of the session; for ##name waits while
+        /// another session holds it. False when the session already has it.</summary>
+        public bool AddTemp(string name, TdsSession owner, int timeoutMs)
         {
             DateTime end = DateTime.UtcNow.AddMilliseconds(timeoutMs);
-            lock (globalTemps)
+            Func<KeyValuePair<string, TdsSession>, bool> same = t => t.Key.Equals(name, StringComparison.OrdinalIgnoreCase);
+            lock (temps)
             {
                 while (true)
                 {
-                    TdsSession holder;
-                    if (!globalTemps.TryGetValue(name, out holder))
+                    if (temps.Any(t => same(t) && t.Value == owner)) return false;
+                    if (!name.StartsWith("##") || !temps.Any(same))
                     {
-                        globalTemps[name] = owner;
+                        temps.Add(new KeyValuePair<string, TdsSession>(name, owner));
                         return true;
                     }
-                    if (holder == owner) return false;
                     int left = (int)(end - DateTime.UtcNow).TotalMilliseconds;
-                    if (left <= 0) return false;
-                    Monitor.Wait(globalTemps, Math.Min(left, 200));
+                    if (left <= 0) throw new SqlError(1222, "Lock request time out period exceeded.");
+                    Monitor.Wait(temps, Math.Min(left, 200));
                 }
             }
         }
 
-        public void ReleaseGlobalTemps(TdsSession owner, ICollection<string> names)
+        public void ReleaseTemps(TdsSession owner, ICollection<string> names)
         {
-            lock (globalTemps)
+            lock (temps)
             {
-                foreach (var n in globalTemps.Where(p => p.Value == owner && (names == null || names.Contains(p.Key))).Select(p => p.Key).ToList())
-                    globalTemps.Remove(n);
-                Monitor.PulseAll(globalTemps);
+                temps.RemoveAll(t => t.Value == owner && (names == null || names.Contains(t.Key, StringComparer.OrdinalIgnoreCase)));
+                Monitor.PulseAll(temps);
             }
+        }
+
+        /// <summary>The temporary tables of all sessions as tempdb's sysobjects names them: #name padded
+        /// with '_' to 116 characters and ended by the session's number in hex, ##name as it is.</summary>
+        public List<string> TempNames()
+        {
+            lock (temps) return temps.Select(t => t.Key.StartsWith("##") ? t.Key : t.Key.PadRight(116, '_') + t.Value.Spid.ToString("X12")).ToList();
         }
     }
 }

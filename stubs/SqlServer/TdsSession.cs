@@ -17,7 +17,7 @@ namespace SqlServerStandIn
         private readonly TcpClient client;
         private readonly Stream net;
         private readonly Server server;
-        private readonly int spid;
+        public readonly int Spid;
         private int packetSize = 4096;
         private byte packetId;
         private string login = "sa", database = "master", loginDatabase = "master";
@@ -33,7 +33,7 @@ namespace SqlServerStandIn
             this.client = client;
             this.server = server;
             net = client.GetStream();
-            spid = server.NewSpid();
+            Spid = server.NewSpid();
             o = new BinaryWriter(buf, Encoding.Unicode);
         }
 
@@ -63,7 +63,7 @@ namespace SqlServerStandIn
             finally
             {
                 try { if (inTran) Exec("ROLLBACK"); } catch { }
-                server.ReleaseGlobalTemps(this, null);
+                server.ReleaseTemps(this, null);
                 if (db != null) db.Dispose();
                 client.Close();
             }
@@ -109,7 +109,7 @@ namespace SqlServerStandIn
             {
                 int n = Math.Min(max, data.Length - pos);
                 bool last = pos + n >= data.Length;
-                byte[] head = { 0x04, (byte)(last ? 1 : 0), (byte)((n + 8) >> 8), (byte)(n + 8), (byte)(spid >> 8), (byte)spid, ++packetId, 0 };
+                byte[] head = { 0x04, (byte)(last ? 1 : 0), (byte)((n + 8) >> 8), (byte)(n + 8), (byte)(Spid >> 8), (byte)Spid, ++packetId, 0 };
                 net.Write(head, 0, 8);
                 net.Write(data, pos, n);
                 pos += n;
@@ -156,7 +156,7 @@ namespace SqlServerStandIn
         private void PreLogin()
         {
             // VERSION 15.0.2000, ENCRYPTION not supported, INSTOPT, THREADID, MARS off
-            byte[][] opts = { new byte[] { 15, 0, 0x07, 0xD0, 0, 0 }, new byte[] { 2 }, new byte[] { 0 }, BitConverter.GetBytes(spid), new byte[] { 0 } };
+            byte[][] opts = { new byte[] { 15, 0, 0x07, 0xD0, 0, 0 }, new byte[] { 2 }, new byte[] { 0 }, BitConverter.GetBytes(Spid), new byte[] { 0 } };
             int offset = opts.Length * 5 + 1;
             for (int i = 0; i < opts.Length; i++)
             {
@@ -213,7 +213,7 @@ namespace SqlServerStandIn
         private void Reset()
         {
             if (inTran) { Exec("ROLLBACK"); inTran = false; }
-            server.ReleaseGlobalTemps(this, tranTemps);
+            server.ReleaseTemps(this, tranTemps);
             tranTemps.Clear();
             if (!string.Equals(database, loginDatabase, StringComparison.OrdinalIgnoreCase)) Open(loginDatabase);
         }
@@ -316,7 +316,7 @@ namespace SqlServerStandIn
             if (!inTran) throw new SqlError(3903, "The ROLLBACK TRANSACTION request has no corresponding BEGIN TRANSACTION.");
             Exec("ROLLBACK");
             inTran = false;
-            server.ReleaseGlobalTemps(this, tranTemps);
+            server.ReleaseTemps(this, tranTemps);
             tranTemps.Clear();
             EnvChange(10, new byte[0], BitConverter.GetBytes(tranDesc), false);
         }
@@ -376,11 +376,11 @@ namespace SqlServerStandIn
                         throw new SqlError(4924, string.Format("ALTER TABLE ALTER COLUMN failed because column '{0}' does not exist in table '{1}'.", st.Name2, st.Name));
                     break;
                 case "sql":
-                    if (st.GlobalTemp != null && !server.TakeGlobalTemp(st.GlobalTemp, this, 4000))
-                        throw new SqlError(1222, "Lock request time out period exceeded.");
+                    bool added = st.Temp != null && server.AddTemp(st.Temp, this, 4000);
                     try { foreach (string sql in st.Sql) Query(sql, pars, st.CurCmd, done); }
-                    catch { if (st.GlobalTemp != null) server.ReleaseGlobalTemps(this, new[] { st.GlobalTemp }); throw; }
-                    if (st.GlobalTemp != null && inTran) tranTemps.Add(st.GlobalTemp);
+                    catch { if (added) server.ReleaseTemps(this, new[] { st.Temp }); throw; }
+                    if (added && inTran) tranTemps.Add(st.Temp);
+                    if (st.DropTemp != null) server.ReleaseTemps(this, new[] { st.DropTemp });
                     return;
             }
             Done(done, 0x01, 0, 0);
@@ -398,7 +398,8 @@ namespace SqlServerStandIn
 
         private void Query(string sql, Dictionary<string, object> pars, byte curCmd, byte done)
         {
-            if (sql.IndexOf("sysdatabases", StringComparison.OrdinalIgnoreCase) >= 0) Catalog.FillDatabases(db, server.Databases());
+            if (sql.IndexOf("sysdatabases", StringComparison.OrdinalIgnoreCase) >= 0) Catalog.Fill(db, "sysdatabases", server.Databases());
+            if (sql.IndexOf("sysobjects", StringComparison.OrdinalIgnoreCase) >= 0 && database.Equals("tempdb", StringComparison.OrdinalIgnoreCase)) Catalog.Fill(db, "sessiontemps", server.TempNames());
             using (var cmd = new SQLiteCommand(sql, db))
             {
                 foreach (var p in pars) if (sql.IndexOf(p.Key, StringComparison.OrdinalIgnoreCase) >= 0) cmd.Parameters.AddWithValue(p.Key, p.Value ?? DBNull.Value);

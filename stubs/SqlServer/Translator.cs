@@ -3,6 +3,7 @@
 //   Create Database X / Use X / master..sysdatabases, SysDatabases (name)   -> a file X.db; session switch; temp table of the files
 //   Create Table T (NumRegisto numeric (18,0) identity (1,1) [not null])    -> "NumRegisto" INTEGER PRIMARY KEY AUTOINCREMENT (read back as numeric(18,0))
 //   Create Table ##Lock... inside a transaction (E_MailKit lock)             -> TEMP table + a server-wide name lock, freed on rollback/drop/close
+//   Select substring(name,..) from sysobjects Where Substring(name,1,6)='#WELIC' (licence count, tempdb) -> all sessions' #tables
 //   Alter Table T Add C <type> null                                          -> ALTER TABLE T ADD COLUMN (char types COLLATE NOCASE, as SQL Server's CI collation)
 //   Alter Table T Alter Column C <type>                                      -> checks the column exists (SQLite keeps any type)
 //   Alter Table T With NoCheck add Constraint PK Primary Key [Non]Clustered (cols) -> CREATE UNIQUE INDEX PK /*PK*/
@@ -35,7 +36,8 @@ namespace SqlServerStandIn
     {
         public string Kind = "sql";   // sql, use, createdb, begin, commit, rollback, noop, altercol, checktable
         public string Name, Name2;    // database / table / column the kind works on
-        public string GlobalTemp;     // ##name created by this statement
+        public string Temp;           // #name or ##name this statement creates
+        public string DropTemp;       // #name or ##name this statement drops
         public byte CurCmd;           // TDS command code for DONE (select/insert/delete/update)
         public List<string> Sql = new List<string>();
     }
@@ -88,7 +90,7 @@ namespace SqlServerStandIn
             foreach (var t in toks)
             {
                 if (sb.Length > 0) sb.Append(sep);
-                sb.Append(t.K == 'i' ? Quote(t.S) : t.K == 's' ? "'" + t.S.Replace("'", "''") + "'" : t.S);
+                sb.Append(t.K == 'i' || (t.K == 'w' && t.S.StartsWith("#")) ? Quote(t.S) : t.K == 's' ? "'" + t.S.Replace("'", "''") + "'" : t.S);
             }
             return sb.ToString();
         }
@@ -120,6 +122,7 @@ namespace SqlServerStandIn
             else if (h0 == "SET" || (h0 == "SAVE" && h1.StartsWith("TRAN"))) st.Kind = "noop";
             else if (h0 == "TRUNCATE" && h1 == "TABLE") st.Sql.Add("DELETE FROM " + Emit(w.Skip(2), " "));
             else if (h0 == "ALTER" && h1 == "TABLE") AlterTable(w, st);
+            else if (h0 == "DROP" && h1 == "TABLE" && w.Count > 2 && w[2].S.StartsWith("#")) { st.DropTemp = w[2].S; st.Sql.Add(Emit(w, " ")); }
             else if (h0 == "CREATE" && h1 == "TABLE") CreateTable(w, st);
             else if (h0 == "CREATE" && w.Any(x => x.Is("INDEX")))
             {
@@ -269,7 +272,7 @@ namespace SqlServerStandIn
             var defs = Items(w, 3);
             var cols = defs.Select(ColumnDef).ToList();
             bool temp = name.StartsWith("#");
-            if (name.StartsWith("##")) st.GlobalTemp = name;
+            if (temp) st.Temp = name;
             st.Sql.Add(string.Format("CREATE {0}TABLE {1} ({2})", temp ? "TEMP " : "", Quote(name), string.Join(", ", cols)));
         }
 
