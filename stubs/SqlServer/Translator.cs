@@ -13,7 +13,7 @@
 //   Select Top n ... [order by]  (also in subqueries)                        -> ... LIMIT n
 //   With (NoLock), dbo., [brackets], N'..', getdate(), IsNull, substring, Convert(type, x[, 23]),
 //   DateAdd(d, n, x), DateDiff(minute|d, a, b), @@identity, SYSTEM_USER, IS_SRVROLEMEMBER,
-//   'a'+x string concatenation, "alias = expr" select items, Insert Into T (cols) (Select ...)
+//   'a'+x string concatenation, T.a+T.b (joins text, adds numbers), "alias = expr" select items, Insert Into T (cols) (Select ...)
 //   Begin/Commit/Rollback Tran and Set ... statements are handled by the session.
 using System;
 using System.Collections.Generic;
@@ -187,10 +187,30 @@ namespace SqlServerStandIn
                 if (x.K == 'v' && x.S.Equals("@@IDENTITY", StringComparison.OrdinalIgnoreCase)) { r.Add(new Tok('w', "last_insert_rowid()")); continue; }
                 if (x.Is("SYSTEM_USER")) { r.Add(new Tok('s', login)); continue; }
                 if (x.P("+") && (Prev(r).K == 's' || At(t, a).K == 's')) { r.Add(new Tok('p', "||")); continue; }
+                if (x.P("+") && Name(At(t, a)))
+                {
+                    // column + column: text joins, numbers add (SQLite's + only adds)
+                    int le = r.Count - 1;
+                    while (le >= 0 && r[le].K == ' ') le--;
+                    int ls = le, re = a;
+                    while (ls >= 2 && r[ls - 1].P(".") && Name(r[ls - 2])) ls -= 2;
+                    while (At(t, re + 1).P(".") && Name(At(t, re + 2))) re += 2;
+                    if (le >= 0 && Name(r[le]) && !At(t, re + 1).P("("))
+                    {
+                        var left = r.GetRange(ls, le - ls + 1);
+                        r.RemoveRange(ls, r.Count - ls);
+                        r.Add(new Tok('w', "tsql_add")); r.Add(new Tok('p', "("));
+                        r.AddRange(left); r.Add(new Tok('p', ",")); r.AddRange(t.GetRange(a, re - a + 1)); r.Add(new Tok('p', ")"));
+                        i = re; continue;
+                    }
+                }
                 r.Add(x);
             }
             return r;
         }
+
+        private static readonly string[] keywords = { "CASE", "END", "SELECT", "NULL", "AND", "OR", "NOT", "THEN", "ELSE", "WHEN", "FROM", "WHERE", "SET" };
+        private static bool Name(Tok x) { return x.K == 'i' || (x.K == 'w' && !keywords.Contains(x.S.ToUpperInvariant())); }
 
         private static bool Dbo(Tok x) { return (x.K == 'w' || x.K == 'i') && x.S.Equals("dbo", StringComparison.OrdinalIgnoreCase); }
 

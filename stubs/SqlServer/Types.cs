@@ -249,6 +249,8 @@ namespace SqlServerStandIn
             Bind(c, "GETDATE", 0, a => Col.DateText(DateTime.Now));
             Bind(c, "LEN", 1, a => a[0] == null ? null : (object)(long)Col.ToText(a[0]).TrimEnd().Length);
             Bind(c, "IS_SRVROLEMEMBER", 1, a => 1L);
+            Bind(c, "tsql_add", 2, a => a[0] == null || a[1] == null ? null : a[0] is string && a[1] is string ? a[0].ToString() + a[1]
+                : a[0] is long && a[1] is long ? (object)((long)a[0] + (long)a[1]) : Col.ToDouble(a[0]) + Col.ToDouble(a[1]));
             Bind(c, "DATEADD", 3, a => DateAdd(a[0].ToString(), a[1], a[2]));
             Bind(c, "DATEDIFF", 3, a => DateDiff(a[0].ToString(), a[1], a[2]));
             Bind(c, "DATEPART", 2, a => DatePart(a[0].ToString(), a[1]));
