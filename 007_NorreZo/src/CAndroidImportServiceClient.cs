@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 
 using System.Collections.Generic;
+using AndroidImportSrvRef = NorreZo.AndroidImportSrvRef;
 
 
 

@@ -493,5 +493,22 @@ namespace NorreZo
         }
 
         #endregion SQL
+
+        #region Serviços
+
+        /// <summary>
+        /// Cliente do serviço de mensagens do fornecedor (JalridorServiceSoap), com os tempos de
+        /// abertura, envio, receção e fecho em milissegundos; o endereço é a definição
+        /// NORREZO_JALRIDORSERVICE_URL (ServiceSettings), a mesma do cliente JalridorService.
+        /// </summary>
+        public static Norrezo.JalridorSRV.JalridorServiceSoapClient CreateMensagensClient(int timeout)
+        {
+            Uri url = new Uri(ServiceSettings.Get("NORREZO_JALRIDORSERVICE_URL", "https://www.vendor.example/JalridorService.asmx"));
+            System.ServiceModel.BasicHttpBinding binding = new System.ServiceModel.BasicHttpBinding(url.Scheme == Uri.UriSchemeHttps ? System.ServiceModel.BasicHttpSecurityMode.Transport : System.ServiceModel.BasicHttpSecurityMode.None);
+            binding.OpenTimeout = binding.SendTimeout = binding.ReceiveTimeout = binding.CloseTimeout = TimeSpan.FromMilliseconds(timeout);
+            return new Norrezo.JalridorSRV.JalridorServiceSoapClient(binding, new System.ServiceModel.EndpointAddress(url));
+        }
+
+        #endregion Serviços
     }
 }

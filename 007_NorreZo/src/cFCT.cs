@@ -79,6 +79,7 @@ namespace NorreZo
                 URL = @"https://pregfct.seg-social.pt/ws/gfct/admitirTrabalhador";
             else
                 URL = @" https://www.fundoscompensacao.pt/ws/gfct/admitirTrabalhador";
+            URL = ServiceSettings.Base("NORREZO_FCT_URL", URL);
 
             HttpWebRequest request = (HttpWebRequest)System.Net.WebRequest.Create(URL);
 
@@ -203,6 +204,7 @@ namespace NorreZo
                 URL = @"https://pregfct.seg-social.pt/ws/gfct/cessarContrato";
             else
                 URL = @"https://www.fundoscompensacao.pt/ws/gfct/cessarContrato";
+            URL = ServiceSettings.Base("NORREZO_FCT_URL", URL);
 
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(URL);
 
@@ -322,10 +324,9 @@ namespace NorreZo
                             {
                                 foreach (XmlNode errors in faultDetail.ChildNodes)
                                 {
-                                    // Only the first child of detail is read for code and desc.
-                                    // When several are present, later values overwrite earlier
-                                    // ones.
-                                    XmlNode errorsNode = faultDetail.ChildNodes[0];
+                                    // Each child of detail is read in turn; when several are
+                                    // present, later values overwrite earlier ones.
+                                    XmlNode errorsNode = errors;
 
                                     foreach (XmlNode code_desc in errorsNode.ChildNodes)
                                     {
@@ -352,9 +353,9 @@ namespace NorreZo
                 if (!cessar)
                 {
                     // The contract number is taken from the text after the first '>' that follows
-                    // the first "contrato", up to the next '<'. For example, "contrato>12345<"
-                    // yields "12345".
-                    string xmlRet = retDoc.InnerText;
+                    // the first "contrato" in the reply's XML, up to the next '<'. For example,
+                    // "contrato>12345<" yields "12345".
+                    string xmlRet = retDoc.OuterXml;
                     int pos = xmlRet.ToLower().IndexOf("contrato");
                     bool foundStart = false;
                     bool foundEnd = false;

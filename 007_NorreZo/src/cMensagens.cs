@@ -59,7 +59,7 @@ namespace Norrezo
             bool retc = false;
             // Hosts are tried in order and the first success stops the loop, so one reachable host
             // is enough. The 10 ms timeout makes slow links count as offline.
-            string[] URLs = new string[3] { "google.com", "sapo.pt", "fccn.com" };
+            string[] URLs = NorreZo.ServiceSettings.Get("NORREZO_PING_HOSTS", "google.com;sapo.pt;fccn.com").Split(';');
             System.Net.NetworkInformation.Ping p = new System.Net.NetworkInformation.Ping();
             System.Net.NetworkInformation.PingReply reply;
             int failures = 0;

@@ -7,10 +7,6 @@ namespace NorreZo.AndroidImportSrvRef {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9221.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="BasicHttpBinding_IAndroidImport", Namespace="http://tempuri.org/")]
     public partial class AndroidImport : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         private System.Threading.SendOrPostCallback VAUtil_OL_RecolhaDocCli_DelLinOperationCompleted;
