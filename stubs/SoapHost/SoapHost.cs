@@ -1,5 +1,5 @@
 // Shared part of the SOAP stand-ins (stubs/VIES, stubs/AndroidImport, stubs/JalridorService,
-// stubs/MVO, stubs/FCT), compiled into each of them: an HTTP listener on loopback only that reads
+// stubs/MVO, stubs/FCT), a library each of them references: an HTTP listener on loopback only that reads
 // a SOAP 1.1 envelope, hands the first element of its body to the stand-in and writes the answer
 // back in an envelope, or a SOAP fault (HTTP 500) when the stand-in refuses the request.
 using System;
