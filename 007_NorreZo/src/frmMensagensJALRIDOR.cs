@@ -51,6 +51,7 @@ namespace Norrezo
             CancelButton = btnFechar;
 
             Controls.AddRange(new Control[] { txtMensagem, chkLida, btnFechar });
+            ActiveControl = btnFechar;
             FormClosing += frmMensagensJALRIDOR_FormClosing;
         }
 
