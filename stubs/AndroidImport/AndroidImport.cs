@@ -31,10 +31,7 @@ namespace SoapStandIns
 
         public static void Main(string[] args)
         {
-            int port = args.Length > 0 ? int.Parse(args[0]) : 8097;
-            string data = args.Length > 1 ? args[1] : Path.Combine(Path.GetTempPath(), "androidimport");
-            Start(port, data);
-            SoapHost.Run("AndroidImport", port, data);
+            SoapHost.Main("AndroidImport", args, 8097, Start);
         }
 
         public static HttpListener Start(int port, string data)

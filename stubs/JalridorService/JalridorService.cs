@@ -33,10 +33,7 @@ namespace SoapStandIns
     {
         public static void Main(string[] args)
         {
-            int port = args.Length > 0 ? int.Parse(args[0]) : 8098;
-            string data = args.Length > 1 ? args[1] : Path.Combine(Path.GetTempPath(), "jalridorservice");
-            Start(port, data);
-            SoapHost.Run("JalridorService", port, data);
+            SoapHost.Main("JalridorService", args, 8098, Start);
         }
 
         public static HttpListener Start(int port, string data)

@@ -129,9 +129,15 @@ namespace SoapStandIns
             return string.Format("<{0}Response xmlns=\"{1}\"><{0}Result>{2}</{0}Result></{0}Response>", request.LocalName, request.NamespaceURI, Escape(value));
         }
 
-        /// <summary>Runs a stand-in from its Main until the process is stopped.</summary>
-        public static void Run(string name, int port, string data)
+        /// <summary>
+        /// A stand-in's Main: args are [port] [data folder] (defaults: defaultPort and
+        /// &lt;temp&gt;/&lt;name in lower case&gt;); serves until the process is stopped.
+        /// </summary>
+        public static void Main(string name, string[] args, int defaultPort, Func<int, string, HttpListener> start)
         {
+            int port = args.Length > 0 ? int.Parse(args[0]) : defaultPort;
+            string data = args.Length > 1 ? args[1] : Path.Combine(Path.GetTempPath(), name.ToLowerInvariant());
+            start(port, data);
             Console.WriteLine("{0} stand-in on http://127.0.0.1:{1}/, data in {2}", name, port, data);
             Thread.Sleep(Timeout.Infinite);
         }

@@ -21,9 +21,7 @@ namespace SoapStandIns
 
         public static void Main(string[] args)
         {
-            int port = args.Length > 0 ? int.Parse(args[0]) : 8096;
-            Start(port);
-            SoapHost.Run("VIES", port, "-");
+            SoapHost.Main("VIES", args, 8096, (port, data) => Start(port));
         }
 
         public static HttpListener Start(int port)
