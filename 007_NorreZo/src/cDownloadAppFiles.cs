@@ -157,9 +157,8 @@ namespace Norrezo
 
                     lBytesRead = lBytesRead + fileBuff.Length;
 
-                    // Progress counts whole 40 KB chunks, not bytes received; for example, 100 KB
-                    // is reported as 40, 80 and then 120, capped at 100.
-                    iLen += buffSize;
+                    // Progress and the end of the loop count the bytes received.
+                    iLen += fileBuff.Length;
                     if (onProgressChange != null)
                     {
                         double CurPos = (double)iLen / (double)FileSize * 100;
