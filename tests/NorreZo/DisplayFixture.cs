@@ -2,12 +2,13 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
+using Xunit;
 
 namespace Enterprise.Tests.NorreZo
 {
     /// <summary>
     /// Windows need an X display under Mono: when DISPLAY is not set, starts Xvfb on a free display
-    /// number for the tests of this class and points DISPLAY at it.
+    /// number for the tests of the "Display" collection and points DISPLAY at it.
     /// </summary>
     public sealed class DisplayFixture : IDisposable
     {
@@ -31,4 +32,7 @@ namespace Enterprise.Tests.NorreZo
             xvfb.Dispose();
         }
     }
+
+    [CollectionDefinition("Display")]
+    public class DisplayCollection : ICollectionFixture<DisplayFixture> { }
 }

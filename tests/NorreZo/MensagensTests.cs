@@ -9,12 +9,13 @@ using Xunit;
 
 namespace Enterprise.Tests.NorreZo
 {
-    public class MensagensTests : IClassFixture<DisplayFixture>, IDisposable
+    [Collection("Display")]
+    public class MensagensTests : IDisposable
     {
         private readonly System.Net.HttpListener service;
         private readonly string data = Path.Combine(Path.GetTempPath(), "jalridorservice-test-" + Guid.NewGuid().ToString("N"));
 
-        public MensagensTests(DisplayFixture display)
+        public MensagensTests()
         {
             int port = SoapHost.FreePort();
             service = JalridorService.Start(port, data);
