@@ -140,6 +140,7 @@ namespace NorreZo
                     WebResponse failedWebResponse = exWeb.Response;
 
                     Stream retStream = failedWebResponse.GetResponseStream();
+                    wsr = failedWebResponse;
 
                     try
                     {
@@ -161,6 +162,9 @@ namespace NorreZo
 
                 }
             }
+
+            // The response is closed, so its connection goes back to the pool for the next call.
+            if (wsr != null) wsr.Close();
 
             if (retDoc != null)
             {
@@ -253,6 +257,7 @@ namespace NorreZo
                     WebResponse failedWebResponse = exWeb.Response;
 
                     Stream retStream = failedWebResponse.GetResponseStream();
+                    wsr = failedWebResponse;
 
                     try
                     {
@@ -270,6 +275,9 @@ namespace NorreZo
                     retDoc = null;
                 }
             }
+
+            // The response is closed, so its connection goes back to the pool for the next call.
+            if (wsr != null) wsr.Close();
 
             if (retDoc != null)
             {

@@ -17,6 +17,8 @@ namespace SoapStandIns
     {
         public readonly string Code;
         public readonly string DetailXml;
+        /// <summary>Set: answered with HTTP 401 and this WWW-Authenticate challenge.</summary>
+        public string Challenge;
         public SoapFault(string code, string message, string detailXml = null) : base(message)
         {
             Code = code;
@@ -88,7 +90,8 @@ namespace SoapStandIns
             }
             catch (SoapFault f)
             {
-                status = 500;
+                status = f.Challenge == null ? 500 : 401;
+                if (f.Challenge != null) ctx.Response.AddHeader("WWW-Authenticate", f.Challenge);
                 reply = Envelope(string.Format("<S:Fault><faultcode>S:{0}</faultcode><faultstring>{1}</faultstring>{2}</S:Fault>",
                     f.Code, Escape(f.Message), f.DetailXml == null ? "" : "<detail>" + f.DetailXml + "</detail>"));
             }

@@ -8,7 +8,8 @@ namespace Enterprise.Tests.NorreZo
 {
     /// <summary>
     /// Windows need an X display under Mono: when DISPLAY is not set, starts Xvfb on a free display
-    /// number for the tests of the "Display" collection and points DISPLAY at it.
+    /// number for the tests of the "Display" collection (run alone: a window call has 5 s) and
+    /// points DISPLAY at it.
     /// </summary>
     public sealed class DisplayFixture : IDisposable
     {
@@ -33,6 +34,6 @@ namespace Enterprise.Tests.NorreZo
         }
     }
 
-    [CollectionDefinition("Display")]
+    [CollectionDefinition("Display", DisableParallelization = true)]
     public class DisplayCollection : ICollectionFixture<DisplayFixture> { }
 }

@@ -22,6 +22,9 @@ namespace Enterprise.Tests.NorreZo
             Environment.SetEnvironmentVariable("NORREZO_PING_HOSTS", "127.0.0.1");
             Environment.SetEnvironmentVariable("NORREZO_JALRIDORSERVICE_URL", "http://127.0.0.1:" + port + "/");
             Environment.SetEnvironmentVariable("NORREZO_JALRIDORMENSAGENS_URL", "http://127.0.0.1:" + port + "/Mensagem.aspx?id={0}");
+            // The first call of a process builds the WCF client's serializers, which can outlast the
+            // 5 s the code gives a call (it then shows nothing): a refused call warms them up.
+            new cMensagens().CheckMensagens("WEG", "", "k");
         }
 
         public void Dispose()
