@@ -1,5 +1,4 @@
 using System;
-using System.Data.SqlClient;
 using System.IO;
 using Enterprise.Tests.SqlServer;
 using Norrezo;
@@ -21,24 +20,15 @@ namespace Enterprise.Tests.NorreZo
             data = Path.Combine(Path.GetTempPath(), "androidimport-test-" + Guid.NewGuid().ToString("N"));
             service = AndroidImport.Start(port, data);
             url = "http://127.0.0.1:" + port + "/";
-            Exec("master", "Create Database " + db);
+            sql.Exec("master", "Create Database " + db);
             foreach (string line in File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "androidimport-local.sql")))
-                if (line.StartsWith("Create")) Exec(db, line);
+                if (line.StartsWith("Create")) sql.Exec(db, line);
         }
 
         public void Dispose()
         {
             service.Close();
             Directory.Delete(data, true);
-        }
-
-        private object Exec(string database, string sqlText)
-        {
-            using (SqlConnection c = new SqlConnection(sql.ConnectionString(database)))
-            {
-                c.Open();
-                return new SqlCommand(sqlText, c).ExecuteScalar();
-            }
         }
 
         private CAndroidImportServiceClient Init(string contribCli, string supplier, bool expected)
@@ -58,12 +48,12 @@ namespace Enterprise.Tests.NorreZo
             Assert.Equal("Bebidas do Sul SA", client.NomeFornecedor());
             Assert.True(client.GetBaseDB(), client.LastError());
             Assert.Equal("C001", client.ClienteEncomenda());
-            Assert.Equal(3L, Convert.ToInt64(Exec(db, "Select Count(*) from WEG_EncClientes Where WEG_Contribuinte='501964843'")));
-            Assert.Equal("Sumo", Exec(db, "Select Descricao from WEG_EncProdutos Where Codigo='P202'").ToString().Substring(0, 4));
-            Assert.Equal("Bebidas", Exec(db, "Select GrupoDesc from WEG_EncProdutos Where Codigo='P202'"));
+            Assert.Equal(3L, Convert.ToInt64(sql.Exec(db, "Select Count(*) from WEG_EncClientes Where WEG_Contribuinte='501964843'")));
+            Assert.Equal("Sumo", sql.Exec(db, "Select Descricao from WEG_EncProdutos Where Codigo='P202'").ToString().Substring(0, 4));
+            Assert.Equal("Bebidas", sql.Exec(db, "Select GrupoDesc from WEG_EncProdutos Where Codigo='P202'"));
 
-            Exec(db, "Insert Into WEG_EncMovimentos (IDEnc, Cliente, Produto, Quantidade, Preco) values ('E1', 'C001', 'P201', 24, 0.45)");
-            Exec(db, "Insert Into WEG_EncMovimentos (IDEnc, Cliente, Produto, Quantidade, Preco) values ('E1', 'C001', 'P202', 6, 1.2)");
+            sql.Exec(db, "Insert Into WEG_EncMovimentos (IDEnc, Cliente, Produto, Quantidade, Preco) values ('E1', 'C001', 'P201', 24, 0.45)");
+            sql.Exec(db, "Insert Into WEG_EncMovimentos (IDEnc, Cliente, Produto, Quantidade, Preco) values ('E1', 'C001', 'P202', 6, 1.2)");
             Assert.True(client.SendEncomenda("E1"), client.LastError());
             Assert.EndsWith(";2", File.ReadAllText(Path.Combine(data, "encomendas.txt")).Trim());
         }

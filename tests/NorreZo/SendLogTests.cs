@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Data.SqlClient;
 using System.IO;
 using System.Threading;
 using Enterprise.Tests.SqlServer;
@@ -23,8 +22,8 @@ namespace Enterprise.Tests.NorreZo
             int port = SoapHost.FreePort();
             service = JalridorService.Start(port, data);
             Environment.SetEnvironmentVariable("NORREZO_JALRIDORSERVICE_URL", "http://127.0.0.1:" + port + "/");
-            Exec("master", "Create Database " + db);
-            Exec(db, "Create Table LogAcesso (NumRegisto numeric (18,0) identity (1,1) not null, ID varchar(50), LicID varchar(50), Data varchar(10), Hora varchar(8), Aplicativo varchar(50), AplicativoVersao varchar(20), Equipamento varchar(50), EquipamentoVersao varchar(20), EquipamentoUtilizador varchar(50), EmpresaCodigo varchar(20), EmpresaContribuinte varchar(15), EmpresaUtilizador varchar(50), Outros varchar(200))");
+            sql.Exec("master", "Create Database " + db);
+            sql.Exec(db, "Create Table LogAcesso (NumRegisto numeric (18,0) identity (1,1) not null, ID varchar(50), LicID varchar(50), Data varchar(10), Hora varchar(8), Aplicativo varchar(50), AplicativoVersao varchar(20), Equipamento varchar(50), EquipamentoVersao varchar(20), EquipamentoUtilizador varchar(50), EmpresaCodigo varchar(20), EmpresaContribuinte varchar(15), EmpresaUtilizador varchar(50), Outros varchar(200))");
         }
 
         public void Dispose()
@@ -33,19 +32,10 @@ namespace Enterprise.Tests.NorreZo
             Directory.Delete(data, true);
         }
 
-        private object Exec(string database, string sqlText)
-        {
-            using (SqlConnection c = new SqlConnection(sql.ConnectionString(database)))
-            {
-                c.Open();
-                return new SqlCommand(sqlText, c).ExecuteScalar();
-            }
-        }
-
         private void Log(string id, string licId, int minutesAgo)
         {
             DateTime t = DateTime.Now.AddMinutes(-minutesAgo);
-            Exec(db, string.Format("Insert Into LogAcesso (ID, LicID, Data, Hora, Aplicativo, Equipamento, EmpresaContribuinte) values ('{0}', '{1}', '{2:yyyy-MM-dd}', '{2:HH:mm:ss}', 'WEG', 'PC-01', '500100144')", id, licId, t));
+            sql.Exec(db, string.Format("Insert Into LogAcesso (ID, LicID, Data, Hora, Aplicativo, Equipamento, EmpresaContribuinte) values ('{0}', '{1}', '{2:yyyy-MM-dd}', '{2:HH:mm:ss}', 'WEG', 'PC-01', '500100144')", id, licId, t));
         }
 
         private static void Run(BackgroundWorker worker)
@@ -68,7 +58,7 @@ namespace Enterprise.Tests.NorreZo
             Log("A2", "LIC-1", 1);
             Run(new BGW_SendLog());
             Assert.Equal(new[] { "A1;LIC-1", "A2;LIC-1" }, Array.ConvertAll(Sent(), l => l.Substring(0, 8)));
-            Assert.Equal(0L, Convert.ToInt64(Exec(db, "Select Count(*) from LogAcesso")));
+            Assert.Equal(0L, Convert.ToInt64(sql.Exec(db, "Select Count(*) from LogAcesso")));
         }
 
         [Fact]
@@ -77,12 +67,12 @@ namespace Enterprise.Tests.NorreZo
             Log("B1", "LIC-2", 5);
             Run(new BGW_SendLog_Dalnefen(sql.ConnectionString(db)));
             Assert.Empty(Sent());
-            Exec(db, "Delete from LogAcesso");
+            sql.Exec(db, "Delete from LogAcesso");
             Log("B2", "", 30);
             Log("B3", "LIC-2", 20);
             Run(new BGW_SendLog_Dalnefen(sql.ConnectionString(db)));
             Assert.Single(Sent());
-            Assert.Equal("B2", Exec(db, "Select ID from LogAcesso"));
+            Assert.Equal("B2", sql.Exec(db, "Select ID from LogAcesso"));
         }
     }
 }
