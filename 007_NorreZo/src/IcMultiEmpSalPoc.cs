@@ -18,7 +18,7 @@ namespace Norrezo
 		void Completed(int EntidadesCount, bool error, string errorDbs);
 
 		[DispId(3)]
-		void LoadUmaEnt(int Index, int TotalCount, String Nif, String Descricao);
+		void LoadUmaEnt(int Index, int TotalCount, String Nif, String Descricao, String DbName);
 
 	}
 

@@ -757,7 +757,7 @@ namespace Norrezo
                             {
                                 razaoSocial = drLoop["Nome"].ToString();
                                 NIF = drLoop["Contribuinte"].ToString().Trim();
-                                if (NIF.Length > 0)
+                                if (NIF.Length == 0)
                                     NIF = drLoop["NIPC"].ToString().Trim();
                                 NIF_Toc = drLoop["NifToc"].ToString();
                             }
@@ -874,6 +874,7 @@ namespace Norrezo
                             entEmp.DataIniMov = DataIniProc;
                             entEmp.DataFimMov = DataFimProc;
                             ent.EntidadesEmp.Add(entEmp);
+                            pu.ent = ent;
                         }
                         else
                         {

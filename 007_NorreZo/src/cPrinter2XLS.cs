@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data;
-using Microsoft.VisualBasic.Compatibility.VB6;
 using System.Drawing.Imaging;
 using System.Security.Cryptography;
 using HtmlAgilityPack;

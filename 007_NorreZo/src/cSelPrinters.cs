@@ -81,6 +81,7 @@ namespace NorreZo
                     ocurre++;
                 }
             }
+            Array.Resize(ref lista, ocurre);
             m_lista = lista;
         }
 

@@ -6,7 +6,7 @@
 //
 //   mono bin/ComHost.exe <ProgId|FullName> step [; step ...]
 //   step:  set <Property> <value>        get <Property>
-//          call <Method> [arg ...]       wait <milliseconds>
+//          call <Method> [arg ...]       wait <milliseconds> (windows keep running meanwhile)
 // An argument @path is replaced by that file's text. Steps are separated by a lone ";".
 using System;
 using System.Collections.Generic;
@@ -120,12 +120,21 @@ namespace ComHost
                         if (ps[i].ParameterType.IsByRef) Console.WriteLine("  " + ps[i].Name + " = " + Show(callArgs[i]));
                     break;
                 case "wait":
-                    Thread.Sleep(int.Parse(member));
+                    // A host with windows open keeps its message loop running while it waits.
+                    DateTime until = DateTime.Now.AddMilliseconds(int.Parse(member));
+                    bool forms = AppDomain.CurrentDomain.GetAssemblies().Any(a => a.GetName().Name == "System.Windows.Forms");
+                    while (DateTime.Now < until)
+                    {
+                        if (forms) PumpWindows();
+                        Thread.Sleep(10);
+                    }
                     break;
                 default:
                     throw new ArgumentException("unknown step: " + step[0]);
             }
         }
+
+        private static void PumpWindows() => System.Windows.Forms.Application.DoEvents();
 
         private static string Expand(string arg) => arg.StartsWith("@") && File.Exists(arg.Substring(1)) ? File.ReadAllText(arg.Substring(1)) : arg;
 

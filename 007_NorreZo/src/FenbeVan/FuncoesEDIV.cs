@@ -149,9 +149,7 @@ namespace FenbeVan
             MemoryStream ms = new MemoryStream();
 
             b.Save(ms, ImageFormat.Bmp);
-            // GetBuffer returns the whole internal buffer, which can be longer than the bytes
-            // written.
-            return ms.GetBuffer();
+            return ms.ToArray();
         }
         
         /// <summary>
