@@ -156,7 +156,7 @@ namespace iText.Signatures
                 AddStreams(doc, kv.Value.Ocsps, ocsps, entry, "/OCSP");
                 AddStreams(doc, kv.Value.Crls, crls, entry, "/CRL");
                 AddStreams(doc, kv.Value.Certs, certs, entry, "/Cert");
-                vri.Elements[kv.Key] = entry;
+                vri.Elements["/" + kv.Key] = entry;
             }
             dss.Elements["/VRI"] = vri;
             if (ocsps.Elements.Count > 0) dss.Elements["/OCSPs"] = ocsps;

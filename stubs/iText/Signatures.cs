@@ -343,7 +343,10 @@ namespace iText.Signatures
                 Reason = appearance.Reason,
                 Location = appearance.Location,
                 PageIndex = appearance.PageNumber - 1,
-                Rectangle = r == null ? new XRect(0, 0, 0, 0) : new XRect(r.GetLeft(), r.GetTop() - r.GetHeight(), r.GetWidth(), r.GetHeight()),
+                // PDFsharp calls the stamp only for a non-empty rectangle; a document timestamp gets
+                // a 1-point one, since the stamp is where its signature dictionary is re-typed.
+                Rectangle = documentTimestamp ? new XRect(0, 0, 1, 1)
+                          : r == null ? new XRect(0, 0, 0, 0) : new XRect(r.GetLeft(), r.GetTop() - r.GetHeight(), r.GetWidth(), r.GetHeight()),
                 AppearanceHandler = new Stamp(doc, appearance, signer.CertificateName, documentTimestamp)
             };
             DigitalSignatureHandler.ForDocument(doc, signer, options);
@@ -415,7 +418,10 @@ namespace iText.Signatures
                     {
                         o.Elements.SetName("/Type", "/DocTimeStamp");
                         o.Elements.SetName("/SubFilter", "/ETSI.RFC3161");
+                        o.Elements.Remove("/Reason");
+                        o.Elements.Remove("/Location");
                     }
+                    return;
                 }
                 if (rect.Width <= 0 || rect.Height <= 0)
                     return;
