@@ -40,6 +40,22 @@ namespace iText.Kernel.Pdf
             return PdfSharp.Pdf.IO.PdfReader.Open(new MemoryStream(Bytes, false), mode);
         }
 
+        /// <summary>Saves the changed document to a stream. PDFsharp 6.2.4 has no incremental
+        /// update, so in append mode it writes the whole document after the original bytes: its
+        /// offsets, cross-reference table and signature byte range count from the file's start, the
+        /// last cross-reference table is complete, and the original bytes are untouched.</summary>
+        internal byte[] Save(SharpDocument doc, bool append)
+        {
+            var ms = new MemoryStream();
+            if (append)
+            {
+                ms.Write(Bytes, 0, Bytes.Length);
+                ms.WriteByte((byte)'\n');
+            }
+            doc.Save(ms, false);
+            return ms.ToArray();
+        }
+
         public void Close()
         {
         }
@@ -56,8 +72,9 @@ namespace iText.Kernel.Pdf
         }
     }
 
-    /// <summary>Properties of a stamping (changing) run. Append mode is recorded; PDFsharp 6.2.4 always
-    /// writes the whole file anew, so earlier signatures in a changed file do not stay valid.</summary>
+    /// <summary>Properties of a stamping (changing) run. In append mode the original bytes stay as they
+    /// are and the changed document is written after them (see PdfReader.Save), so signatures
+    /// already in the file keep covering unchanged bytes.</summary>
     public class StampingProperties
     {
         internal bool AppendMode;
@@ -73,6 +90,7 @@ namespace iText.Kernel.Pdf
     {
         internal PdfReader Reader;
         internal PdfWriter Writer;
+        bool append;
         internal SharpDocument Doc;
         bool closeWriter = true;
 
@@ -95,6 +113,7 @@ namespace iText.Kernel.Pdf
         {
             Reader = reader;
             Writer = writer;
+            append = properties.AppendMode;
             Doc = reader.Open(PdfDocumentOpenMode.Modify);
         }
 
@@ -131,7 +150,9 @@ namespace iText.Kernel.Pdf
         /// <summary>Writes the document when it has a writer; a read-only document just lets go.</summary>
         public void Close()
         {
-            if (Writer != null && Doc.PageCount > 0)
+            if (Writer != null && Doc.PageCount > 0 && Reader != null)
+                File.WriteAllBytes(Writer.Path, Reader.Save(Doc, append));
+            else if (Writer != null && Doc.PageCount > 0)
                 Doc.Save(Writer.Path);
             else if (Writer != null)
                 throw new PdfException("Document has no pages.");

@@ -4,8 +4,8 @@
 // digital signature support (PdfSharp.Pdf.Signatures); the CMS container is built here with
 // BouncyCastle around the value the IExternalSignature returns, as iText does (signed attributes
 // content type, message digest, revocation info archival, signature policy; the TSA token as
-// unsigned attribute). Differences from iText: PDFsharp 6.2.4 names the field "Signature1" and
-// rewrites the whole file (no append-mode incremental update).
+// unsigned attribute). Differences from iText: PDFsharp 6.2.4 names the field "Signature1", and
+// append mode writes the whole document after the original bytes (see PdfReader.Save).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -263,12 +263,14 @@ namespace iText.Signatures
         readonly Stream output;
         readonly PdfSignatureAppearance appearance = new PdfSignatureAppearance();
         string fieldName = "Signature1";
+        readonly bool append;
         bool closed;
 
         public PdfSigner(PdfReader reader, Stream outputStream, StampingProperties properties)
         {
             this.reader = reader;
             output = outputStream;
+            append = properties.AppendMode;
         }
 
         /// <summary>Kept for the caller; PDFsharp 6.2.4 always names the new field "Signature1".</summary>
@@ -350,9 +352,8 @@ namespace iText.Signatures
                 AppearanceHandler = new Stamp(doc, appearance, signer.CertificateName, documentTimestamp)
             };
             DigitalSignatureHandler.ForDocument(doc, signer, options);
-            var ms = new MemoryStream();
-            doc.Save(ms, false);
-            ms.WriteTo(output);
+            byte[] signedPdf = reader.Save(doc, append);
+            output.Write(signedPdf, 0, signedPdf.Length);
             output.Close();
         }
 
