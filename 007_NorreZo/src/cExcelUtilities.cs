@@ -101,9 +101,7 @@ namespace Norrezo
                     {
                         is_XLSX = true;
                         wb_x = new XLWorkbook(file);
-                        // This sets mActiveSheet, not mActiveSheet_x, so the active sheet for
-                        // SetValue and the modern-format colour getters stays as it was.
-                        mActiveSheet = 1;
+                        mActiveSheet_x = 1;
                     }
                     else {
                         wb = new NPOI.HSSF.UserModel.HSSFWorkbook(file);
@@ -309,9 +307,8 @@ namespace Norrezo
 
         #endregion
         /// <summary>
-        /// Writes to both workbooks using the raw SheetIndex, RowIndex and ColIndex. The modern
-        /// workbook reads them as 1-based while the legacy one reads them as 0-based, so the same
-        /// call lands one row and one column apart in the two files.
+        /// Writes to both workbooks; SheetIndex, RowIndex and ColIndex are 0-based, as in
+        /// GetSheetCellValue.
         /// </summary>
         public void SetSheetCellValue(int SheetIndex, int RowIndex, int ColIndex, object value)
         {
@@ -321,7 +318,7 @@ namespace Norrezo
                 return;
             try
             {
-                IXLCell cell = wb_x.Worksheet(SheetIndex + 1).Cell(RowIndex, ColIndex);
+                IXLCell cell = wb_x.Worksheet(SheetIndex + 1).Cell(RowIndex + 1, ColIndex + 1);
                 if (value is string)
                 {
                     // Strings get the text number format so that values like leading-zero codes

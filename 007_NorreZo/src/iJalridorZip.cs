@@ -156,7 +156,7 @@ namespace Norrezo
             }
             catch (Exception ex)
             {
-                throw new Exception($"{-100}\r\n{ex.Message}\r\n{ex.StackTrace}"); 
+                throw new Exception($"{mErrorCode = -100}\r\n{ex.Message}\r\n{ex.StackTrace}"); 
                 
             }
 
@@ -233,7 +233,7 @@ namespace Norrezo
             }
             catch (Exception ex)
             {
-                throw new Exception($"{-200}\r\n{ex.Message}\r\n{ex.StackTrace}");
+                throw new Exception($"{mErrorCode = -200}\r\n{ex.Message}\r\n{ex.StackTrace}");
             }
             //The itemlist is a list of quoted paths divided by space
 
@@ -359,7 +359,7 @@ namespace Norrezo
                 }
                 catch (Exception ex)
                 {
-                    throw new Exception($"{-300}\r\n{ex.Message}\r\n{ex.StackTrace}");
+                    throw new Exception($"{mErrorCode = -300}\r\n{ex.Message}\r\n{ex.StackTrace}");
                 }
             }
 
@@ -372,7 +372,7 @@ namespace Norrezo
             }
             catch (Exception ex)
             {
-                throw new Exception($"{-400}\r\nSave:\r\n{ex.Message}\r\n{ex.StackTrace}"); 
+                throw new Exception($"{mErrorCode = -400}\r\nSave:\r\n{ex.Message}\r\n{ex.StackTrace}"); 
             }
 
             zip.Dispose();
@@ -390,7 +390,7 @@ namespace Norrezo
                     }
                     catch (Exception ex)
                     {
-                        throw new Exception($"{-400}\r\n{ex.Message}\r\n{ex.StackTrace}");
+                        throw new Exception($"{mErrorCode = -400}\r\n{ex.Message}\r\n{ex.StackTrace}");
                     }
                 }
             }
