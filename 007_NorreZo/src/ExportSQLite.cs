@@ -615,6 +615,7 @@ namespace Norrezo {
 
         public string DecompressFile(string ZipFile) {
             string ret="";
+            mUnzipedDbFileName="";
 
             string[] p=ZipFile.Split("\\".ToCharArray());
             StringBuilder sb=new StringBuilder();

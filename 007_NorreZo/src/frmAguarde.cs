@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 
 namespace NorreZo
@@ -27,7 +28,9 @@ namespace NorreZo
         public void ShowAguarde(string exe, string args)
         {
             Process p = new Process();
-            p.StartInfo = new ProcessStartInfo(exe, args) { UseShellExecute = false, RedirectStandardOutput = true, CreateNoWindow = true };
+            // The caller joins the folder and exe with '\'; under Mono the started program would take
+            // its base folder (where it finds its assemblies) from that path unmapped.
+            p.StartInfo = new ProcessStartInfo(exe.Replace('\\', Path.DirectorySeparatorChar), args) { UseShellExecute = false, RedirectStandardOutput = true, CreateNoWindow = true };
             p.EnableRaisingEvents = true;
             p.Exited += (s, e) => { if (IsHandleCreated) BeginInvoke(new Action(Close)); };
             p.OutputDataReceived += (s, e) => { if (e.Data != null) Output += (Output.Length > 0 ? "\n" : "") + e.Data; };

@@ -351,6 +351,7 @@ namespace SqlServerStandIn
 
         private void Statement(Stmt st, Dictionary<string, object> pars, byte done)
         {
+            if (st.Cond != null && !CondHolds(st.Cond, pars)) { Done(done, 0x01, 0, 0); return; }
             switch (st.Kind)
             {
                 case "use":
@@ -384,6 +385,15 @@ namespace SqlServerStandIn
                     return;
             }
             Done(done, 0x01, 0, 0);
+        }
+
+        private bool CondHolds(string sql, Dictionary<string, object> pars)
+        {
+            using (var cmd = new SQLiteCommand(sql, db))
+            {
+                foreach (var p in pars) if (sql.IndexOf(p.Key, StringComparison.OrdinalIgnoreCase) >= 0) cmd.Parameters.AddWithValue(p.Key, p.Value ?? DBNull.Value);
+                return Convert.ToInt64(cmd.ExecuteScalar()) == 1;
+            }
         }
 
         private long Scalar(string sql, string t, string c = null)

@@ -1,7 +1,7 @@
 // Stand-in for SQL Server: rewrites the T-SQL that this project sends into SQLite, token by token
 // (no T-SQL grammar). What the project's code sends (003-007) and what becomes of it:
 //   Create Database X / Use X / master..sysdatabases, SysDatabases (name)   -> a file X.db; session switch; temp table of the files
-//   Create Table T (NumRegisto numeric (18,0) identity (1,1) [not null])    -> "NumRegisto" INTEGER PRIMARY KEY AUTOINCREMENT (read back as numeric(18,0))
+//   Create Table T (NumRegisto numeric (18,0) identity (1,1) [not null][, Constraint PK Primary Key (NumRegisto)]) -> "NumRegisto" INTEGER PRIMARY KEY AUTOINCREMENT (read back as numeric(18,0))
 //   Create Table ##Lock... inside a transaction (E_MailKit lock)             -> TEMP table + a server-wide name lock, freed on rollback/drop/close
 //   Select substring(name,..) from sysobjects Where Substring(name,1,6)='#WELIC' (licence count, tempdb) -> all sessions' #tables
 //   Alter Table T Add C <type> null                                          -> ALTER TABLE T ADD COLUMN (char types COLLATE NOCASE, as SQL Server's CI collation)
@@ -9,7 +9,8 @@
 //   Alter Table T With NoCheck add Constraint PK Primary Key [Non]Clustered (cols) -> CREATE UNIQUE INDEX PK /*PK*/
 //   Create [Unique] [Clustered] Index IX on T (cols)                         -> CREATE [UNIQUE] INDEX IX ON T (cols)
 //   Alter Table T [No]Check Constraint All / Truncate Table T                -> no-op (table checked) / DELETE FROM T
-//   object_id('T') -> (SELECT id FROM sysobjects WHERE name = 'T');  sysobjects, syscolumns, systypes, sysindexes, INFORMATION_SCHEMA.TABLES/COLUMNS -> TEMP views over sqlite_master (Session.cs)
+//   If <condition> <statement> -> the statement, run when SELECT CASE WHEN <condition> THEN 1 ELSE 0 END gives 1
+//   object_id('T'[, 'U']) -> (SELECT id FROM sysobjects WHERE name = 'T'); col_length('T', 'C') -> 1 or null; sys.indexes -> sysindexes;  sysobjects, syscolumns, systypes, sysindexes, INFORMATION_SCHEMA.TABLES/COLUMNS -> TEMP views over sqlite_master (Session.cs)
 //   Select Top n ... [order by]  (also in subqueries)                        -> ... LIMIT n
 //   With (NoLock), dbo., [brackets], N'..', getdate(), IsNull, substring, Convert(type, x[, 23]),
 //   DateAdd(d, n, x), DateDiff(minute|d, a, b), @@identity, SYSTEM_USER, IS_SRVROLEMEMBER,
@@ -38,6 +39,7 @@ namespace SqlServerStandIn
         public string Name, Name2;    // database / table / column the kind works on
         public string Temp;           // #name or ##name this statement creates
         public string DropTemp;       // #name or ##name this statement drops
+        public string Cond;           // If <condition>: SQL giving 1 when the statement is to run
         public byte CurCmd;           // TDS command code for DONE (select/insert/delete/update)
         public List<string> Sql = new List<string>();
     }
@@ -114,6 +116,20 @@ namespace SqlServerStandIn
             Func<int, string> W = i => i < w.Count && w[i].K == 'w' ? w[i].S.ToUpperInvariant() : "";
             var st = new Stmt();
             string h0 = W(0), h1 = W(1);
+            if (h0 == "IF")
+            {
+                // If <condition> <statement>: the statement runs when the condition holds
+                int depth = 0, s = t.IndexOf(w[0]) + 1;
+                for (; s < t.Count; s++)
+                {
+                    if (t[s].P("(")) depth++;
+                    else if (t[s].P(")")) depth--;
+                    else if (depth == 0 && t[s].K == 'w' && new[] { "CREATE", "ALTER", "INSERT", "UPDATE", "DELETE", "DROP" }.Contains(t[s].S.ToUpperInvariant())) break;
+                }
+                st = Translate(t.Skip(s).ToList(), login);
+                st.Cond = "SELECT CASE WHEN " + Emit(t.Skip(t.IndexOf(w[0]) + 1).Take(s - t.IndexOf(w[0]) - 1)) + " THEN 1 ELSE 0 END";
+                return st;
+            }
             if (h0 == "USE") { st.Kind = "use"; st.Name = w[1].S; }
             else if (h0 == "CREATE" && h1 == "DATABASE") { st.Kind = "createdb"; st.Name = w[2].S; }
             else if (h0 == "BEGIN" && (h1 == "TRAN" || h1 == "TRANSACTION")) st.Kind = "begin";
@@ -156,12 +172,30 @@ namespace SqlServerStandIn
                 if ((x.K == 'w' || x.K == 'i') && a == i + 1 && At(t, a).P(".") && Dbo(At(t, b)) && At(t, c).P(".")) { i = c; continue; }
                 if (Dbo(x) && a == i + 1 && At(t, a).P(".")) { i = a; continue; }
                 if (x.K == 's' && x.S.StartsWith("dbo.", StringComparison.OrdinalIgnoreCase)) x = new Tok('s', x.S.Substring(4));
+                if (x.Is("sys") && At(t, a).P(".") && At(t, b).Is("indexes")) { r.Add(new Tok('w', "(SELECT name, id AS object_id FROM sysindexes)")); i = b; continue; }
                 if (x.Is("INFORMATION_SCHEMA") && At(t, a).P(".")) { r.Add(new Tok('i', "INFORMATION_SCHEMA_" + At(t, b).S.ToUpperInvariant())); i = b; continue; }
                 if (x.K == 'w' && At(t, a).P("("))
                 {
                     string f = x.S.ToUpperInvariant();
                     if (f == "ISNULL") { r.Add(new Tok('w', "IFNULL")); continue; }
-                    if (f == "OBJECT_ID") { r.Add(new Tok('p', "(")); r.Add(new Tok('w', "SELECT id FROM sysobjects WHERE name =")); i = a; continue; }
+                    if (f == "OBJECT_ID" || f == "COL_LENGTH")
+                    {
+                        // Object_ID(name[, type]) -> the object's id; Col_Length(table, column) -> 1 when the column exists, else null
+                        int depth = 0, comma = -1, e = a + 1;
+                        for (; e < t.Count && !(depth == 0 && t[e].P(")")); e++)
+                        {
+                            if (t[e].P("(")) depth++;
+                            else if (t[e].P(")")) depth--;
+                            else if (t[e].P(",") && depth == 0 && comma < 0) comma = e;
+                        }
+                        int end = comma < 0 ? e : comma;
+                        if (f == "COL_LENGTH") { r.Add(new Tok('p', "(")); r.Add(new Tok('w', "SELECT 1 FROM syscolumns WHERE id =")); }
+                        r.Add(new Tok('p', "(")); r.Add(new Tok('w', "SELECT id FROM sysobjects WHERE name ="));
+                        r.AddRange(Clean(t.GetRange(a + 1, end - a - 1), login));
+                        if (f == "COL_LENGTH") { r.Add(new Tok('p', ")")); r.Add(new Tok('w', "AND name =")); r.AddRange(Clean(t.GetRange(comma + 1, e - comma - 1), login)); }
+                        r.Add(new Tok('p', ")"));
+                        i = e; continue;
+                    }
                     if (f == "SUBSTRING") { r.Add(new Tok('w', "SUBSTR")); continue; }
                     if (f == "SCOPE_IDENTITY" || f == "SUSER_SNAME")
                     {
@@ -290,6 +324,8 @@ namespace SqlServerStandIn
         {
             string name = w[2].S;
             var defs = Items(w, 3);
+            // the identity column is already SQLite's primary key: a Primary Key constraint on it goes
+            if (defs.Any(d => d.Any(x => x.Is("IDENTITY")))) defs = defs.Where(d => !(d[0].Is("CONSTRAINT") && d.Any(x => x.Is("PRIMARY")))).ToList();
             var cols = defs.Select(ColumnDef).ToList();
             bool temp = name.StartsWith("#");
             if (temp) st.Temp = name;
