@@ -11,8 +11,9 @@ namespace Enterprise.Tests.NorreZo
 {
     public class cWebHelperTests
     {
-        // DownloadFile pumps window messages (Application.DoEvents): without a display, start Xvfb.
-        static void EnsureDisplay()
+        // DownloadFile pumps window messages (Application.DoEvents), and the window tests show
+        // windows: without a display, start Xvfb.
+        internal static void EnsureDisplay()
         {
             if (!string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY"))) return;
             string d = ":" + new Random().Next(200, 900);
