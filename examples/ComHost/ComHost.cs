@@ -134,7 +134,7 @@ namespace ComHost
             }
         }
 
-        private static void PumpWindows() => System.Windows.Forms.Application.DoEvents();
+        private static void PumpWindows() { if (System.Windows.Forms.Application.OpenForms.Count > 0) System.Windows.Forms.Application.DoEvents(); }
 
         private static string Expand(string arg) => arg.StartsWith("@") && File.Exists(arg.Substring(1)) ? File.ReadAllText(arg.Substring(1)) : arg;
 
