@@ -625,19 +625,19 @@ namespace Norrezo
             X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
             if (CheckCertStore(store, CertSN, true) == true) { storeType = CertStore.certMy; v_return = true; }
             store = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
-            if (CheckCertStore(store, CertSN, false) == true) { storeType = CertStore.certRoot; v_return = true; }
+            if (CheckCertStore(store, CertSN, true) == true) { storeType = CertStore.certRoot; v_return = true; }
             store = new X509Store(StoreName.CertificateAuthority, StoreLocation.CurrentUser);
-            if (CheckCertStore(store, CertSN, false) == true) { storeType = CertStore.certCertificateAuthority; v_return = true; }
+            if (CheckCertStore(store, CertSN, true) == true) { storeType = CertStore.certCertificateAuthority; v_return = true; }
             store = new X509Store(StoreName.TrustedPeople, StoreLocation.CurrentUser);
-            if (CheckCertStore(store, CertSN, false) == true) { storeType = CertStore.certTrustedPeople; v_return = true; }
+            if (CheckCertStore(store, CertSN, true) == true) { storeType = CertStore.certTrustedPeople; v_return = true; }
             store = new X509Store(StoreName.TrustedPublisher, StoreLocation.CurrentUser);
-            if (CheckCertStore(store, CertSN, false) == true) { storeType = CertStore.certTrustedPublisher; v_return = true; }
+            if (CheckCertStore(store, CertSN, true) == true) { storeType = CertStore.certTrustedPublisher; v_return = true; }
             store = new X509Store(StoreName.AddressBook, StoreLocation.CurrentUser);
-            if (CheckCertStore(store, CertSN, false) == true) { storeType = CertStore.certAddressBook; v_return = true; }
+            if (CheckCertStore(store, CertSN, true) == true) { storeType = CertStore.certAddressBook; v_return = true; }
             store = new X509Store(StoreName.AuthRoot, StoreLocation.CurrentUser);
-            if (CheckCertStore(store, CertSN, false) == true) { storeType = CertStore.certAuthRoot; v_return = true; }
+            if (CheckCertStore(store, CertSN, true) == true) { storeType = CertStore.certAuthRoot; v_return = true; }
             store = new X509Store(StoreName.Disallowed, StoreLocation.CurrentUser);
-            if (CheckCertStore(store, CertSN, false) == true) { storeType = CertStore.certDisallowed; v_return = true; }
+            if (CheckCertStore(store, CertSN, true) == true) { storeType = CertStore.certDisallowed; v_return = true; }
             return v_return;
         }
 
@@ -657,7 +657,7 @@ namespace Norrezo
                     dtnowyear = dtnow.Year;
                     dtnowmonth = dtnow.Month;
                     dtnowday = dtnow.Day;
-                    Norrezo.SNTPClient client = new Norrezo.SNTPClient("ntp04.oal.ul.pt");
+                    Norrezo.SNTPClient client = new Norrezo.SNTPClient(ATServicos.NtpHost("ntp04.oal.ul.pt"));
                     client.Connect(true, reqtimeout);
                     DateTime dtnow2 = DateTime.Now;
                     if (dtnow.Day == dtnow2.Day && dtnow.Month == dtnow2.Month && dtnow.Year == dtnow2.Year)

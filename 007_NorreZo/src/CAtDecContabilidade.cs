@@ -31,6 +31,7 @@ namespace NorreZo
         static string soap_header = "<wss:Security xmlns:at='http://at.pt/wsp/auth' xmlns:wss='http://schemas.xmlsoap.org/ws/2002/12/secext' S:Actor='http://at.pt/actor/{0}' at:Version='2'><wss:UsernameToken><wss:Username>{1}</wss:Username><wss:Password Digest='{2}'>{3}</wss:Password><wss:Nonce>{4}</wss:Nonce><wss:Created>{5}</wss:Created></wss:UsernameToken></wss:Security>";
         static string soap_header_useronly = "<wss:Security xmlns:at='http://at.pt/wsp/auth' xmlns:wss='http://schemas.xmlsoap.org/ws/2002/12/secext' S:Actor='http://at.pt/actor/{0}' at:Version='2'><wss:UsernameToken><wss:Username>{1}</wss:Username></wss:UsernameToken></wss:Security>";
         static string soap_body_mod22 = "<S:Body><ns2:{0} xmlns:ns2='{1}'><versaoDeclaracao>{2}</versaoDeclaracao><declaracao>{3}</declaracao></ns2:{0}></S:Body>";
+        static string soap_body_mod22_submeter = "<S:Body><ns2:{0} xmlns:ns2='{1}'><versaoDeclaracao>{2}</versaoDeclaracao><declaracao>{3}</declaracao><aceitaAlertas>{4}</aceitaAlertas></ns2:{0}></S:Body>";
         #endregion
 
         public void SetRequestTimeOut(Int32 Timeout)
@@ -62,9 +63,9 @@ namespace NorreZo
                 DecRequestNS = "https://servicos.portaldasfinancas.gov.pt/dm22ircws/SubmeterDeclaracaoIRCService/201503";
                 DecSoapAction = "";
                 if (Testes)
-                    DecRequestURL = "https://servicos.portaldasfinancas.gov.pt:705/dm22ircws/SubmeterDeclaracaoIRCService";
+                    DecRequestURL = ATServicos.Url("https://servicos.portaldasfinancas.gov.pt:705/dm22ircws/SubmeterDeclaracaoIRCService");
                 else
-                    DecRequestURL = "https://servicos.portaldasfinancas.gov.pt:405/dm22ircws/SubmeterDeclaracaoIRCService";
+                    DecRequestURL = ATServicos.Url("https://servicos.portaldasfinancas.gov.pt:405/dm22ircws/SubmeterDeclaracaoIRCService");
                 if (DecValidateOnly)
                 {
                     DecRequestName = "validarDeclaracaoIRCRequest";
@@ -81,9 +82,9 @@ namespace NorreZo
                 DecRequestNS = "https://servicos.portaldasfinancas.gov.pt/iesws/SubmeterDeclaracaoIESService/201505";
                 DecSoapAction = "";
                 if (Testes)
-                    DecRequestURL = "https://servicos.portaldasfinancas.gov.pt:707/iesws/SubmeterDeclaracaoIESService";
+                    DecRequestURL = ATServicos.Url("https://servicos.portaldasfinancas.gov.pt:707/iesws/SubmeterDeclaracaoIESService");
                 else
-                    DecRequestURL = "https://servicos.portaldasfinancas.gov.pt:407/iesws/SubmeterDeclaracaoIESService";
+                    DecRequestURL = ATServicos.Url("https://servicos.portaldasfinancas.gov.pt:407/iesws/SubmeterDeclaracaoIESService");
                 if (DecValidateOnly)
                 {
                     DecRequestName = "validarDeclaracaoIESRequest";
@@ -100,9 +101,9 @@ namespace NorreZo
                 DecRequestNS = "https://servicos.portaldasfinancas.gov.pt/dpivaws/DeclaracaoPeriodicaIVAWebService";
                 DecSoapAction = "";
                 if (Testes)
-                    DecRequestURL = "https://servicos.portaldasfinancas.gov.pt:706/dpivaws/DeclaracaoPeriodicaIVAWebService";
+                    DecRequestURL = ATServicos.Url("https://servicos.portaldasfinancas.gov.pt:706/dpivaws/DeclaracaoPeriodicaIVAWebService");
                 else
-                    DecRequestURL = "https://servicos.portaldasfinancas.gov.pt:406/dpivaws/DeclaracaoPeriodicaIVAWebService";
+                    DecRequestURL = ATServicos.Url("https://servicos.portaldasfinancas.gov.pt:406/dpivaws/DeclaracaoPeriodicaIVAWebService");
                 if (DecValidateOnly)
                 {
                     DecRequestName = "validarDeclaracaoPeriodicaIVARequest";
@@ -542,7 +543,7 @@ namespace NorreZo
             }
             else
             {
-                Body.AppendFormat(soap_body_mod22, RequestName, RequestNS, DecVersion, DecFileBase64, DecAceitaAlerts.ToString().ToLower());
+                Body.AppendFormat(soap_body_mod22_submeter, RequestName, RequestNS, DecVersion, DecFileBase64, DecAceitaAlerts.ToString().ToLower());
             }
             StringBuilder SendXML = new StringBuilder();
             SendXML.AppendLine("<?xml version=\"1.0\" encoding=\"utf-8\" standalone=\"no\"?>");

@@ -24,6 +24,12 @@ namespace NorreZo
         /// </summary>
         public const string bEnc = "NorreZo.MainMod.bEnc";
 
+        /// <summary>
+        /// Cifra da password do certificado que CAt envia ao serviço do fornecedor (CheckATCert).
+        /// A cifra do fornecedor não se conhece: usa-se a do CSSL com a chave comum bEnc.
+        /// </summary>
+        public static readonly cTD td = new cTD();
+
         static readonly string[] mMeses = new string[12] { "janeiro", "fevereiro", "março", "abril", "maio", "junho", "julho", "agosto", "setembro", "outubro", "novembro", "dezembro" };
 
         #region Valores

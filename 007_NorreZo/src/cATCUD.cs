@@ -2,7 +2,7 @@ using System;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using System.Security;
-using Norrezo.at_ATCUD;
+using NorreZo.wscComunicacaoSeries;
 
 
 namespace Norrezo
@@ -81,7 +81,7 @@ namespace Norrezo
             string securityPath = "";
             if (Testes)
             {
-                securityPath = "https://servicos.portaldasfinancas.gov.pt:722/SeriesWSService";
+                securityPath = ATServicos.Url("https://servicos.portaldasfinancas.gov.pt:722/SeriesWSService");
             }
             else
             {
@@ -93,6 +93,9 @@ namespace Norrezo
             if (ATCert == null) { throw new Exception("O certificado da AT não foi encontrado no sistema!"); }
             if (ClientCert == null) { throw new Exception("O certificado da Jalridor não foi encontrado no sistema!"); }
 
+            // A blank address (production) is reported as -10000, as a failed call.
+            try
+            {
             // Transport security with a client certificate: the TLS handshake presents ClientCert,
             // and the SOAP header carries the user credentials.
             System.ServiceModel.BasicHttpBinding trustedRoutingAPI = new System.ServiceModel.BasicHttpBinding(System.ServiceModel.BasicHttpSecurityMode.Transport);
@@ -111,8 +114,6 @@ namespace Norrezo
             // every call made by this client.
             wsClient.Endpoint.Behaviors.Add(messageInspector);
 
-            try
-            {
                 // Numbers are sent as text, and the planned start date is sent as the value parsed
                 // from DataPrevistaInicio.
                 registarSerieRequest request1 = new registarSerieRequest(Serie, TipoSerie, ClasseDoc, TipoMovClassifica, NumIni.ToString(), dNumIni, NumCertSoftware.ToString(), MeioProcessamento);
@@ -145,7 +146,7 @@ namespace Norrezo
             string securityPath = "";
             if (Testes)
             {
-                securityPath = "https://servicos.portaldasfinancas.gov.pt:722/SeriesWSService";
+                securityPath = ATServicos.Url("https://servicos.portaldasfinancas.gov.pt:722/SeriesWSService");
             }
             else
             {
@@ -155,6 +156,8 @@ namespace Norrezo
             if (ATCert == null) { throw new Exception("O certificado da AT não foi encontrado no sistema!"); }
             if (ClientCert == null) { throw new Exception("O certificado da Jalridor não foi encontrado no sistema!"); }
 
+            try
+            {
             System.ServiceModel.BasicHttpBinding trustedRoutingAPI = new System.ServiceModel.BasicHttpBinding(System.ServiceModel.BasicHttpSecurityMode.Transport);
             trustedRoutingAPI.Security.Mode = System.ServiceModel.BasicHttpSecurityMode.Transport;
             trustedRoutingAPI.Security.Transport.ClientCredentialType = System.ServiceModel.HttpClientCredentialType.Certificate;
@@ -191,8 +194,6 @@ namespace Norrezo
 
 
             consultarSeriesResponse res1 = new consultarSeriesResponse();
-            try
-            {
                 consultarSeriesRequest request1 = new consultarSeriesRequest();
 
                 request1.serie = Serie;

@@ -178,11 +178,11 @@ namespace Norrezo
                 var urlToUse = "";
                 if (Testes)
                 {
-                    urlToUse = "https://servicos.portaldasfinancas.gov.pt:701/sgdtws/documentosTransporte";
+                    urlToUse = ATServicos.Url("https://servicos.portaldasfinancas.gov.pt:701/sgdtws/documentosTransporte");
                 }
                 else
                 {
-                    urlToUse = "https://servicos.portaldasfinancas.gov.pt:401/sgdtws/documentosTransporte";
+                    urlToUse = ATServicos.Url("https://servicos.portaldasfinancas.gov.pt:401/sgdtws/documentosTransporte");
                 }
 
                 //Descarrega o certificado para memória
@@ -916,7 +916,7 @@ namespace Norrezo
                 var urlToUse = "";
                 if (Testes)
                 {
-                    urlToUse = "https://servicos.portaldasfinancas.gov.pt:702/sgdtws/GuiasAquisicaoProdAgricola";
+                    urlToUse = ATServicos.Url("https://servicos.portaldasfinancas.gov.pt:702/sgdtws/GuiasAquisicaoProdAgricola");
                 }
                 else
                 {
@@ -1198,7 +1198,7 @@ namespace Norrezo
             SSdocument.AppendFormat(@"<MovementDate>{0}</MovementDate>", DocData);
             SSdocument.AppendFormat(@"<MovementType>{0}</MovementType>", TipoMovClassifica);
             SSdocument.Append(new cATDadosTransp_VarTag("MovementStartTime", MovementStartTime).GetVarTag());
-            SSdocument.AppendFormat(@"<InAcores>{0}</InAcores>", InAcores.ToString());
+            SSdocument.AppendFormat(@"<InAcores>{0}</InAcores>", InAcores.ToString().ToLower());
             SSdocument.AppendFormat(@"<FarmerTaxID>{0}</FarmerTaxID>", FarmerTaxID);
 
             StringBuilder request_header = new StringBuilder();
@@ -1209,7 +1209,7 @@ namespace Norrezo
                                                     hCreated);
 
             StringBuilder request_str = new StringBuilder();
-            request_str.AppendFormat(soap_request.Replace("'", "\""),
+            request_str.AppendFormat(guiaprodagricprev_soap_request_.Replace("'", "\""),
                                                     request_header,
                                                     SSdocument.ToString()
                                                    );
@@ -1277,7 +1277,7 @@ namespace Norrezo
                 var urlToUse = "";
                 if (Testes)
                 {
-                    urlToUse = "https://servicos.portaldasfinancas.gov.pt:702/sgdtws/GuiasAquisicaoProdAgricola";
+                    urlToUse = ATServicos.Url("https://servicos.portaldasfinancas.gov.pt:702/sgdtws/GuiasAquisicaoProdAgricola");
                 }
                 else
                 {
@@ -1624,7 +1624,7 @@ namespace Norrezo
                                                     hCreated);
 
             StringBuilder request_str = new StringBuilder();
-            request_str.AppendFormat(soap_request.Replace("'", "\""),
+            request_str.AppendFormat(guiaprodagricpost_soaprequest.Replace("'", "\""),
                                                     request_header,
                                                     SSdocument.ToString()
                                                    );
