@@ -383,15 +383,15 @@ namespace Norrezo
                 }
                 else
                 {
-                    cert_x509 = new X509Certificate2();
+                    // Import on an empty X509Certificate2 throws under Mono ("immutable"): the constructor does the same.
                     if (Exportable == true)
                     {
-                        cert_x509.Import(CertPath, CertPwd, X509KeyStorageFlags.Exportable | X509KeyStorageFlags.PersistKeySet);
+                        cert_x509 = new X509Certificate2(CertPath, CertPwd, X509KeyStorageFlags.Exportable | X509KeyStorageFlags.PersistKeySet);
                         cert_x509_collection.Import(CertPath, CertPwd, X509KeyStorageFlags.Exportable | X509KeyStorageFlags.PersistKeySet);                        
                     }
                     else
                     {
-                        cert_x509.Import(CertPath, CertPwd, X509KeyStorageFlags.PersistKeySet);
+                        cert_x509 = new X509Certificate2(CertPath, CertPwd, X509KeyStorageFlags.PersistKeySet);
                         cert_x509_collection.Import(CertPath, CertPwd, X509KeyStorageFlags.Exportable | X509KeyStorageFlags.PersistKeySet);
                     }
                 }

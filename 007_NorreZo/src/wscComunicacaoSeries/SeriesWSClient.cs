@@ -5,24 +5,24 @@ namespace NorreZo.wscComunicacaoSeries {
 
     [System.ServiceModel.MessageContractAttribute(WrapperName="registarSerie", WrapperNamespace="http://at.gov.pt/", IsWrapped=true)]
     public class registarSerieRequest {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=0)]
         public string serie;
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=1)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=1)]
         public string tipoSerie;
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=2)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=2)]
         public string classeDoc;
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=3)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=3)]
         public string tipoDoc;
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=4)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=4)]
         [XmlElement(DataType="integer")]
         public string numInicialSeq;
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=5)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=5)]
         [XmlElement(DataType="date")]
         public System.DateTime dataInicioPrevUtiliz;
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=6)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=6)]
         [XmlElement(DataType="integer")]
         public string numCertSWFatur;
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=7)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=7)]
         public string meioProcessamento;
 
         public registarSerieRequest() {
@@ -42,7 +42,7 @@ namespace NorreZo.wscComunicacaoSeries {
 
     [System.ServiceModel.MessageContractAttribute(WrapperName="registarSerieResponse", WrapperNamespace="http://at.gov.pt/", IsWrapped=true)]
     public class registarSerieResponse {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=0)]
         public seriesResp registarSerieResp;
     }
 
@@ -56,29 +56,29 @@ namespace NorreZo.wscComunicacaoSeries {
 
     [System.ServiceModel.MessageContractAttribute(WrapperName="consultarSeries", WrapperNamespace="http://at.gov.pt/", IsWrapped=true)]
     public class consultarSeriesRequest {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=0)]
         public string serie;
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=1)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=1)]
         public string tipoSerie;
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=2)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=2)]
         public string classeDoc;
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=3)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=3)]
         public string tipoDoc;
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=4)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=4)]
         public string codValidacaoSerie;
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=5)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=5)]
         [XmlElement(DataType="date")]
         public System.Nullable<System.DateTime> dataRegistoDe;
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=6)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=6)]
         [XmlElement(DataType="date")]
         public System.Nullable<System.DateTime> dataRegistoAte;
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=7)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=7)]
         public string estado;
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName="consultarSeriesResponse", WrapperNamespace="http://at.gov.pt/", IsWrapped=true)]
     public class consultarSeriesResponse {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=0)]
         public consultSeriesResp consultarSeriesResp;
     }
 
