@@ -10,9 +10,9 @@
 // - /dm22ircws, /iesws, /dpivaws (validar/submeter declaração): the declaration (Base64) must be
 //   XML; an element named like "nif" without a valid NIF is an error, an empty element an alert;
 //   submitting refuses errors, and alerts unless aceitaAlertas is true.
-// Every request must carry the WS-Security UsernameToken (Username, Password, Nonce, Created, in
-// Base64 where encrypted; not decrypted here): else a SOAP fault (AuthenticationFailed for the
-// declarations).
+// Every request must carry the WS-Security UsernameToken (Username, Password, Nonce, Created;
+// Password and Nonce encrypted, in Base64; not decrypted here): else a SOAP fault
+// (AuthenticationFailed for the declarations).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -38,7 +38,7 @@ namespace ATServices
             List<XElement> tokens;
             try
             {
-                XDocument doc = XDocument.Parse(body);
+                XDocument doc = XDocument.Parse(body.TrimStart((char)0xFEFF));
                 op = doc.Root.Elements().First(e => e.Name.LocalName == "Body").Elements().First();
                 tokens = doc.Descendants().Where(e => e.Name.LocalName == "UsernameToken").ToList();
             }
@@ -77,7 +77,7 @@ namespace ATServices
             {
                 string v = Texto(t, n);
                 if (v.Length == 0) return "Autenticação falhou: " + n + " em falta";
-                if (n != "Username")
+                if (n == "Password" || n == "Nonce")
                 {
                     try { Convert.FromBase64String(v); }
                     catch (FormatException) { return "Autenticação falhou: " + n + " não está cifrado (Base64)"; }

@@ -67,7 +67,6 @@ namespace ATServices
                     string path = partes.Length > 1 ? partes[1] : "/";
                     int status;
                     string resp = Servicos.Responder(path, action, Encoding.UTF8.GetString(body), out status);
-                    if (Environment.GetEnvironmentVariable("ATSERVICES_DEBUG") != null) Console.Error.WriteLine(path + "\n" + Encoding.UTF8.GetString(body) + "\n" + resp);
                     byte[] r = Encoding.UTF8.GetBytes(resp);
                     Escrever(ssl, Encoding.ASCII.GetBytes(string.Format("HTTP/1.1 {0} {1}\r\nContent-Type: text/xml; charset=utf-8\r\nContent-Length: {2}\r\nConnection: close\r\n\r\n", status, status == 200 ? "OK" : "Internal Server Error", r.Length)));
                     Escrever(ssl, r);
