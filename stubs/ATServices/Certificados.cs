@@ -1,7 +1,8 @@
 // Stand-in for the AT's certificates (part of the AT services stand-in, see Program.cs): makes
 // a test CA, the TLS certificate of the stand-in (CN=localhost, issued by the CA), the "AT public
 // key" certificate whose key encrypts the request keys, and a software (client) certificate,
-// with BouncyCastle. Files: ca.cer, servidor.pfx, at.cer, at.pfx, cliente.pfx (password "teste").
+// with BouncyCastle. Files: ca.cer, ca.pem (for cert-sync), servidor.pfx, at.cer, at.pfx,
+// cliente.pfx (password "teste").
 using System;
 using System.IO;
 using Org.BouncyCastle.Asn1.X509;
@@ -27,6 +28,7 @@ namespace ATServices
             AsymmetricCipherKeyPair caKey = Chave();
             X509Certificate ca = Emitir("CN=AT Teste CA", caKey.Public, "CN=AT Teste CA", caKey.Private, true, null);
             File.WriteAllBytes(Path.Combine(dir, "ca.cer"), ca.GetEncoded());
+            File.WriteAllText(Path.Combine(dir, "ca.pem"), "-----BEGIN CERTIFICATE-----\n" + Convert.ToBase64String(ca.GetEncoded(), Base64FormattingOptions.InsertLineBreaks) + "\n-----END CERTIFICATE-----\n");
 
             AsymmetricCipherKeyPair k = Chave();
             X509Certificate srv = Emitir("CN=localhost", k.Public, "CN=AT Teste CA", caKey.Private, false, "localhost");

@@ -23,9 +23,7 @@ namespace Enterprise.Tests.NorreZo
         {
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Dir, "config"));
             Certificados.Criar(Dir);
-            string pem = Path.Combine(Dir, "ca.pem");
-            File.WriteAllText(pem, "-----BEGIN CERTIFICATE-----\n" + Convert.ToBase64String(File.ReadAllBytes(Path.Combine(Dir, "ca.cer")), Base64FormattingOptions.InsertLineBreaks) + "\n-----END CERTIFICATE-----\n");
-            Process.Start(new ProcessStartInfo("cert-sync", "--quiet --user " + pem) { UseShellExecute = false }).WaitForExit();
+            Process.Start(new ProcessStartInfo("cert-sync", "--quiet --user " + Path.Combine(Dir, "ca.pem")) { UseShellExecute = false }).WaitForExit();
 
             string a = "", b = "";
             new CAt().InstallCertificate(Path.Combine(Dir, "at.cer"), "", false, CertStore.certTrustedPeople, ref a, ref ATSN, ref b);
