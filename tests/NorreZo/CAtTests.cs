@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text.RegularExpressions;
 using ATServices;
 using NorreZo;
 using Norrezo;
@@ -39,7 +40,9 @@ namespace Enterprise.Tests.NorreZo
             using (ServidorSntp ntp = new ServidorSntp(0))
             {
                 Environment.SetEnvironmentVariable("NORREZO_NTP_HOST", "127.0.0.1:" + ntp.Port);
-                Assert.True(c.ClockSync());
+                // it sets the system clock: True where this process may (CAP_SYS_TIME)
+                ulong caps = Convert.ToUInt64(Regex.Match(File.ReadAllText("/proc/self/status"), @"CapEff:\s*(\w+)").Groups[1].Value, 16);
+                Assert.Equal((caps & (1UL << 25)) != 0, c.ClockSync());
             }
             Assert.False(c.ClockSync());
             Environment.SetEnvironmentVariable("NORREZO_NTP_HOST", null);
