@@ -35,13 +35,14 @@ namespace Norrezo
         {
             byte[] data = new byte[48];
             data[0] = 0x1B; // LI 0, versão 3, modo 3 (cliente)
-            DateTime t1 = DateTime.UtcNow;
-            SetTimestamp(data, 40, t1);
+            DateTime t1;
 
             using (UdpClient udp = new UdpClient())
             {
                 udp.Client.ReceiveTimeout = TimeOut;
                 udp.Connect(mHost, mPort);
+                t1 = DateTime.UtcNow;
+                SetTimestamp(data, 40, t1);
                 udp.Send(data, data.Length);
                 IPEndPoint ep = null;
                 data = udp.Receive(ref ep);
