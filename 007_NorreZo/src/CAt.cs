@@ -383,7 +383,7 @@ namespace Norrezo
                 }
                 else
                 {
-                    // Import on an empty X509Certificate2 throws under Mono ("immutable"): the constructor does the same.
+                    // Import num X509Certificate2 vazio falha no Mono ("immutable"): o construtor faz o mesmo.
                     if (Exportable == true)
                     {
                         cert_x509 = new X509Certificate2(CertPath, CertPwd, X509KeyStorageFlags.Exportable | X509KeyStorageFlags.PersistKeySet);
