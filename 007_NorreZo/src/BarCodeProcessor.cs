@@ -56,7 +56,7 @@ namespace NorreZo
 
 
         /// <summary>
-        /// Reads Codabar codes from the current image into Barcodes, which is never cleared here,
+        /// Reads QR and Codabar codes from the current image into Barcodes, which is never cleared here,
         /// so repeated calls add to earlier results. With tentaOutros set, it also scans grayscale
         /// copies at rising thresholds. Any exception triggers a full retry, up to MaxRetries extra
         /// attempts.
@@ -96,7 +96,8 @@ namespace NorreZo
                     reader.Options.PossibleFormats = new System.Collections.Generic.List<BarcodeFormat>()
 
                         {
-                            BarcodeFormat.CODABAR
+                            BarcodeFormat.CODABAR,
+                            BarcodeFormat.QR_CODE
                         };
 
 
@@ -164,7 +165,7 @@ namespace NorreZo
                                 //draw the original image on the new image
                                 //using the grayscale color matrix
                                 Rectangle rc = new Rectangle(0, 0, mBitmap.Width, mBitmap.Height);
-                                g.DrawImage(imgCopy, rc, 0, 0, mBitmap.Width, mBitmap.Height,
+                                g.DrawImage(mBitmap, rc, 0, 0, mBitmap.Width, mBitmap.Height,
                                     GraphicsUnit.Pixel, attributes);
                                 g.Save();
                                 // Decoding must happen before the copy is disposed just below.

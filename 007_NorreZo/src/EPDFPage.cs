@@ -244,9 +244,18 @@ namespace Norrezo
 
         internal static string mPDF4NetRendererSN = "PDF4NET-RENDERER-SERIAL-PLACEHOLDER";
 
+        /// <summary>
+        /// Draws the page once into a temp PNG (pageTempFile), which PageBitmap then loads.
+        /// </summary>
         internal void ProcessPageImage()
         {
-
+            if (pageTempFile.Length > 0 && File.Exists(pageTempFile))
+                return;
+            pageTempFile = System.IO.Path.GetTempFileName();
+            using (Bitmap bmp = mBaseContent.RenderPage(mPageNumber - 1))
+            {
+                bmp.Save(pageTempFile, ImageFormat.Png);
+            }
         }
 
         public Bitmap PageBitmap

@@ -268,7 +268,7 @@ namespace Norrezo
         {
             if (mOnFileAdded)
             {
-                mOnFileAdded = true;
+                return;
             }
             //
             mOnFileAdded = true;

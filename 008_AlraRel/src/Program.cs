@@ -22,7 +22,8 @@ namespace AlraRel {
                 sproc[1] = string.Format("{0}ECU_processdir", Path.GetTempPath());
             }
 
-            var processdirectory = sproc[1];
+            // The page images go through GDI+, which takes no backslash paths outside Windows.
+            var processdirectory = sproc[1].Replace('\\', Path.DirectorySeparatorChar);
             if (!Directory.Exists(processdirectory)) {
                 var dir = Directory.CreateDirectory(processdirectory);
             } else {
@@ -67,7 +68,7 @@ namespace AlraRel {
                     pagecount = pdf.Pages.Count - 1;
                     for (int ii = 0; ii < pdf.Pages.Count; ii++) {
                         Bitmap tw = pdf.GetPageBitmap(ii);
-                        tw.Save($"{processdirectory}\\page{ii+1}.png", ImageFormat.Png);
+                        tw.Save(Path.Combine(processdirectory, $"page{ii+1}.png"), ImageFormat.Png);
                         tw.Dispose();
                     }
                     pdf.Dispose();
@@ -76,12 +77,12 @@ namespace AlraRel {
                     pe.LoadTiff(fpath);
                     pagecount = pe.Pages.Count; 
                     for (int ii = 0; ii < pe.Pages.Count; ii++) {
-                        pe.Pages[ii].Save($"{processdirectory}\\page{ii+1}.png", ImageFormat.Png);
+                        pe.Pages[ii].Save(Path.Combine(processdirectory, $"page{ii+1}.png"), ImageFormat.Png);
                     }
                     pe.Dispose();
                 } else {
                     Bitmap tw = new Bitmap(fpath);
-                    tw.Save($"{processdirectory}\\page{1}.png", ImageFormat.Png);
+                    tw.Save(Path.Combine(processdirectory, $"page{1}.png"), ImageFormat.Png);
                     tw.Dispose();
                 }
             } catch {
@@ -93,7 +94,7 @@ namespace AlraRel {
             // extra index simply finds no file and is skipped.
             for (int ii = 0; ii <= pagecount; ii++)
             {
-                var imgpath = $"{processdirectory}\\page{ii+1}.png";
+                var imgpath = Path.Combine(processdirectory, $"page{ii+1}.png");
                 if (!File.Exists(imgpath)) {
                     continue;
                 }
