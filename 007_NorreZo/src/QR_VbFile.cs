@@ -252,7 +252,8 @@ namespace Norrezo
             UriBuilder uri = new UriBuilder(callExe);
             string path = Uri.UnescapeDataString(uri.Path);
             string dir = Path.GetDirectoryName(path);
-            dir = string.Format("{0}\\{1}", dir, "AlraRel.exe");
+            // Mono takes the program's folder (where NorreZo.dll is) only from a native path.
+            dir = Path.Combine(dir, "AlraRel.exe");
 
             //Dir where program is! 
             ProcessStartInfo myProc = new ProcessStartInfo(dir, procName);
