@@ -11,7 +11,7 @@ namespace NorreZo
     public class cQRCode : IQRCode
     {
         /// <summary>
-        /// Returns the QR image as an OLE picture for COM callers, or null if encoding fails. For
+        /// Returns the QR image (a System.Drawing.Bitmap) for COM callers, or null if encoding fails. For
         /// example, the data is too long for the forced version.
         /// </summary>
         public object GeraQRCode(string dataToEncode, int height_px, int width_px, int margin_px, int versao)
@@ -55,7 +55,9 @@ namespace NorreZo
 
                 var bitmap = new System.Drawing.Bitmap(barcodeWriter.Write(dataToEncode));
 
-                return (stdole.StdPicture)Microsoft.VisualBasic.Compatibility.VB6.Support.ImageToIPictureDisp(bitmap);
+                // The OLE picture (stdole) is not to be had outside Windows: the image goes back as
+                // the System.Drawing bitmap it would wrap.
+                return bitmap;
             }
             catch
             {

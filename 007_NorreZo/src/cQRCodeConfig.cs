@@ -148,7 +148,7 @@ namespace NorreZo
             MainMod.AddField(conn, "ECU_QRCodeConfig", "BaseName", "varchar(50) null", true);
             MainMod.AddField(conn, "ECU_QRCodeConfig", "KeyName", "varchar(200) null", true);
             MainMod.AddField(conn, "ECU_QRCodeConfig", "KeyValue", "text null", true);
-            MainMod.CreateIndex(conn, "ECU_QRCodeConfig_IDX1", "ECU_QRCodeConfig", "basename,key", true);
+            MainMod.CreateIndex(conn, "ECU_QRCodeConfig_IDX1", "ECU_QRCodeConfig", "BaseName,KeyName", true);
 
             conn.Close();
             conn.Dispose();
