@@ -9,10 +9,11 @@ using Xunit;
 
 namespace Enterprise.Tests.NorreZo
 {
+    [Collection("Windows")]
     public class cWebHelperTests
     {
         // DownloadFile pumps window messages (Application.DoEvents): without a display, start Xvfb.
-        static void EnsureDisplay()
+        internal static void EnsureDisplay()
         {
             if (!string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY"))) return;
             string d = ":" + new Random().Next(200, 900);

@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using Enterprise.Tests.SqlServer;
+using Newtonsoft.Json.Linq;
+using NorreZo;
+using Norrezo;
+using Xunit;
+
+namespace Enterprise.Tests.NorreZo
+{
+    // Windows are driven from one thread at a time (Mono's WinForms), as in cWebHelperTests.
+    [Collection("Windows")]
+    public class QRCodeTests : IClassFixture<SqlServerFixture>
+    {
+        readonly SqlServerFixture sql;
+
+        public QRCodeTests(SqlServerFixture sql)
+        {
+            this.sql = sql;
+        }
+
+        static void Pump(Func<bool> until, bool windows = true)
+        {
+            var sw = Stopwatch.StartNew();
+            while (!until() && sw.ElapsedMilliseconds < 60000) { if (windows) Application.DoEvents(); Thread.Sleep(20); }
+        }
+
+        [Fact]
+        public void QR_VbFileListReportsFilesDroppedInTheFolderWithTheirCodes()
+        {
+            string d = QrFiles.NewDir();
+            var list = new QR_VbFileList();
+            var processed = new List<string>();
+            list.FileProcessed += key => { lock (processed) processed.Add(key); };
+            Assert.True(list.SetPath(d));
+            list.SetFSWEvents(true);
+
+            string png = Path.Combine(d, "a.png");
+            QrFiles.Png(png + ".tmp", QrFiles.Code1);
+            File.Move(png + ".tmp", png);
+            Pump(() => { lock (processed) return processed.Count > 0; }, false);
+
+            Assert.Equal(new[] { png }, processed);
+            Assert.Equal(1, list.GetElementByKey(png).State);
+            Assert.Equal(QrFiles.Code1 + "[NEW_BAR_CODE]", list.GetElementByKey(png).QRCodes);
+        }
+
+        [Fact]
+        public void MoveFilesWindowMovesTheFilesOfTheGivenTaxpayers()
+        {
+            cWebHelperTests.EnsureDisplay();
+            string d = QrFiles.NewDir(), dest = QrFiles.NewDir();
+            QrFiles.Png(Path.Combine(d, "nosso.png"), QrFiles.Code1);
+            QrFiles.Png(Path.Combine(d, "outro.png"), QrFiles.Code2);
+            var events = new List<string>();
+            var m = new EQRCode_MoveFiles();
+            m.FormShown += () => events.Add("shown");
+            m.PathChanged += p => events.Add("path " + p);
+            m.OnCompleted += () => events.Add("completed");
+
+            m.InitMoveFiles(0, d, dest, "111111111;123456789", 700, 400, 10, 10, 150, 0, 0);
+            m.ShowForm();
+            Pump(() => events.Contains("shown") && !m.HasPendingWorkers());
+            Form form = Application.OpenForms[Application.OpenForms.Count - 1];
+            ((Button)form.Controls[2].Controls[1]).PerformClick();
+
+            Assert.True(m.IsWindowVisible);
+            Assert.Equal(new[] { "path " + d, "shown", "completed" }, events);
+            Assert.Equal(new[] { Path.Combine(dest, "nosso.png") }, Directory.GetFiles(dest));
+            form.Close();
+            int w = 0, h = 0, t = 0, l = 0, c1 = 0, c2 = 0, c3 = 0;
+            m.GetWindowPars(ref w, ref h, ref t, ref l, ref c1, ref c2, ref c3);
+            Assert.False(m.IsWindowVisible);
+            Assert.Equal(new[] { 700, 400, 150 }, new[] { w, h, c1 });
+        }
+
+        [Fact]
+        public void CQRCodeConfigSavesTheSettingsAsAQRImage()
+        {
+            cWebHelperTests.EnsureDisplay();
+            using (var c = new System.Data.SqlClient.SqlConnection(sql.ConnectionString("master")))
+            {
+                c.Open();
+                new System.Data.SqlClient.SqlCommand("Create Database qrcfg", c).ExecuteNonQuery();
+            }
+            string png = Path.Combine(QrFiles.NewDir(), "config.png");
+            var cfg = new CQRCodeConfig();
+            cfg.Init("App1", sql.Server, "qrcfg", "sa", "x");
+            cfg.AddConfig("servidor", "10.0.0.5", false, false, "");
+            cfg.AddConfig("senha", "segredo", true, true, "Palavra-passe");
+            cfg.SaveQRCodeToFile(png);
+
+            JObject app = (JObject)JObject.Parse(QrFiles.ReadQr(png))["App1"];
+            Assert.Equal("10.0.0.5", (string)app["servidor"]);
+            Assert.Equal("segredo", new CSSL().Decrypt((string)app["senha"], MainMod.bEnc));
+        }
+
+        [Fact]
+        public void CQRCodeGivesTheQRBitmapOrNullWhenTheTextDoesNotFit()
+        {
+            var qr = new cQRCode();
+            using (var b = (System.Drawing.Bitmap)qr.GeraQRCode(QrFiles.Code1, 300, 300, 2, 0))
+                Assert.Equal(QrFiles.Code1, new ZXing.BarcodeReader().Decode(b).Text);
+            Assert.Null(qr.GeraQRCode(new string('x', 400), 300, 300, 2, 1));
+        }
+    }
+}
