@@ -12,7 +12,8 @@ namespace Enterprise.Tests.NorreZo
     [Collection("Windows")]
     public class cWebHelperTests
     {
-        // DownloadFile pumps window messages (Application.DoEvents): without a display, start Xvfb.
+        // DownloadFile pumps window messages (Application.DoEvents), and the window tests show
+        // windows: without a display, start Xvfb.
         internal static void EnsureDisplay()
         {
             if (!string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY"))) return;
