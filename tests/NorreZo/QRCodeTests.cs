@@ -93,6 +93,13 @@ namespace Enterprise.Tests.NorreZo
             cfg.AddConfig("servidor", "10.0.0.5", false, false, "");
             cfg.AddConfig("senha", "segredo", true, true, "Palavra-passe");
             cfg.SaveQRCodeToFile(png);
+            using (var c = new System.Data.SqlClient.SqlConnection(sql.ConnectionString("qrcfg")))
+            {
+                c.Open();
+                // The table and its index on BaseName, KeyName are made before the image.
+                var cmd = new System.Data.SqlClient.SqlCommand("Select Count(*) From sys.indexes Where name = 'ECU_QRCodeConfig_IDX1'", c);
+                Assert.Equal(1, Convert.ToInt32(cmd.ExecuteScalar()));
+            }
 
             JObject app = (JObject)JObject.Parse(QrFiles.ReadQr(png))["App1"];
             Assert.Equal("10.0.0.5", (string)app["servidor"]);
