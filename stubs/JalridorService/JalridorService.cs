@@ -13,7 +13,8 @@
 //   GET /Mensagem.aspx?id=<id> -> the notice's text.
 //   AppDownloads_GetAvailableFiles(pp, appName) -> DataTable Ficheiro ("<app>/<file>"), Data, Tamanho
 //   AppDownloads_GetFileSizeInBytes(pp, fileName) -> size, -1 when there is no such file
-//   AppDownloads_GetFileChunk(pp, fileName, offset, bufferSize) -> those bytes (fewer at the end)
+//   AppDownloads_GetFileChunk(pp, fileName, offset, bufferSize) -> those bytes, at most 32 KB a call
+//     (fewer at the end)
 //   AppDownloads_GetFileDate(pp, fileName) -> "yyyy-MM-dd HH:mm:ss", "" when there is no such file
 //   GetCurrentFileName(pp, filePattern) -> "<app>/<file>" of the newest file matching the pattern
 //   HistoricoAcesso(p, id, licid, ...) -> appended to historico.txt; a fault when id or licid is empty
@@ -97,7 +98,7 @@ namespace SoapStandIns
                     if (f3 == null) throw new SoapFault("Client", "Ficheiro inexistente");
                     byte[] all = File.ReadAllBytes(f3.FullName);
                     long offset = long.Parse(a("offset"));
-                    int count = (int)Math.Max(0, Math.Min(int.Parse(a("bufferSize")), all.Length - offset));
+                    int count = (int)Math.Max(0, Math.Min(Math.Min(int.Parse(a("bufferSize")), 32 * 1024), all.Length - offset));
                     return SoapHost.Result(r, Convert.ToBase64String(all, (int)offset, count));
                 case "GetCurrentFileName":
                     FileInfo cur = Directory.Exists(files) ? new DirectoryInfo(files).GetFiles(a("filePattern"), SearchOption.AllDirectories).OrderByDescending(f => f.LastWriteTime).FirstOrDefault() : null;
