@@ -1073,8 +1073,7 @@ namespace Norrezo
             }
             catch (Exception ex)
             {
-                sqlcon.Close();
-                sqlcon.Dispose();
+                // The SQLite connection is already closed and disposed above.
                 sqltrans.Rollback();
                 sqltrans.Dispose();
                 sqlcon_sql.Close();

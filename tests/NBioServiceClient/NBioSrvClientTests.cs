@@ -20,7 +20,9 @@ namespace Enterprise.Tests.NBioServiceClient
 
         public NBioSrvClientTests() { host = StandIn.Start(port, finger); }
 
-        public void Dispose() { host.Abort(); File.Delete(finger); }
+        // Mono's net.tcp client leaves an ambient transaction on the thread (Transaction.Current),
+        // which later SqlClient connections on that thread would try to join.
+        public void Dispose() { host.Abort(); File.Delete(finger); System.Transactions.Transaction.Current = null; }
 
         private static int FreePort()
         {

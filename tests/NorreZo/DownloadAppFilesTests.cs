@@ -9,14 +9,13 @@ using Xunit;
 
 namespace Enterprise.Tests.NorreZo
 {
-    [Collection("Display")]
-    public class DownloadAppFilesTests : IDisposable
+    public class DownloadAppFilesTests : IClassFixture<DisplayFixture>, IDisposable
     {
         private readonly System.Net.HttpListener service;
         private readonly string data = Path.Combine(Path.GetTempPath(), "jalridorservice-test-" + Guid.NewGuid().ToString("N"));
         private readonly string dir = Path.Combine(Path.GetTempPath(), "downloads-test-" + Guid.NewGuid().ToString("N"));
 
-        public DownloadAppFilesTests()
+        public DownloadAppFilesTests(DisplayFixture display)
         {
             int port = SoapHost.FreePort();
             service = JalridorService.Start(port, data);

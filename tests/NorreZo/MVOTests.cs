@@ -6,14 +6,13 @@ using Xunit;
 
 namespace Enterprise.Tests.NorreZo
 {
-    [Collection("Display")]
-    public class MVOTests : IDisposable
+    public class MVOTests : IClassFixture<DisplayFixture>, IDisposable
     {
         private readonly System.Net.HttpListener service;
         private readonly int port = SoapHost.FreePort();
         private readonly string data = Path.Combine(Path.GetTempPath(), "mvo-test-" + Guid.NewGuid().ToString("N"));
 
-        public MVOTests()
+        public MVOTests(DisplayFixture display)
         {
             service = MVO.Start(port, data);
         }

@@ -9,17 +9,17 @@ using Xunit;
 
 namespace Enterprise.Tests.NorreZo
 {
-    [Collection("Display")]
-    public class MensagensTests : IDisposable
+    public class MensagensTests : IClassFixture<DisplayFixture>, IDisposable
     {
         private readonly System.Net.HttpListener service;
         private readonly string data = Path.Combine(Path.GetTempPath(), "jalridorservice-test-" + Guid.NewGuid().ToString("N"));
 
-        public MensagensTests()
+        public MensagensTests(DisplayFixture display)
         {
             int port = SoapHost.FreePort();
             service = JalridorService.Start(port, data);
-            Environment.SetEnvironmentVariable("NORREZO_PING_HOSTS", "127.0.0.1");
+            // The code pings with a 10 ms timeout: three tries of this machine, as it tries three hosts.
+            Environment.SetEnvironmentVariable("NORREZO_PING_HOSTS", "127.0.0.1;127.0.0.1;127.0.0.1");
             Environment.SetEnvironmentVariable("NORREZO_JALRIDORSERVICE_URL", "http://127.0.0.1:" + port + "/");
             Environment.SetEnvironmentVariable("NORREZO_JALRIDORMENSAGENS_URL", "http://127.0.0.1:" + port + "/Mensagem.aspx?id={0}");
             // The first call of a process builds the WCF client's serializers, which can outlast the
