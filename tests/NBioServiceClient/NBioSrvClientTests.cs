@@ -1,26 +1,41 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.ServiceModel;
 using NBioServiceClient;
 using Xunit;
-using StandIn = NBioService.NBioService;
 
 namespace Enterprise.Tests.NBioServiceClient
 {
-    // Each test starts the NBio service stand-in in-process on a free loopback port; the finger
-    // "on the reader" is the text of a temp file.
+    // Each test starts the NBio service stand-in (bin/NBioService.exe) on a free loopback port; the
+    // finger "on the reader" is the text of a temp file.
     public class NBioSrvClientTests : IDisposable
     {
         private readonly string finger = Path.GetTempFileName();
         private readonly int port = FreePort();
-        private ServiceHost host;
+        private readonly Process service;
         private readonly NBioSrvClient client = new NBioSrvClient();
 
-        public NBioSrvClientTests() { host = StandIn.Start(port, finger); }
+        public NBioSrvClientTests()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (dir != null && !File.Exists(Path.Combine(dir, "bin", "NBioService.exe"))) dir = Path.GetDirectoryName(dir);
+            service = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\"", Path.Combine(dir, "bin", "NBioService.exe"), port, finger))
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            });
+            service.StandardOutput.ReadLine();
+        }
 
-        public void Dispose() { host.Abort(); File.Delete(finger); }
+        private void StopService()
+        {
+            try { service.Kill(); } catch (InvalidOperationException) { }
+            service.WaitForExit();
+        }
+
+        public void Dispose() { StopService(); service.Dispose(); File.Delete(finger); }
 
         private static int FreePort()
         {
@@ -98,7 +113,7 @@ namespace Enterprise.Tests.NBioServiceClient
         [Fact]
         public void ReportsNoServiceRunning()
         {
-            host.Abort();
+            StopService();
 
             Assert.False(client.Init(Address));
             Assert.False(client.CheckService());
@@ -111,7 +126,7 @@ namespace Enterprise.Tests.NBioServiceClient
         public void ServiceGoneAfterInitIsReported()
         {
             Assert.True(client.Init(Address));
-            host.Abort();
+            StopService();
 
             Assert.False(client.CheckService());
             Assert.False(client.Init(Address));
