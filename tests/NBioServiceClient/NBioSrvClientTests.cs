@@ -1,28 +1,43 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.ServiceModel;
 using NBioServiceClient;
 using Xunit;
-using StandIn = NBioService.NBioService;
 
 namespace Enterprise.Tests.NBioServiceClient
 {
-    // Each test starts the NBio service stand-in in-process on a free loopback port; the finger
-    // "on the reader" is the text of a temp file.
+    // Each test starts the NBio service stand-in (bin/NBioService.exe) on a free loopback port; the
+    // finger "on the reader" is the text of a temp file.
     public class NBioSrvClientTests : IDisposable
     {
         private readonly string finger = Path.GetTempFileName();
         private readonly int port = FreePort();
-        private ServiceHost host;
+        private readonly Process service;
         private readonly NBioSrvClient client = new NBioSrvClient();
 
-        public NBioSrvClientTests() { host = StandIn.Start(port, finger); }
+        public NBioSrvClientTests()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (dir != null && !File.Exists(Path.Combine(dir, "bin", "NBioService.exe"))) dir = Path.GetDirectoryName(dir);
+            service = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\"", Path.Combine(dir, "bin", "NBioService.exe"), port, finger))
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            });
+            service.StandardOutput.ReadLine();
+        }
+
+        private void StopService()
+        {
+            try { service.Kill(); } catch (InvalidOperationException) { }
+            service.WaitForExit();
+        }
 
         // Mono's net.tcp client leaves an ambient transaction on the thread (Transaction.Current),
         // which later SqlClient connections on that thread would try to join.
-        public void Dispose() { host.Abort(); File.Delete(finger); System.Transactions.Transaction.Current = null; }
+        public void Dispose() { StopService(); service.Dispose(); File.Delete(finger); System.Transactions.Transaction.Current = null; }
 
         private static int FreePort()
         {
@@ -100,7 +115,7 @@ namespace Enterprise.Tests.NBioServiceClient
         [Fact]
         public void ReportsNoServiceRunning()
         {
-            host.Abort();
+            StopService();
 
             Assert.False(client.Init(Address));
             Assert.False(client.CheckService());
@@ -113,7 +128,7 @@ namespace Enterprise.Tests.NBioServiceClient
         public void ServiceGoneAfterInitIsReported()
         {
             Assert.True(client.Init(Address));
-            host.Abort();
+            StopService();
 
             Assert.False(client.CheckService());
             Assert.False(client.Init(Address));
