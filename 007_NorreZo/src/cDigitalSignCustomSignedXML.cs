@@ -13,6 +13,7 @@ using System.Net.Http.Headers;
 using System.Web.Script.Serialization;
 using System.Runtime.Serialization.Json;
 using System.Threading;
+using OtpNet;
 
 namespace Norrezo
 {
@@ -252,7 +253,7 @@ namespace Norrezo
         /// Reaches the private base method through reflection, so this depends on the framework's
         /// internal method name and signature.
         /// </summary>
-        private void BuildDigestedReferences()
+        protected void BuildDigestedReferences()
         {
             Type type = typeof(SignedXml);
 
@@ -267,7 +268,7 @@ namespace Norrezo
         /// </summary>
         /// <param name="hash">Hash algorithm object</param>
         /// <param name="prefix">Prefix to add</param>
-        private byte[] GetC14NDigest(HashAlgorithm hash, String prefix)
+        protected byte[] GetC14NDigest(HashAlgorithm hash, String prefix)
         {
             XmlDocument document = new XmlDocument();
             document.PreserveWhitespace = true;

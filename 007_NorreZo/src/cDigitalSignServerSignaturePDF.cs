@@ -27,6 +27,7 @@ using System.Net.Http.Headers;
 using System.Web.Script.Serialization;
 using System.Runtime.Serialization.Json;
 using System.Threading;
+using OtpNet;
 
 namespace Norrezo
 {

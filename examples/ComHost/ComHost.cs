@@ -7,7 +7,9 @@
 //   mono bin/ComHost.exe <ProgId|FullName> step [; step ...]
 //   step:  set <Property> <value>        get <Property>
 //          call <Method> [arg ...]       wait <milliseconds>
-// An argument @path is replaced by that file's text. Steps are separated by a lone ";".
+// An argument @path is replaced by that file's text; a byte[] parameter takes Base64 text, an
+// object parameter the name of a class to create (or a string its constructor takes). Steps are
+// separated by a lone ";".
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -135,6 +137,14 @@ namespace ComHost
             if (type == typeof(string) || type == typeof(object)) return value;
             if (type.IsEnum) return Enum.Parse(type, value, true);
             if (type == typeof(bool) && int.TryParse(value, out int b)) return b != 0;
+            if (type == typeof(byte[])) return Convert.FromBase64String(value.Trim());
+            // An object argument: a new object of the class the value names, as the COM caller
+            // would create and pass it, else one made from the value's text (e.g. a FileInfo).
+            if (type.IsClass && !type.IsArray)
+            {
+                Type named = FindClass(value);
+                return named != null && type.IsAssignableFrom(named) ? Activator.CreateInstance(named) : Activator.CreateInstance(type, value);
+            }
             return Convert.ChangeType(value, type, System.Globalization.CultureInfo.InvariantCulture);
         }
 
