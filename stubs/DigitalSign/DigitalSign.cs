@@ -15,8 +15,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Text;
 using System.Web;
 using Newtonsoft.Json.Linq;
 using Org.BouncyCastle.Cms;
@@ -62,7 +60,7 @@ namespace DigitalSign
             return Reply.Text(status, new JObject { ["errorCode"] = code, ["error_description"] = text }.ToString());
         }
 
-        static Reply Answer(HttpListenerRequest req, string body)
+        static Reply Answer(Request req, string body)
         {
             string path = req.Url.AbsolutePath.TrimEnd('/');
             if (path.EndsWith("/oauth/authorize"))
@@ -120,7 +118,7 @@ namespace DigitalSign
         }
 
         /// <summary>The login page; its form posts back here, and good credentials go on to redirect_uri with a code.</summary>
-        static Reply Authorize(HttpListenerRequest req, string body)
+        static Reply Authorize(Request req, string body)
         {
             string redirect = req.QueryString["redirect_uri"] ?? "";
             string message = "";

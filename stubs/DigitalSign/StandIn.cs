@@ -4,8 +4,11 @@
 // that signs digests with RSA PKCS#1 v1.5, so what it signs verifies against that certificate.
 using System;
 using System.IO;
+using System.Collections.Specialized;
 using System.Net;
+using System.Net.Sockets;
 using System.Text;
+using System.Web;
 using Org.BouncyCastle.Asn1;
 using Org.BouncyCastle.Asn1.X509;
 using Org.BouncyCastle.Crypto;
@@ -33,35 +36,88 @@ namespace StandIns
         }
     }
 
+    /// <summary>One HTTP request as the stand-ins read it.</summary>
+    public class Request
+    {
+        public string HttpMethod, ContentType;
+        public Uri Url;
+        public NameValueCollection QueryString, Headers = new NameValueCollection(StringComparer.OrdinalIgnoreCase);
+    }
+
     public static class LoopbackServer
     {
-        /// <summary>Serves http://127.0.0.1:port/ one request at a time, printing each.</summary>
-        public static void Serve(string name, int port, Func<HttpListenerRequest, string, Reply> answer)
+        /// <summary>
+        /// Serves http://127.0.0.1:port/ one request at a time, printing each. Plain HTTP/1.1 over a
+        /// socket, as Mono's HttpListener refuses (411) the body-less POSTs Mono's HttpWebRequest sends.
+        /// </summary>
+        public static void Serve(string name, int port, Func<Request, string, Reply> answer)
         {
-            var listener = new HttpListener();
-            listener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", port));
+            var listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
             Console.WriteLine("{0} stand-in on http://127.0.0.1:{1}/", name, port);
             while (true)
             {
-                HttpListenerContext ctx = listener.GetContext();
-                string body;
-                using (var sr = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
-                    body = sr.ReadToEnd();
-                Reply r;
-                try { r = answer(ctx.Request, body); }
-                catch (Exception ex) { r = Reply.Text(500, "{\"error\":\"" + ex.Message.Replace("\"", "'") + "\"}"); }
-                ctx.Response.StatusCode = r.Status;
-                ctx.Response.ContentType = r.ContentType;
-                if (r.Location != null) ctx.Response.RedirectLocation = r.Location;
-                ctx.Response.OutputStream.Write(r.Body, 0, r.Body.Length);
-                ctx.Response.Close();
-                Console.WriteLine("{0} {1} -> {2}", ctx.Request.HttpMethod, ctx.Request.Url.PathAndQuery, r.Status);
+                using (TcpClient client = listener.AcceptTcpClient())
+                using (NetworkStream ns = client.GetStream())
+                {
+                    try { Handle(ns, port, answer); }
+                    catch (IOException) { }
+                }
             }
         }
 
+        static string ReadLine(Stream s)
+        {
+            var sb = new StringBuilder();
+            int c;
+            while ((c = s.ReadByte()) >= 0 && c != '\n')
+                if (c != '\r') sb.Append((char)c);
+            return sb.ToString();
+        }
+
+        static void Handle(NetworkStream ns, int port, Func<Request, string, Reply> answer)
+        {
+            string[] first = ReadLine(ns).Split(' ');
+            if (first.Length < 2) return;
+            var req = new Request { HttpMethod = first[0], Url = new Uri(string.Format("http://127.0.0.1:{0}{1}", port, first[1])) };
+            req.QueryString = HttpUtility.ParseQueryString(req.Url.Query);
+            for (string line; (line = ReadLine(ns)).Length > 0;)
+                req.Headers.Add(line.Substring(0, line.IndexOf(':')).Trim(), line.Substring(line.IndexOf(':') + 1).Trim());
+            req.ContentType = req.Headers["Content-Type"];
+            if ((req.Headers["Expect"] ?? "").ToLower() == "100-continue")
+                Write(ns, "HTTP/1.1 100 Continue\r\n\r\n");
+            var body = new MemoryStream();
+            if ((req.Headers["Transfer-Encoding"] ?? "").ToLower() == "chunked")
+                for (int n; (n = Convert.ToInt32(ReadLine(ns).Split(';')[0], 16)) > 0; ReadLine(ns))
+                    Copy(ns, body, n);
+            else
+                Copy(ns, body, int.Parse(req.Headers["Content-Length"] ?? "0"));
+            string text = Encoding.UTF8.GetString(body.ToArray());
+
+            Reply r;
+            try { r = answer(req, text); }
+            catch (Exception ex) { r = Reply.Text(500, "{\"error\":\"" + ex.Message.Replace("\"", "'") + "\"}"); }
+            Write(ns, string.Format("HTTP/1.1 {0} {1}\r\nContent-Type: {2}\r\nContent-Length: {3}\r\nConnection: close\r\n{4}\r\n",
+                r.Status, ((HttpStatusCode)r.Status).ToString(), r.ContentType, r.Body.Length, r.Location != null ? "Location: " + r.Location + "\r\n" : ""));
+            ns.Write(r.Body, 0, r.Body.Length);
+            Console.WriteLine("{0} {1} -> {2}", req.HttpMethod, req.Url.PathAndQuery, r.Status);
+        }
+
+        static void Copy(Stream from, Stream to, int n)
+        {
+            var buf = new byte[8192];
+            for (int got; n > 0 && (got = from.Read(buf, 0, Math.Min(n, buf.Length))) > 0; n -= got)
+                to.Write(buf, 0, got);
+        }
+
+        static void Write(Stream s, string text)
+        {
+            byte[] b = Encoding.ASCII.GetBytes(text);
+            s.Write(b, 0, b.Length);
+        }
+
         /// <summary>The token of an "Authorization: Bearer x" (or other header) value, or "".</summary>
-        public static string Bearer(HttpListenerRequest req, string header = "Authorization")
+        public static string Bearer(Request req, string header = "Authorization")
         {
             string v = req.Headers[header] ?? "";
             return v.StartsWith("Bearer ", StringComparison.OrdinalIgnoreCase) ? v.Substring(7).Trim() : "";
