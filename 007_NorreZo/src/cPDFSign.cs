@@ -40,13 +40,14 @@ namespace NorreZo
                             String MotivoAssinatura)
         {
             bool retorno = false;
+            FileStream os = null;
 
             try
             {
                 PdfReader reader = new PdfReader(PDFFileName);
                 // The signed copy must be a different file, because the reader still holds the
                 // original open while the stamper writes.
-                FileStream os = new FileStream(PDFFileName + "_signed.pdf", FileMode.Create);
+                os = new FileStream(PDFFileName + "_signed.pdf", FileMode.Create);
 
                 // The stamper must be closed before the original is deleted. Otherwise the output
                 // file is incomplete and the source is still in use.
@@ -104,6 +105,8 @@ namespace NorreZo
             }
             catch (Exception)
             {
+                // The signed copy stays open otherwise, and the next call cannot write it.
+                if (os != null) os.Close();
             }
 
             return retorno;
