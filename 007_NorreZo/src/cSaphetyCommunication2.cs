@@ -348,9 +348,6 @@ namespace NorreZo
                         {
                             retorno = false;
                             StringBuilder err = new StringBuilder();
-                            // Errors here is declared as a list of object, so the cast in this
-                            // loop throws for any entry. The catch then reports the exception
-                            // message as the error.
                             foreach (Saphety2_Error err1 in result_data.Errors)
                             {
                                 if (err.Length > 0) err.Append('\r');
@@ -1024,7 +1021,7 @@ namespace NorreZo
             [DataMember(Name = "IsValid")]
             public bool IsValid { get; set; }
             [DataMember(Name = "Errors")]
-            public IList<object> Errors { get; set; }
+            public IList<Saphety2_Error> Errors { get; set; }
             [DataMember(Name = "Data")]
             public IList<Saphety2_documentFormats_Response_Datum> Data { get; set; }
         }
@@ -1082,7 +1079,7 @@ namespace NorreZo
             [DataMember(Name = "IsValid")]
             public bool IsValid { get; set; }
             [DataMember(Name = "Errors")]
-            public IList<object> Errors { get; set; }
+            public IList<Saphety2_Error> Errors { get; set; }
             [DataMember(Name = "Data")]
             public Saphety2_PdfAsyncRequest_Response_Data Data { get; set; }
         }
@@ -1245,7 +1242,7 @@ namespace NorreZo
             [DataMember(Name = "IsValid")]
             public bool IsValid { get; set; }
             [DataMember(Name = "Errors")]
-            public IList<object> Errors { get; set; }
+            public IList<Saphety2_Error> Errors { get; set; }
             [DataMember(Name = "Data")]
             public Saphety2_RequestStatus_Data Data { get; set; }
         }
