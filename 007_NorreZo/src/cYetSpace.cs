@@ -67,6 +67,7 @@ namespace Norrezo
 
             string token = "";
             errors = "";
+            requeststatus = "";
 
             if (endpoint.EndsWith("/")) endpoint = endpoint.Substring(0, endpoint.Length - 1);
 
@@ -122,6 +123,9 @@ namespace Norrezo
                         DataContractJsonSerializer ser = new DataContractJsonSerializer(typeof(YetSpace_Notification_Result));
                         MemoryStream stream = new MemoryStream(Encoding.UTF8.GetBytes(stringTask.Result));
                         YetSpace_Notification_Result _res = (YetSpace_Notification_Result)ser.ReadObject(stream);
+                        // Each notified transaction as "id:state;", the pairs ListaStatus names.
+                        foreach (YetSpace_Notification_Item item in _res.items)
+                            requeststatus += string.Format("{0}:{1};", item.transaction.id, item.transaction.transactionState);
 
                         res = true;
                     }
@@ -342,7 +346,7 @@ namespace Norrezo
                 {
                     var stringTask = responseMessage.Result.Content.ReadAsStringAsync();
                     // Success here is 201 Created, not 200 as in the lookup calls. Any other
-                    // status returns false, and the JSON body is not read.
+                    // status returns false with its name in errors; the JSON body is not read.
                     if (responseMessage.Result.StatusCode == HttpStatusCode.Created)
                     {
                         DataContractJsonSerializer ser = new DataContractJsonSerializer(typeof(YetSpace_PostDocument_Response));
@@ -357,6 +361,7 @@ namespace Norrezo
                     else
                     {
                         res = false;
+                        errors = responseMessage.Result.StatusCode.ToString();
                     }
                 }
             }
