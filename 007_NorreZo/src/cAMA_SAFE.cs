@@ -211,8 +211,8 @@ namespace NorreZo
                 if (newCredentialID.Trim().Length>0)
                 {
                     // UpdateDBCredentialID reports success as an empty string. Only then does the
-                    // local credentialID change, but newCredentialID is used for the token and
-                    // info calls either way.
+                    // local credentialID change, but newCredentialID is used for the token, info
+                    // and signing calls either way.
                     string ret = UpdateDBCredentialID(sqlServer, sqlDatabase, sqlLogin, sqlPWD, newCredentialID);
                     
                     if (ret.Trim().Length == 0)
@@ -297,14 +297,14 @@ namespace NorreZo
                 // C:\in\a_sig.xml. It replaces the source once signing succeeds.
                 string new_filename = Path.Combine(file2Sign.DirectoryName, Path.GetFileNameWithoutExtension(file2Sign.FullName) + "_sig" + file2Sign.Extension);
 
-                SignXML(endpoint, token, username, password, clientname, credentialID, numdocat, file2Sign.FullName, new_filename, reason, local, Cert_Info, false, ref error);
+                SignXML(endpoint, token, username, password, clientname, newCredentialID, numdocat, file2Sign.FullName, new_filename, reason, local, Cert_Info, false, ref error);
 
             }
             else if (file2Sign.Extension.ToLower().EndsWith(".pdf"))
             {
                 string new_filename = Path.Combine(file2Sign.DirectoryName, Path.GetFileNameWithoutExtension(file2Sign.FullName) + "_sig" + file2Sign.Extension);
 
-                SignPDF(csignobj, endpoint, token, username, password, clientname, credentialID, numdocat, file2Sign.FullName, new_filename, reason, local, Cert_Info, ref error, stampvisible, 
+                SignPDF(csignobj, endpoint, token, username, password, clientname, newCredentialID, numdocat, file2Sign.FullName, new_filename, reason, local, Cert_Info, ref error, stampvisible, 
                                                                 carimbo_x, carimbo_y, carimbo_imprime, enable_ltv);
             }
         }
@@ -441,7 +441,7 @@ namespace NorreZo
                         new CrlClientOnline(chain.ToArray())
                     };
 
-                    TSAClientBouncyCastle itsaClient = new TSAClientBouncyCastle("http://ts.cartaodecidadao.pt/tsa/server");
+                    TSAClientBouncyCastle itsaClient = new TSAClientBouncyCastle(ServiceSettings.Get("NORREZO_AMASAFE_TSA_URL", "http://ts.cartaodecidadao.pt/tsa/server"));
 
                     signer.SignDetached(pk, chain.ToArray(), crlList, ocsp, itsaClient, 0, PdfSigner.CryptoStandard.CMS, signPolicy);
                 }

@@ -10,7 +10,7 @@
 // or alias, 021001 wrong TOTP, 400 malformed hash. Each account has its own key and a certificate from
 // the stand-in's CA in <data>/<user>/ (cert.pem, ca.pem; chain.b64 is the chain as Base64 CMS, the
 // "chaincert" cDigitalSign.SignPDF/SignXML take). Signatures are logged to <data>/signed.log.
-//   mono bin/DigitalSign.exe [port (8096)] [data folder (<temp>/digitalsign)] user:password:totpID:base32secret …
+//   mono bin/DigitalSign.exe [port (8101)] [data folder (<temp>/digitalsign)] user:password:totpID:base32secret …
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -35,7 +35,7 @@ namespace DigitalSign
 
         public static void Main(string[] args)
         {
-            int port = args.Length > 0 ? int.Parse(args[0]) : 8096;
+            int port = args.Length > 0 ? int.Parse(args[0]) : 8101;
             data = args.Length > 1 ? args[1] : Path.Combine(Path.GetTempPath(), "digitalsign");
             foreach (string a in args.Skip(2))
             {

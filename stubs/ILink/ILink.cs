@@ -16,7 +16,7 @@
 // ERROR (with the reason) on its answer. Every call needs "Authorization: Bearer <app token>" with one
 // of the tokens given at start (401 otherwise) and, but for authentications, a registered "entity"
 // header (403 otherwise). Documents are kept in memory and their XML in <data>/.
-//   mono bin/ILink.exe [port (8097)] [data folder (<temp>/ilink)] apptoken …
+//   mono bin/ILink.exe [port (8102)] [data folder (<temp>/ilink)] apptoken …
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -44,7 +44,7 @@ namespace ILink
 
         public static void Main(string[] args)
         {
-            int port = args.Length > 0 ? int.Parse(args[0]) : 8097;
+            int port = args.Length > 0 ? int.Parse(args[0]) : 8102;
             data = args.Length > 1 ? args[1] : Path.Combine(Path.GetTempPath(), "ilink");
             Directory.CreateDirectory(data);
             appTokens.AddRange(args.Skip(2));

@@ -13,7 +13,7 @@
 //   GET  files/{docId}.pdf                                the signed PDF
 // Unknown token: 401; unknown ids: IsValid false with Code NotFound. The key and its certificate
 // (cert.pem, ca.pem) are in <data>/key; documents are kept in memory and their files in <data>/.
-//   mono bin/Saphety.exe [port (8098)] [data folder (<temp>/saphety)] user:password:intlVatCode …
+//   mono bin/Saphety.exe [port (8103)] [data folder (<temp>/saphety)] user:password:intlVatCode …
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -39,7 +39,7 @@ namespace Saphety
 
         public static void Main(string[] args)
         {
-            int port = args.Length > 0 ? int.Parse(args[0]) : 8098;
+            int port = args.Length > 0 ? int.Parse(args[0]) : 8103;
             data = args.Length > 1 ? args[1] : Path.Combine(Path.GetTempPath(), "saphety");
             accounts.AddRange(args.Skip(2).Select(a => a.Split(':')));
             key = new StandInKey(Path.Combine(data, "key"), "Saphety stand-in", "Saphety stand-in CA");

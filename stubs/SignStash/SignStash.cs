@@ -12,7 +12,7 @@
 // template text; XAdES here is an enveloped XML-DSig signature (RSA-SHA256, with the certificate; no
 // qualifying properties). Both made with the stand-in's key (<data>/key: cert.pem, ca.pem). With
 // preservationInfo the signed documents are kept in <data>/<folder>/ and listed in <data>/preserved.log.
-//   mono bin/SignStash.exe [port (8100)] [data folder (<temp>/signstash)] client_id:client_secret …
+//   mono bin/SignStash.exe [port (8105)] [data folder (<temp>/signstash)] client_id:client_secret …
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -37,7 +37,7 @@ namespace SignStash
 
         public static void Main(string[] args)
         {
-            int port = args.Length > 0 ? int.Parse(args[0]) : 8100;
+            int port = args.Length > 0 ? int.Parse(args[0]) : 8105;
             data = args.Length > 1 ? args[1] : Path.Combine(Path.GetTempPath(), "signstash");
             clients.AddRange(args.Skip(2));
             key = new StandInKey(Path.Combine(data, "key"), "SignStash stand-in", "SignStash stand-in CA");

@@ -9,7 +9,7 @@
 //        transaction{id, transactionState}}], count}: one for each of the user's transactions that
 //        reached Sent or Error
 // Unknown or missing tokens get 401, another user's or an unknown transaction 404. Kept in memory.
-//   mono bin/YetSpace.exe [port (8099)] user:password …
+//   mono bin/YetSpace.exe [port (8104)] user:password …
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -32,7 +32,7 @@ namespace YetSpace
 
         public static void Main(string[] args)
         {
-            int port = args.Length > 0 ? int.Parse(args[0]) : 8099;
+            int port = args.Length > 0 ? int.Parse(args[0]) : 8104;
             users.AddRange(args.Skip(1).Select(a => a.Split(':')));
             LoopbackServer.Serve("YetSpace", port, Answer);
         }
