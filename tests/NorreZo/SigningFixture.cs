@@ -22,7 +22,7 @@ namespace Enterprise.Tests.NorreZo
             int port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
             new Thread(() => main(new[] { port.ToString() }.Concat(args).ToArray())) { IsBackground = true }.Start();
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < 600; i++) // key generation at start can take a while
             {
                 try { using (new TcpClient("127.0.0.1", port)) return port; }
                 catch (SocketException) { Thread.Sleep(100); }
