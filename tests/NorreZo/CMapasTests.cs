@@ -8,6 +8,7 @@ using Xunit;
 
 namespace Enterprise.Tests.NorreZo
 {
+    [Collection("Windows")]
     public class CMapasTests
     {
         [Fact]

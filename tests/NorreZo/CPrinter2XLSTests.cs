@@ -8,6 +8,7 @@ using Xunit;
 
 namespace Enterprise.Tests.NorreZo
 {
+    [Collection("Windows")]
     public class CPrinter2XLSTests
     {
         // A printer-XML report: each printed text at its position (twips), two pages of lines.
