@@ -216,7 +216,9 @@ namespace NorreZo
             smtp.ReceiptTo = m_ReceiptTo;
 
             // The raw CRLF-separated attachment string is passed on, not the split array.
-            return smtp.SendMailVarious(SSL, AttachCRLF);
+            bool ret = smtp.SendMailVarious(SSL, AttachCRLF);
+            mErrors.Append(smtp.Errors());
+            return ret;
         }
 
 

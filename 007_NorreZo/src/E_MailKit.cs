@@ -155,7 +155,7 @@ namespace Norrezo
 			}
 			internal set
 			{
-				mActivo = false;
+				mActivo = value;
 			}
 		}
 
@@ -964,7 +964,7 @@ namespace Norrezo
 								String locCertTemp = System.IO.Path.GetTempPath();
 								if (!locCertTemp.EndsWith("\\"))
 								{
-									locCertTemp = String.Format("{0}\\");
+									locCertTemp = String.Format("{0}\\", locCertTemp);
 								}
 								locCertTemp = String.Format("{0}{1}", locCertTemp, drSql["Mail_SignCertTempName"].ToString());
 								// An existing file with the temp name is reused as it is. The
@@ -1077,7 +1077,7 @@ namespace Norrezo
 						String locCertTemp = System.IO.Path.GetTempPath();
 						if (!locCertTemp.EndsWith("\\"))
 						{
-							locCertTemp = String.Format("{0}\\");
+							locCertTemp = String.Format("{0}\\", locCertTemp);
 						}
 						locCertTemp = String.Format("{0}{1}", locCertTemp, Microsoft.Win32.Registry.GetValue(mRegKey, "Mail_SignCertTempName", "").ToString());
 						mCertTempFile = locCertTemp;

@@ -7,7 +7,6 @@ using MailKit;
 using MailKit.Security;
 using MimeKit;
 using MimeKit.Cryptography;
-using E_SMIMESignature;
 using System.Diagnostics;
 using System.Xml.Serialization;
 
@@ -40,6 +39,7 @@ namespace Norrezo
         /// The send queue. SendMail clears it and adds one message before each send.
         /// </summary>
         List<E_MailKitMessage> mMessages = new List<E_MailKitMessage>();
+        internal List<E_MailKitMessage> Messages { get { return mMessages; } }
         /// <summary>
         /// Collects error messages for the current send. SendMailVarious replaces it at the start
         /// of every call, so Errors() only shows the last attempt.
@@ -133,7 +133,7 @@ namespace Norrezo
         public string SignCertificateSerialNumber { get { return m_SignCertificateSerialNumber; } set { m_SignCertificateSerialNumber = value; } }
 
         #endregion
-        EGoogleSendCom.EGoogleSendClass mGmailSender = null;
+        EGoogleSend.CGMail mGmailSender = null;
         bool mLog = false;
         /// <summary>
         /// The client is rebuilt here because the protocol logger can only be attached when the
@@ -577,7 +577,7 @@ namespace Norrezo
                 {
                 if (mGmailSender == null)
                     {
-                    mGmailSender = new EGoogleSendCom.EGoogleSendClass();
+                    mGmailSender = new EGoogleSend.CGMail();
                     string sCliID = "<google-client-id>";
                     string sCliSec = "<google-client-secret>";
                     string sFrom = mFromAddress;
@@ -586,7 +586,7 @@ namespace Norrezo
                     int Expi = mOAuth.Token.Expiration;
                     // The sender keeps the access token and expiry it was given here. A later
                     // token refresh does not reach it unless ResetGoogle is called.
-                    mGmailSender.InitCGmail(ref sCliID, ref sCliSec, ref sFrom,ref sAccToken, ref sRefToken, ref Expi);
+                    mGmailSender.InitCGMail(sCliID, sCliSec, sFrom, sAccToken, sRefToken, Expi);
                     }
                 }
             catch (Exception ex)
@@ -601,7 +601,7 @@ namespace Norrezo
                 try
                     {
                     string MimeKitMsgText = mMessages[i].PrepareMimeMessage().ToString();
-                    mGmailSender.Send(ref MimeKitMsgText);
+                    mGmailSender.Send(MimeKitMsgText);
                     }
                 catch (Exception ex)
                     {

@@ -226,33 +226,33 @@ namespace Norrezo
                     }
                     else
                     {
-                        mimeMsgTosend.From.Add(new MailboxAddress(mFrom));
+                        mimeMsgTosend.From.Add(new MailboxAddress("", mFrom));
                     }
                 }
                 else
                 {
-                    mimeMsgTosend.From.Add(new MailboxAddress(mFrom));
+                    mimeMsgTosend.From.Add(new MailboxAddress("", mFrom));
                 }
             }
             else
             {
-                mimeMsgTosend.From.Add(new MailboxAddress(mFrom));
+                mimeMsgTosend.From.Add(new MailboxAddress("", mFrom));
             }
 
             if (mTo.Trim().Length > 0)
             {
                 foreach (string A in sTo)
                 {
-                    mimeMsgTosend.To.Add(new MailboxAddress(A));
+                    mimeMsgTosend.To.Add(new MailboxAddress("", A));
                 }
             }
             foreach (string A in sCC)
             {
-                mimeMsgTosend.Cc.Add(new MailboxAddress(A));
+                mimeMsgTosend.Cc.Add(new MailboxAddress("", A));
             }
             foreach (string A in sBCC)
             {
-                mimeMsgTosend.Bcc.Add(new MailboxAddress(A));
+                mimeMsgTosend.Bcc.Add(new MailboxAddress("", A));
             }
 
             mimeMsgTosend.Subject = mSubject;

@@ -4,7 +4,6 @@ using System.IO;
 using System.Net;
 using System.Text;
 using System.Web;
-using Norrezo.Properties;
 using Newtonsoft.Json;
 
 namespace Norrezo

@@ -201,7 +201,7 @@ namespace Norrezo
             object outlookMailItem = null;
             object oAttachments = null;
             bool isNewInstance = false;
-            Type typeoutlookApp = Type.GetTypeFromProgID("Outlook.Application");
+            Type typeoutlookApp = ComProgId.GetTypeFromProgID("Outlook.Application");
             Type typeolMailItem = null;
             Type oAttachmentsType = null;
             //Check whether there is an Outlook process running.
@@ -276,7 +276,7 @@ namespace Norrezo
                     object outlookMailItem = null;
                     object oAttachments = null;
                     bool isNewInstance = false;
-                    Type typeoutlookApp = Type.GetTypeFromProgID("Outlook.Application");
+                    Type typeoutlookApp = ComProgId.GetTypeFromProgID("Outlook.Application");
                     Type typeolMailItem = null;
                     Type oAttachmentsType = null;
                     //Check whether there is an Outlook process running.

@@ -93,7 +93,7 @@ namespace NorreZo
                 CC = CC.Replace(",", ";");
                 BCC = BCC.Replace(",", ";");
                 // Creates a new instance of Outlook
-                Type tpe = Type.GetTypeFromProgID("Outlook.Application");
+                Type tpe = ComProgId.GetTypeFromProgID("Outlook.Application");
                 if (tpe == null)
                 {
                     sbErrors.AppendFormat("O Outlook não foi encontrado neste computador.\r\nVerifique a instalação do mesmo.");
@@ -539,7 +539,7 @@ namespace NorreZo
                 }
 
                 sbErrors = new StringBuilder();
-                Type tpe = Type.GetTypeFromProgID("Outlook.Application");
+                Type tpe = ComProgId.GetTypeFromProgID("Outlook.Application");
                 if (tpe == null)
                 {
                     sbErrors.AppendFormat("O Outlook não foi encontrado neste computador.\r\nVerifique a instalação do mesmo.");
