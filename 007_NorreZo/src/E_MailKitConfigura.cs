@@ -91,6 +91,7 @@ namespace Norrezo
             b.Controls.Add(butAutorizar);
             Controls.Add(t);
             Controls.Add(b);
+            AcceptButton = butGravar;
             CancelButton = butCancelar;
 
             E_MailKitCom com = parent.eMailCom;

@@ -31,7 +31,7 @@ namespace SqlServerStandIn
                 + "CASE WHEN p.[notnull] = 1 OR p.pk = 1 THEN 0 ELSE 1 END AS isnullable " + Columns,
             "CREATE TEMP TABLE systypes (name TEXT COLLATE NOCASE, xtype INTEGER, xusertype INTEGER)",
             "INSERT INTO systypes " + string.Join(" UNION ALL ", Col.XTypes.Select(t => string.Format("SELECT '{0}', {1}, {1}", t.Key, t.Value))),
-            "CREATE TEMP VIEW sysindexes AS SELECT m.name COLLATE NOCASE AS name, t.rowid AS id, m.rowid AS indid FROM sqlite_master m "
+            "CREATE TEMP VIEW sysindexes AS SELECT m.name COLLATE NOCASE AS name, t.rowid AS id, m.rowid AS indid, t.rowid AS object_id FROM sqlite_master m "
                 + "JOIN sqlite_master t ON t.type = 'table' AND t.name = m.tbl_name WHERE m.type = 'index' AND m.name NOT LIKE 'sqlite%'",
             "CREATE TEMP VIEW INFORMATION_SCHEMA_TABLES AS SELECT 'dbo' AS TABLE_SCHEMA, m.name COLLATE NOCASE AS TABLE_NAME, "
                 + "CASE m.type WHEN 'view' THEN 'VIEW' ELSE 'BASE TABLE' END AS TABLE_TYPE " + Tables,

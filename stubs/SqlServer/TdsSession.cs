@@ -365,6 +365,13 @@ namespace SqlServerStandIn
                     if (st.Name.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0 || st.Name.StartsWith(".")) throw new SqlError(102, string.Format("Incorrect syntax near '{0}'.", st.Name));
                     using (var c = new SQLiteConnection("Data Source=" + server.DbPath(st.Name) + ";Pooling=False")) { c.Open(); }
                     break;
+                case "if":
+                    using (var cmd = new SQLiteCommand(st.Cond, db))
+                    {
+                        foreach (var p in pars) if (st.Cond.IndexOf(p.Key, StringComparison.OrdinalIgnoreCase) >= 0) cmd.Parameters.AddWithValue(p.Key, p.Value ?? DBNull.Value);
+                        if (Convert.ToInt64(cmd.ExecuteScalar()) == 1) { Statement(st.Then, pars, done); return; }
+                    }
+                    break;
                 case "begin": Begin(); break;
                 case "commit": Commit(); break;
                 case "rollback": Rollback(); break;

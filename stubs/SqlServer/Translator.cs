@@ -15,6 +15,8 @@
 //   DateAdd(d, n, x), DateDiff(minute|d, a, b), @@identity, SYSTEM_USER, IS_SRVROLEMEMBER,
 //   'a'+x string concatenation, T.a+T.b (joins text, adds numbers), "alias = expr" select items, Insert Into T (cols) (Select ...)
 //   Begin/Commit/Rollback Tran and Set ... statements are handled by the session.
+//   If <cond> <statement>, cond "[Not] Exists (...)" or "<expr> Is [Not] Null"; Col_Length(T, C),
+//   Object_ID(T, type), sys.indexes (name, object_id)  -> the statement runs when the cond holds
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -39,6 +41,8 @@ namespace SqlServerStandIn
         public string Temp;           // #name or ##name this statement creates
         public string DropTemp;       // #name or ##name this statement drops
         public byte CurCmd;           // TDS command code for DONE (select/insert/delete/update)
+        public string Cond;           // if: SQLite select giving 1 when the statement Then is to run
+        public Stmt Then;
         public List<string> Sql = new List<string>();
     }
 
@@ -109,6 +113,8 @@ namespace SqlServerStandIn
 
         public static Stmt Translate(List<Tok> toks, string login)
         {
+            int f = Next(toks, -1);
+            if (At(toks, f).Is("IF")) return If(toks, f, login);
             var t = Clean(toks, login);
             var w = t.Where(x => x.K != ' ').ToList();
             Func<int, string> W = i => i < w.Count && w[i].K == 'w' ? w[i].S.ToUpperInvariant() : "";
@@ -156,12 +162,22 @@ namespace SqlServerStandIn
                 if ((x.K == 'w' || x.K == 'i') && a == i + 1 && At(t, a).P(".") && Dbo(At(t, b)) && At(t, c).P(".")) { i = c; continue; }
                 if (Dbo(x) && a == i + 1 && At(t, a).P(".")) { i = a; continue; }
                 if (x.K == 's' && x.S.StartsWith("dbo.", StringComparison.OrdinalIgnoreCase)) x = new Tok('s', x.S.Substring(4));
+                if (x.Is("SYS") && a == i + 1 && At(t, a).P(".")) { r.Add(new Tok('w', "sys" + At(t, b).S)); i = b; continue; }
                 if (x.Is("INFORMATION_SCHEMA") && At(t, a).P(".")) { r.Add(new Tok('i', "INFORMATION_SCHEMA_" + At(t, b).S.ToUpperInvariant())); i = b; continue; }
                 if (x.K == 'w' && At(t, a).P("("))
                 {
                     string f = x.S.ToUpperInvariant();
                     if (f == "ISNULL") { r.Add(new Tok('w', "IFNULL")); continue; }
-                    if (f == "OBJECT_ID") { r.Add(new Tok('p', "(")); r.Add(new Tok('w', "SELECT id FROM sysobjects WHERE name =")); i = a; continue; }
+                    if (f == "OBJECT_ID" || f == "COL_LENGTH")
+                    {
+                        var args = Args(t, a, out int close);
+                        r.Add(new Tok('w', f == "OBJECT_ID" ? "(SELECT id FROM sysobjects WHERE name = " : "(SELECT IFNULL(length, -1) FROM syscolumns WHERE id = (SELECT id FROM sysobjects WHERE name = "));
+                        r.AddRange(Clean(args[0], login));
+                        if (f == "COL_LENGTH") { r.Add(new Tok('w', ") AND name = ")); r.AddRange(Clean(args[1], login)); }
+                        else if (args.Count > 1) { r.Add(new Tok('w', " AND type = ")); r.AddRange(Clean(args[1], login)); }
+                        r.Add(new Tok('p', ")"));
+                        i = close; continue;
+                    }
                     if (f == "SUBSTRING") { r.Add(new Tok('w', "SUBSTR")); continue; }
                     if (f == "SCOPE_IDENTITY" || f == "SUSER_SNAME")
                     {
@@ -207,6 +223,45 @@ namespace SqlServerStandIn
                 r.Add(x);
             }
             return r;
+        }
+
+        /// <summary>The arguments of the call whose "(" is at open, split on top-level commas.</summary>
+        private static List<List<Tok>> Args(List<Tok> t, int open, out int close)
+        {
+            var args = new List<List<Tok>> { new List<Tok>() };
+            int depth = 0;
+            for (close = open + 1; close < t.Count; close++)
+            {
+                if (t[close].P("(")) depth++;
+                else if (t[close].P(")") && depth-- == 0) break;
+                else if (t[close].P(",") && depth == 0) { args.Add(new List<Tok>()); continue; }
+                args[args.Count - 1].Add(t[close]);
+            }
+            return args;
+        }
+
+        /// <summary>If [Not] Exists (...) stmt / If expr Is [Not] Null stmt.</summary>
+        private static Stmt If(List<Tok> toks, int f, string login)
+        {
+            int end = Next(toks, f), depth = 0;
+            if (At(toks, end).Is("NOT")) end = Next(toks, end);
+            if (At(toks, end).Is("EXISTS")) Args(toks, Next(toks, end), out end);
+            else
+            {
+                for (; end < toks.Count; end++)
+                {
+                    if (toks[end].P("(")) depth++;
+                    else if (toks[end].P(")")) depth--;
+                    else if (depth == 0 && toks[end].Is("NULL")) break;
+                }
+            }
+            var cond = Clean(toks.GetRange(f + 1, end - f), login);
+            return new Stmt
+            {
+                Kind = "if",
+                Cond = "SELECT CASE WHEN " + Emit(cond) + " THEN 1 ELSE 0 END",
+                Then = Translate(toks.Skip(end + 1).ToList(), login),
+            };
         }
 
         private static readonly string[] keywords = { "CASE", "END", "SELECT", "NULL", "AND", "OR", "NOT", "THEN", "ELSE", "WHEN", "FROM", "WHERE", "SET" };

@@ -1,0 +1,129 @@
+using System;
+using System.Data.SqlClient;
+using System.IO;
+using System.Windows.Forms;
+using EncDec;
+using Norrezo;
+using Xunit;
+
+namespace Enterprise.Tests.Mail
+{
+    [CollectionDefinition("Mail")]
+    public class MailCollection : ICollectionFixture<MailFixture> { }
+
+    // E_MailKit through the COM surface: settings of a key in ECU4_Mail (SQL Server stand-in),
+    // sends through the SMTP stand-in and through 001's CGMail into the Gmail stand-in.
+    [Collection("Mail")]
+    public class E_MailKitTests
+    {
+        private const string Chave = "chave";
+        private readonly MailFixture fx;
+
+        public E_MailKitTests(MailFixture fx) { this.fx = fx; }
+
+        private E_MailKit Configured(string db, string key)
+        {
+            var mk = new E_MailKit();
+            mk.SetDefaults("emissor@empresa.pt", "127.0.0.1", fx.Smtp.Port, "", "segredo", 0, "", "", "Assunto por defeito", "Corpo por defeito",
+                           false, "", 0, "", 0, "", "", 0, "", false);
+            Assert.False(mk.Init(fx.Sql.Server, "sa", "x", db, key, false, "Testes", Chave));
+            MailFixture.WhenOpen<E_MailKitConfigura>(f =>
+            {
+                MailFixture.Find<CheckBox>(f, "Activo").Checked = true;
+                MailFixture.Find<Button>(f, "Gravar").PerformClick();
+            });
+            Assert.True(mk.ShowConfigura());
+            Assert.True(mk.Init(fx.Sql.Server, "sa", "x", db, key, false, "Testes", Chave));
+            return mk;
+        }
+
+        private object Stored(string db, string key, string column)
+        {
+            using (var c = new SqlConnection(fx.Sql.ConnectionString(db)))
+            using (var cmd = new SqlCommand("Select " + column + " from ECU4_Mail Where SettingsKey = @k", c))
+            {
+                c.Open();
+                cmd.Parameters.AddWithValue("@k", key);
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void SettingsDialogSavesTheKeyWithItsPasswordEncrypted()
+        {
+            string db = fx.NewDatabase();
+            E_MailKit mk = Configured(db, "K1");
+
+            Assert.True(mk.Activo);
+            Assert.Equal("Assunto por defeito", mk.DefaultAssunto);
+            Assert.True(mk.HasSettingsForKey("K1", false, "Testes"));
+            Assert.False(mk.HasSettingsForKey("K2", false, "Testes"));
+            string pwd = (string)Stored(db, "K1", "SMTP_Password");
+            Assert.NotEqual("segredo", pwd);
+            Assert.Equal("segredo", new clsEncripta().Desencripta(TipoEnc.CrypBlowfish, Chave, pwd, 475869));
+        }
+
+        [Fact]
+        public void SendsToTwoRecipientsWithAnAttachment()
+        {
+            E_MailKit mk = Configured(fx.NewDatabase(), "K1");
+            string anexo = Path.Combine(fx.Inbox, "..", "relatorio-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(anexo, "Relatório mensal");
+            fx.Received();
+
+            Assert.True(mk.SendMail("ana@cliente.pt;rui@cliente.pt", "", "arquivo@empresa.pt", "Relatório", "Segue o relatório.", false, anexo, false, false), mk.LastErrorMsg);
+
+            string msg = Assert.Single(fx.Received());
+            Assert.Contains("X-Envelope-To: ana@cliente.pt, rui@cliente.pt, arquivo@empresa.pt", msg);
+            Assert.Contains("To: ana@cliente.pt, rui@cliente.pt", msg);
+            Assert.Contains(Path.GetFileName(anexo), msg);
+            // The BCC recipient is only in the envelope, not in the message.
+            Assert.DoesNotContain("arquivo@", msg.Substring(msg.IndexOf("MIME-Version")));
+        }
+
+        [Fact]
+        public void EmptySubjectTakesTheKeyDefaultAndNoRecipientIsRefused()
+        {
+            E_MailKit mk = Configured(fx.NewDatabase(), "K1");
+            fx.Received();
+
+            Assert.True(mk.SendMail("ana@cliente.pt", "", "", "", "Texto", false, "", false, false), mk.LastErrorMsg);
+            Assert.Contains("Subject: Assunto por defeito", Assert.Single(fx.Received()));
+
+            Assert.False(mk.SendMail("", "", "", "Sem destinatário", "x", false, "", false, false));
+            Assert.Contains("No recipients", mk.LastErrorMsg);
+            Assert.Empty(fx.Received());
+        }
+
+        [Fact]
+        public void GmailKeySendsThroughCGMail()
+        {
+            string db = fx.NewDatabase();
+            string from = "g" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@gmail.com";
+            var mk = new E_MailKit();
+            Assert.False(mk.Init(fx.Sql.Server, "sa", "x", db, "G1", false, "Testes", Chave));
+            // The tokens the account's consent gave, stored as the settings dialog stores them.
+            var enc = new clsEncripta();
+            using (var c = new SqlConnection(fx.Sql.ConnectionString(db)))
+            using (var cmd = new SqlCommand("Insert Into ECU4_Mail (Activo, SettingsKey, ComType, Ggle_From, Ggle_RefreshToken, Ggle_AccessToken, Ggle_AccessTokenDate, Ggle_TokenExp) " +
+                                            "Values (1, 'G1', 2, @from, @rt, @at, @dt, 3600)", c))
+            {
+                c.Open();
+                cmd.Parameters.AddWithValue("@from", from);
+                cmd.Parameters.AddWithValue("@rt", enc.Encripta(TipoEnc.CrypBlowfish, Chave, "1//renovar", 475869));
+                cmd.Parameters.AddWithValue("@at", enc.Encripta(TipoEnc.CrypBlowfish, Chave, "ya29.acesso", 475869));
+                cmd.Parameters.AddWithValue("@dt", DateTime.Now);
+                cmd.ExecuteNonQuery();
+            }
+            string outbox = Path.Combine(Path.GetTempPath(), "gmail-test-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("EGOOGLESEND_OUTBOX", outbox);
+
+            Assert.True(mk.Init(fx.Sql.Server, "sa", "x", db, "G1", false, "Testes", Chave));
+            Assert.True(mk.SendMail("ana@cliente.pt", "", "", "Via Gmail", "Olá", false, "", false, false), mk.LastErrorMsg);
+
+            // (CGMail's own test may have pointed the outbox elsewhere meanwhile.)
+            string dir = Directory.Exists(Path.Combine(outbox, from)) ? Path.Combine(outbox, from) : Path.Combine(Environment.GetEnvironmentVariable("EGOOGLESEND_OUTBOX"), from);
+            Assert.Contains("Subject: Via Gmail", File.ReadAllText(Assert.Single(Directory.GetFiles(dir, "*.eml"))));
+        }
+    }
+}
