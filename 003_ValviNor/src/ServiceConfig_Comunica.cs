@@ -556,7 +556,7 @@ namespace ValviNor
         private void EnviaEmpresa_Mail(string server, string dbname, string login, string password)
         {
             bool temMail = false;
-            NorreZo.E_MailKit MailKit = new NorreZo.E_MailKit();
+            Norrezo.E_MailKit MailKit = new Norrezo.E_MailKit();
             if (MailKit.Init(server, login, password, dbname, "", false, dbname, MainMod.bEnc))
             {
                 temMail = MailKit.Activo;
@@ -656,7 +656,7 @@ namespace ValviNor
 
         private bool TemMailKit(string server, string dbname, string login, string password)
         {
-            NorreZo.E_MailKit MailKit = new NorreZo.E_MailKit();
+            Norrezo.E_MailKit MailKit = new Norrezo.E_MailKit();
             if (!MailKit.Init(server, login, password, dbname, "", false, dbname, MainMod.bEnc))
             {
                 return false;
