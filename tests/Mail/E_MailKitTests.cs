@@ -21,7 +21,7 @@ namespace Enterprise.Tests.Mail
 
         public E_MailKitTests(MailFixture fx) { this.fx = fx; }
 
-        private E_MailKit Configured(string db, string key)
+        private E_MailKit Configured(string db, string key, bool preview = false)
         {
             var mk = new E_MailKit();
             mk.SetDefaults("emissor@empresa.pt", "127.0.0.1", fx.Smtp.Port, "", "segredo", 0, "", "", "Assunto por defeito", "Corpo por defeito",
@@ -30,6 +30,7 @@ namespace Enterprise.Tests.Mail
             MailFixture.WhenOpen<E_MailKitConfigura>(f =>
             {
                 MailFixture.Find<CheckBox>(f, "Activo").Checked = true;
+                MailFixture.Find<CheckBox>(f, "Mostrar a mensagem antes de enviar").Checked = preview;
                 MailFixture.Find<Button>(f, "Gravar").PerformClick();
             });
             Assert.True(mk.ShowConfigura());
@@ -92,6 +93,25 @@ namespace Enterprise.Tests.Mail
 
             Assert.False(mk.SendMail("", "", "", "Sem destinatário", "x", false, "", false, false));
             Assert.Contains("No recipients", mk.LastErrorMsg);
+            Assert.Empty(fx.Received());
+        }
+
+        [Fact]
+        public void PreviewSendsTheEditedMessageOrCancels()
+        {
+            E_MailKit mk = Configured(fx.NewDatabase(), "K1", preview: true);
+            fx.Received();
+            MailFixture.WhenOpen<E_MailKit_ShowMail>(f =>
+            {
+                MailFixture.Find<TextBox>(f, "Original").Text = "Editado";
+                MailFixture.Find<Button>(f, "Enviar").PerformClick();
+            });
+            Assert.True(mk.SendMail("ana@cliente.pt", "", "", "Original", "Texto", false, "", false, true), mk.LastErrorMsg);
+            Assert.Contains("Subject: Editado", Assert.Single(fx.Received()));
+
+            MailFixture.WhenOpen<E_MailKit_ShowMail>(f => MailFixture.Find<Button>(f, "Cancelar").PerformClick());
+            Assert.False(mk.SendMail("ana@cliente.pt", "", "", "Original", "Texto", false, "", false, true));
+            Assert.True(mk.CancelouPreviewEmail);
             Assert.Empty(fx.Received());
         }
 
