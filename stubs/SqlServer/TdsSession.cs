@@ -351,6 +351,7 @@ namespace SqlServerStandIn
 
         private void Statement(Stmt st, Dictionary<string, object> pars, byte done)
         {
+            if (st.Cond != null && !CondHolds(st.Cond, pars)) { Done(done, 0x01, 0, 0); return; }
             switch (st.Kind)
             {
                 case "use":
@@ -364,13 +365,6 @@ namespace SqlServerStandIn
                     if (server.Exists(st.Name)) throw new SqlError(1801, string.Format("Database '{0}' already exists. Choose a different database name.", st.Name));
                     if (st.Name.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0 || st.Name.StartsWith(".")) throw new SqlError(102, string.Format("Incorrect syntax near '{0}'.", st.Name));
                     using (var c = new SQLiteConnection("Data Source=" + server.DbPath(st.Name) + ";Pooling=False")) { c.Open(); }
-                    break;
-                case "if":
-                    using (var cmd = new SQLiteCommand(st.Cond, db))
-                    {
-                        foreach (var p in pars) if (st.Cond.IndexOf(p.Key, StringComparison.OrdinalIgnoreCase) >= 0) cmd.Parameters.AddWithValue(p.Key, p.Value ?? DBNull.Value);
-                        if (Convert.ToInt64(cmd.ExecuteScalar()) == 1) { Statement(st.Then, pars, done); return; }
-                    }
                     break;
                 case "begin": Begin(); break;
                 case "commit": Commit(); break;
@@ -391,6 +385,15 @@ namespace SqlServerStandIn
                     return;
             }
             Done(done, 0x01, 0, 0);
+        }
+
+        private bool CondHolds(string sql, Dictionary<string, object> pars)
+        {
+            using (var cmd = new SQLiteCommand(sql, db))
+            {
+                foreach (var p in pars) if (sql.IndexOf(p.Key, StringComparison.OrdinalIgnoreCase) >= 0) cmd.Parameters.AddWithValue(p.Key, p.Value ?? DBNull.Value);
+                return Convert.ToInt64(cmd.ExecuteScalar()) == 1;
+            }
         }
 
         private long Scalar(string sql, string t, string c = null)

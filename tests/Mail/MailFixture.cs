@@ -1,9 +1,8 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
+using Enterprise.Tests.NorreZo;
 using Enterprise.Tests.SqlServer;
 
 namespace Enterprise.Tests.Mail
@@ -22,14 +21,7 @@ namespace Enterprise.Tests.Mail
         public MailFixture()
         {
             Smtp = new SmtpReceiver.Receiver(0, Inbox);
-            if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY")))
-            {
-                string d = ":" + new Random().Next(200, 900);
-                string watch = string.Format("Xvfb {0} -nolisten tcp & x=$!; while kill -0 {1} 2>/dev/null; do sleep 1; done; kill $x", d, Process.GetCurrentProcess().Id);
-                Process.Start(new ProcessStartInfo("sh", "-c \"" + watch + "\"") { UseShellExecute = false });
-                Environment.SetEnvironmentVariable("DISPLAY", d);
-                for (int i = 0; i < 50 && !File.Exists("/tmp/.X11-unix/X" + d.Substring(1)); i++) Thread.Sleep(100);
-            }
+            new DisplayFixture();
         }
 
         /// <summary>An empty database of the stand-in.</summary>
