@@ -12,13 +12,17 @@ namespace EncDec
     /// Decifra um texto Base64 com o algoritmo de TipoEnc (motores do BouncyCastle, ECB com
     /// PKCS7). A chave do algoritmo sai do SHA-256 de "chave:numero", cortado ao tamanho da chave
     /// do algoritmo. Usado por CAt.Update_Certificado (password SQL do registo); a cifra da
-    /// biblioteca original não se conhece. O resto da classe junta-se noutra parte (#6, #9).
+    /// biblioteca original não se conhece. Encripta (clsEncripta.Encripta.cs) faz o inverso.
     /// </summary>
     public partial class clsEncripta
     {
         public string Desencripta(TipoEnc tipo, string chave, string texto, int numero)
         {
-            byte[] data = Convert.FromBase64String(texto);
+            return Encoding.UTF8.GetString(Cifra(false, tipo, chave, numero, Convert.FromBase64String(texto)));
+        }
+
+        private static byte[] Cifra(bool cifrar, TipoEnc tipo, string chave, int numero, byte[] data)
+        {
             byte[] key;
             using (SHA256 sha = SHA256.Create())
                 key = sha.ComputeHash(Encoding.UTF8.GetBytes(chave + ":" + numero));
@@ -26,10 +30,10 @@ namespace EncDec
             if (tipo == TipoEnc.CrypRC4)
             {
                 RC4Engine rc4 = new RC4Engine();
-                rc4.Init(false, new KeyParameter(key, 0, 16));
+                rc4.Init(cifrar, new KeyParameter(key, 0, 16));
                 byte[] plain = new byte[data.Length];
                 rc4.ProcessBytes(data, 0, data.Length, plain, 0);
-                return Encoding.UTF8.GetString(plain);
+                return plain;
             }
 
             IBlockCipher engine;
@@ -47,8 +51,8 @@ namespace EncDec
                 default: throw new ArgumentException("Tipo de encriptação desconhecido: " + tipo);
             }
             PaddedBufferedBlockCipher cipher = new PaddedBufferedBlockCipher(engine, new Pkcs7Padding());
-            cipher.Init(false, new KeyParameter(key, 0, keyLen));
-            return Encoding.UTF8.GetString(cipher.DoFinal(data));
+            cipher.Init(cifrar, new KeyParameter(key, 0, keyLen));
+            return cipher.DoFinal(data);
         }
     }
 }
