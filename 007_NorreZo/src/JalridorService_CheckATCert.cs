@@ -7,8 +7,6 @@ namespace Norrezo.Jalridor.pt.JalridorService
     /// <summary>
     /// Cliente SOAP (ASMX) do serviço do fornecedor, com a operação que CAt chama (CheckATCert).
     /// O endereço de omissão dá lugar ao da variável de ambiente NORREZO_JALRIDORSERVICE_URL.
-    /// As outras operações do serviço (Jalridor/pt/JalridorService, JalridorSRV) juntam-se noutra
-    /// parte desta classe (#9).
     /// </summary>
     [WebServiceBinding(Name = "JalridorServiceSoap", Namespace = "https://www.jalridor.pt/")]
     public partial class JalridorService : SoapHttpClientProtocol

@@ -1,8 +1,7 @@
 namespace NorreZo
 {
     /// <summary>
-    /// Ligação SQL Server manual (CAt.Update_Certificado). O resto de ModWEuroLic (licença,
-    /// EuroUpdates, gate) junta-se noutra parte desta classe (#9).
+    /// Ligação SQL Server manual (CAt.Update_Certificado).
     /// </summary>
     public static partial class ModWEuroLic
     {

@@ -346,7 +346,7 @@ namespace Norrezo
                 {
                     var stringTask = responseMessage.Result.Content.ReadAsStringAsync();
                     // Success here is 201 Created, not 200 as in the lookup calls. Any other
-                    // status returns false with its name in errors; the JSON body is not read.
+                    // status returns false, and the JSON body is not read.
                     if (responseMessage.Result.StatusCode == HttpStatusCode.Created)
                     {
                         DataContractJsonSerializer ser = new DataContractJsonSerializer(typeof(YetSpace_PostDocument_Response));
@@ -361,7 +361,6 @@ namespace Norrezo
                     else
                     {
                         res = false;
-                        errors = responseMessage.Result.StatusCode.ToString();
                     }
                 }
             }

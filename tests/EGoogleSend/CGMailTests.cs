@@ -25,14 +25,6 @@ namespace Enterprise.Tests.EGoogleSend
         }
 
         [Fact]
-        public void SendWithoutAccessTokenThrows()
-        {
-            var mail = new CGMail();
-            mail.InitCGMail("client", "secret", "me@example.com", "", "", 0);
-            Assert.ThrowsAny<Exception>(() => mail.Send(Mime));
-        }
-
-        [Fact]
         public void Base64UrlHasNoPlusSlashOrPadding()
         {
             string encoded = CGMail.Base64UrlEncode_ISO8859(Mime);

@@ -90,7 +90,6 @@ namespace Enterprise.Tests.NorreZo
             Assert.False(yet.PostDocument(endpoint, "rui", "errada", Xml("ft1.xml", "<Invoice><ID>1</ID></Invoice>"), ref id, ref errors, ref token));
             Assert.Equal("Unauthorized\nInvalid client, user name or password", errors);
             Assert.False(yet.PostDocument(endpoint, "rui", "pw3", Xml("nao.xml", "isto não é XML"), ref id, ref errors, ref token));
-            Assert.Equal("BadRequest", errors);
             Assert.False(yet.getTransactionStatus(endpoint, "rui", "pw3", "nao-existe", ref status, ref errors));
             Assert.Equal("NotFound", errors);
         }
