@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using RallaTro;
 
@@ -7,7 +9,7 @@ namespace ZenriRo
     static class Program
     {
         /// <summary>
-        /// Lista dos terminais registados e registo de um terminal ("N") ou alteração do selecionado ("A").
+        /// Lista dos terminais e registo de um terminal ("N") ou do selecionado, o último da lista ("A").
         /// </summary>
         [STAThread]
         static void Main(string[] args)
@@ -24,7 +26,16 @@ namespace ZenriRo
             lvw.AppendColumn("ModelNumber", "Nº Modelo", 70, HorizontalAlignment.Right, ColumnType.colValor, 0, "");
             lvw.AppendColumn("DeviceDescription", "Descrição", 200, HorizontalAlignment.Left, ColumnType.colString, 0, "");
             lvw.AppendColumn("NumRegisto", "Registo", 60, HorizontalAlignment.Right, ColumnType.colValor, 0, "");
-            foreach (Device device in cfg.Devices.Values)
+            // Os registados e os que o serviço encontrou por registar ("A" liga-se ao selecionado e regista-o).
+            List<Device> devices = new List<Device>(cfg.Devices.Values);
+            try
+            {
+                srSupremaServer.ServerInterfaceClient srv = LocalStatic.getServerClient(cfg.WCFHostName, cfg.WCFPortNumber);
+                devices.AddRange(srv.Device_Search().Where(d => !cfg.Devices.ContainsKey(d.SerialNumber)));
+                srv.Close();
+            }
+            catch (Exception) { }
+            foreach (Device device in devices)
             {
                 int i = lvw.AddNewItem(device.SerialNumber);
                 lvw.setColumnValue(i, "SerialNumber", device.SerialNumber);
@@ -35,7 +46,7 @@ namespace ZenriRo
                 lvw.setColumnValue(i, "DeviceDescription", device.Description);
                 lvw.setColumnValue(i, "NumRegisto", device.NumRegisto);
             }
-            if (lvw.Items.Count > 0) lvw.setSelectedItem(0);
+            if (lvw.Items.Count > 0) lvw.setSelectedItem(lvw.Items.Count - 1);
 
             Form frm = new Form();
             frm.Text = "Terminais";
