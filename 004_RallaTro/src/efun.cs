@@ -13,6 +13,7 @@ namespace RallaTro
     {
         public static int drInt(object value)
         {
+            if (value is bool b) return boolToInt(b);
             return FuncoesEDIV.drint(value);
         }
 

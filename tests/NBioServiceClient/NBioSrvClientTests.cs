@@ -22,7 +22,7 @@ namespace Enterprise.Tests.NBioServiceClient
 
         public void Dispose() { host.Abort(); File.Delete(finger); }
 
-        private static int FreePort()
+        internal static int FreePort()
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
