@@ -14,6 +14,9 @@ namespace ZenriRo
         [STAThread]
         static void Main(string[] args)
         {
+            // Under Mono a WCF reply waits for the thread that called: no window context that the
+            // window's own calls to the server would block.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             ServiceConfig cfg = new ServiceConfig();
             cfg.RefreshConfig();
 
