@@ -14,8 +14,8 @@ namespace ZenriRo
         [STAThread]
         static void Main(string[] args)
         {
-            // Under Mono a WCF reply waits for the thread that called: no window context that the
-            // window's own calls to the server would block.
+            // Sob Mono a resposta WCF pode esperar pela thread da janela que chamou e a bloqueia:
+            // sem o contexto de sincronização da janela, as chamadas ao serviço não ficam presas.
             WindowsFormsSynchronizationContext.AutoInstall = false;
             ServiceConfig cfg = new ServiceConfig();
             cfg.RefreshConfig();
