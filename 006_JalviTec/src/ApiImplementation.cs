@@ -150,6 +150,8 @@ namespace JalviTec
             BS2ErrorCode err = (BS2ErrorCode)API.BS2_GetDeviceInfo(this.sdkContext, deviceID, out infos);
             if (err == BS2ErrorCode.BS_SDK_SUCCESS)
             {
+                // Terminals accepted together register on parallel workers: one at a time into mDevices.
+                lock (mDevices)
                 if (!mDevices.ContainsKey(deviceID.ToString()))
                 {
                     Device dev = new Device();

@@ -24,6 +24,12 @@ namespace NorreZo
         /// </summary>
         public const string bEnc = "NorreZo.MainMod.bEnc";
 
+        /// <summary>
+        /// Cifra da password do certificado que CAt envia ao serviço do fornecedor (CheckATCert).
+        /// A cifra do fornecedor não se conhece: usa-se a do CSSL com a chave comum bEnc.
+        /// </summary>
+        public static readonly cTD td = new cTD();
+
         static readonly string[] mMeses = new string[12] { "janeiro", "fevereiro", "março", "abril", "maio", "junho", "julho", "agosto", "setembro", "outubro", "novembro", "dezembro" };
 
         #region Valores
@@ -493,5 +499,22 @@ namespace NorreZo
         }
 
         #endregion SQL
+
+        #region Serviços
+
+        /// <summary>
+        /// Cliente do serviço de mensagens do fornecedor (JalridorServiceSoap), com os tempos de
+        /// abertura, envio, receção e fecho em milissegundos; o endereço é a definição
+        /// NORREZO_JALRIDORSERVICE_URL (ServiceSettings), a mesma do cliente JalridorService.
+        /// </summary>
+        public static Norrezo.JalridorSRV.JalridorServiceSoapClient CreateMensagensClient(int timeout)
+        {
+            Uri url = new Uri(ServiceSettings.Get("NORREZO_JALRIDORSERVICE_URL", "https://www.vendor.example/JalridorService.asmx"));
+            System.ServiceModel.BasicHttpBinding binding = new System.ServiceModel.BasicHttpBinding(url.Scheme == Uri.UriSchemeHttps ? System.ServiceModel.BasicHttpSecurityMode.Transport : System.ServiceModel.BasicHttpSecurityMode.None);
+            binding.OpenTimeout = binding.SendTimeout = binding.ReceiveTimeout = binding.CloseTimeout = TimeSpan.FromMilliseconds(timeout);
+            return new Norrezo.JalridorSRV.JalridorServiceSoapClient(binding, new System.ServiceModel.EndpointAddress(url));
+        }
+
+        #endregion Serviços
     }
 }

@@ -9,6 +9,7 @@ using Xunit;
 
 namespace Enterprise.Tests.NorreZo
 {
+    [Collection("Windows")]
     public class cWebHelperTests
     {
         // DownloadFile pumps window messages (Application.DoEvents), and the window tests show

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Enterprise.Tests.JalviTec;
@@ -19,6 +20,18 @@ namespace Enterprise.Tests.ZenriRo
             Enterprise.Tests.NorreZo.cWebHelperTests.EnsureDisplay();
             // The window's WCF calls run with no message loop here: their replies must not wait for one.
             WindowsFormsSynchronizationContext.AutoInstall = false;
+        }
+
+        // Closes the window's message boxes (as a user would) and keeps their titles.
+        private static System.Windows.Forms.Timer CloseMessages(List<string> titles)
+        {
+            var t = new System.Windows.Forms.Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) { titles.Add(box.Text); box.Close(); }
+            };
+            t.Start();
+            return t;
         }
 
         private static eListView List(params Device[] devices)
@@ -44,13 +57,17 @@ namespace Enterprise.Tests.ZenriRo
             eListView lvw = List(found);
             var cfg = new ServiceConfig();
             cfg.RefreshConfig();
-            var frm = new global::ZenriRo.frmRegTerminal(lvw, cfg, "A");
-            Assert.Equal(JalviTecFixture.Terminal1, frm.Controls["txtSerialNumber"].Text);
-            Assert.Equal("BioStation 2", frm.Controls["txtModelName"].Text);
-            frm.Controls["txtDeviceDescription"].Text = "Portaria";
-            frm.Show();
-            ((Button)frm.Controls["butGravar"]).PerformClick();
-
+            var titles = new List<string>();
+            using (CloseMessages(titles))
+            {
+                var frm = new global::ZenriRo.frmRegTerminal(lvw, cfg, "A"); // not registered yet: connects at once
+                Assert.Equal(JalviTecFixture.Terminal1, frm.Controls["txtSerialNumber"].Text);
+                Assert.Equal("BioStation 2", frm.Controls["txtModelName"].Text);
+                frm.Controls["txtDeviceDescription"].Text = "Portaria";
+                frm.Show();
+                ((Button)frm.Controls["butGravar"]).PerformClick();
+            }
+            Assert.Empty(titles);
             Device reg = cfg.Devices[JalviTecFixture.Terminal1];
             Assert.Equal("Portaria", lvw.getColumnValue(0, "DeviceDescription"));
             Assert.Equal(reg.NumRegisto.ToString(), lvw.getColumnValue(0, "NumRegisto").ToString());
@@ -66,16 +83,10 @@ namespace Enterprise.Tests.ZenriRo
             int before = cfg.Devices.Count;
             var frm = new global::ZenriRo.frmRegTerminal(List(), cfg, "N");
             frm.Show();
-            string warned = null;
-            var t = new System.Windows.Forms.Timer { Interval = 200 };
-            t.Tick += (s, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != frm);
-                if (box != null) { warned = box.Text; box.Close(); t.Stop(); }
-            };
-            t.Start();
-            ((Button)frm.Controls["butGravar"]).PerformClick();
-            Assert.Equal("Atenção", warned);
+            var titles = new List<string>();
+            using (CloseMessages(titles))
+                ((Button)frm.Controls["butGravar"]).PerformClick();
+            Assert.Equal(new[] { "Atenção" }, titles);
             Assert.True(frm.Visible); // stays open
             Assert.Equal(before, cfg.Devices.Count);
             frm.Close();
