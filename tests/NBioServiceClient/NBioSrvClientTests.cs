@@ -39,7 +39,7 @@ namespace Enterprise.Tests.NBioServiceClient
         // which later SqlClient connections on that thread would try to join.
         public void Dispose() { StopService(); service.Dispose(); File.Delete(finger); System.Transactions.Transaction.Current = null; }
 
-        private static int FreePort()
+        internal static int FreePort()
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
