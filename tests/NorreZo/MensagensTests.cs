@@ -16,6 +16,9 @@ namespace Enterprise.Tests.NorreZo
 
         public MensagensTests(DisplayFixture display)
         {
+            // The code gives a call 5 s: after the other tests' servers and windows, the stand-in in
+            // this process must not wait for a thread-pool thread.
+            System.Threading.ThreadPool.SetMinThreads(64, 64);
             int port = SoapHost.FreePort();
             service = JalridorService.Start(port, data);
             // The code pings with a 10 ms timeout: three tries of this machine, as it tries three hosts.
