@@ -366,7 +366,7 @@ namespace Norrezo
                     // as an error.
                     string MimeB64 = MainMod.Base64Encode_ISO8859(mMessages[i].PrepareMimeMessage().ToString());
                     HttpWebRequest httpRequest = null;
-                    httpRequest = (HttpWebRequest)WebRequest.Create("https://graph.microsoft.com/v1.0/me/sendMail");
+                    httpRequest = (HttpWebRequest)WebRequest.Create(ServiceSettings.Get("NORREZO_GRAPH_URL", "https://graph.microsoft.com/v1.0/me/sendMail"));
                     httpRequest.Headers.Add("Accept-Encoding", "gzip");
                     httpRequest.ContentType = "text/plain";
                     httpRequest.KeepAlive = true;

@@ -3,6 +3,7 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Windows.Forms;
 using EncDec;
+using Enterprise.Tests.NorreZo;
 using Norrezo;
 using Xunit;
 
@@ -12,7 +13,8 @@ namespace Enterprise.Tests.Mail
     public class MailCollection : ICollectionFixture<MailFixture> { }
 
     // E_MailKit through the COM surface: settings of a key in ECU4_Mail (SQL Server stand-in),
-    // sends through the SMTP stand-in and through 001's CGMail into the Gmail stand-in.
+    // sends through the SMTP stand-in, through 001's CGMail into the Gmail stand-in and through
+    // Microsoft Graph into the Graph stand-in.
     [Collection("Mail")]
     public class E_MailKitTests
     {
@@ -122,19 +124,7 @@ namespace Enterprise.Tests.Mail
             string from = "g" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@gmail.com";
             var mk = new E_MailKit();
             Assert.False(mk.Init(fx.Sql.Server, "sa", "x", db, "G1", false, "Testes", Chave));
-            // The tokens the account's consent gave, stored as the settings dialog stores them.
-            var enc = new clsEncripta();
-            using (var c = new SqlConnection(fx.Sql.ConnectionString(db)))
-            using (var cmd = new SqlCommand("Insert Into ECU4_Mail (Activo, SettingsKey, ComType, Ggle_From, Ggle_RefreshToken, Ggle_AccessToken, Ggle_AccessTokenDate, Ggle_TokenExp) " +
-                                            "Values (1, 'G1', 2, @from, @rt, @at, @dt, 3600)", c))
-            {
-                c.Open();
-                cmd.Parameters.AddWithValue("@from", from);
-                cmd.Parameters.AddWithValue("@rt", enc.Encripta(TipoEnc.CrypBlowfish, Chave, "1//renovar", 475869));
-                cmd.Parameters.AddWithValue("@at", enc.Encripta(TipoEnc.CrypBlowfish, Chave, "ya29.acesso", 475869));
-                cmd.Parameters.AddWithValue("@dt", DateTime.Now);
-                cmd.ExecuteNonQuery();
-            }
+            OAuthKey(db, "G1", 2, "Ggle_", from, "1//renovar", "ya29.acesso", DateTime.Now);
             string outbox = Path.Combine(Path.GetTempPath(), "gmail-test-" + Guid.NewGuid().ToString("N"));
             Environment.SetEnvironmentVariable("EGOOGLESEND_OUTBOX", outbox);
 
@@ -144,6 +134,49 @@ namespace Enterprise.Tests.Mail
             // (CGMail's own test may have pointed the outbox elsewhere meanwhile.)
             string dir = Directory.Exists(Path.Combine(outbox, from)) ? Path.Combine(outbox, from) : Path.Combine(Environment.GetEnvironmentVariable("EGOOGLESEND_OUTBOX"), from);
             Assert.Contains("Subject: Via Gmail", File.ReadAllText(Assert.Single(Directory.GetFiles(dir, "*.eml"))));
+        }
+
+        // The tokens the account's consent gave, stored as the settings dialog stores them.
+        private void OAuthKey(string db, string key, int comType, string prefix, string from, string refreshToken, string accessToken, DateTime tokenDate)
+        {
+            var enc = new clsEncripta();
+            using (var c = new SqlConnection(fx.Sql.ConnectionString(db)))
+            using (var cmd = new SqlCommand(string.Format("Insert Into ECU4_Mail (Activo, SettingsKey, ComType, {0}From, {0}RefreshToken, {0}AccessToken, {0}AccessTokenDate, {0}TokenExp) " +
+                                            "Values (1, @key, @type, @from, @rt, @at, @dt, 3600)", prefix), c))
+            {
+                c.Open();
+                cmd.Parameters.AddWithValue("@key", key);
+                cmd.Parameters.AddWithValue("@type", comType);
+                cmd.Parameters.AddWithValue("@from", from);
+                cmd.Parameters.AddWithValue("@rt", enc.Encripta(TipoEnc.CrypBlowfish, Chave, refreshToken, 475869));
+                cmd.Parameters.AddWithValue("@at", enc.Encripta(TipoEnc.CrypBlowfish, Chave, accessToken, 475869));
+                cmd.Parameters.AddWithValue("@dt", tokenDate);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
+        public void MicrosoftKeyRefreshesItsTokenAndSendsThroughGraph()
+        {
+            string outbox = Path.Combine(Path.GetTempPath(), "graph-test-" + Guid.NewGuid().ToString("N"));
+            string url = "http://127.0.0.1:" + SigningFixture.StartStandIn(Graph.GraphServer.Main, outbox, "M.renovar");
+            Environment.SetEnvironmentVariable("NORREZO_MS_TOKEN_URL", url + "/common/oauth2/v2.0/token");
+            Environment.SetEnvironmentVariable("NORREZO_GRAPH_URL", url + "/v1.0/me/sendMail");
+            string db = fx.NewDatabase();
+            var mk = new E_MailKit();
+            Assert.False(mk.Init(fx.Sql.Server, "sa", "x", db, "M1", false, "Testes", Chave));
+            // The access tokens stored have expired, so each send first refreshes at the token endpoint.
+            OAuthKey(db, "M1", 1, "O365_", "emissor@empresa.pt", "M.renovar", "expirado", DateTime.Now.AddHours(-2));
+            OAuthKey(db, "M2", 1, "O365_", "emissor@empresa.pt", "M.desconhecido", "expirado", DateTime.Now.AddHours(-2));
+
+            Assert.True(mk.Init(fx.Sql.Server, "sa", "x", db, "M1", false, "Testes", Chave));
+            Assert.True(mk.SendMail("ana@cliente.pt", "", "", "Via Graph", "Olá", false, "", false, false), mk.LastErrorMsg);
+            Assert.Contains("Subject: Via Graph", File.ReadAllText(Assert.Single(Directory.GetFiles(outbox, "*.eml"))));
+
+            Assert.True(mk.Init(fx.Sql.Server, "sa", "x", db, "M2", false, "Testes", Chave));
+            Assert.False(mk.SendMail("ana@cliente.pt", "", "", "Recusada", "Olá", false, "", false, false));
+            Assert.Contains("(400)", mk.LastErrorMsg);
+            Assert.Single(Directory.GetFiles(outbox, "*.eml"));
         }
     }
 }
