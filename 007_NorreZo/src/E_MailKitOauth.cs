@@ -21,7 +21,7 @@ namespace Norrezo
         /// </summary>
         private const string mRedirectUriMS = "http://localhost:80"; 
         private const string mRedirectUriGgle = "http://localhost:80";
-        private const string mGoogleTokenURL = @"https://oauth2.googleapis.com/token";
+        private static string mGoogleTokenURL => ServiceSettings.Get("NORREZO_GOOGLE_TOKEN_URL", @"https://oauth2.googleapis.com/token");
         private static string mMSTokenURL => ServiceSettings.Get("NORREZO_MS_TOKEN_URL", @"https://login.microsoftonline.com/common/oauth2/v2.0/token");
         /// <summary>
         /// offline_access is what makes Microsoft return a refresh token. Without it only an access

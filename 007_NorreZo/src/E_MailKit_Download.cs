@@ -4,9 +4,9 @@ using System.Windows.Forms;
 namespace Norrezo
 {
     /// <summary>
-    /// Prepares the folder the authorization helper (JalridorCEFAuthorizeClient.exe) is started
-    /// from, for E_MailKitOauth.ShowAuthorize. The tree names no place to fetch the helper from, so
-    /// it must already be in that folder.
+    /// Puts the authorization helper (JalridorCEFAuthorizeClient.exe) into the folder
+    /// E_MailKitOauth.ShowAuthorize starts it from: when it is not there yet, it is copied from this
+    /// program's own folder (beside NorreZo.dll, where the build puts it).
     /// </summary>
     public class E_MailKit_Download : Form
     {
@@ -15,6 +15,11 @@ namespace Norrezo
             Owner = baseForm;
             Text = "Autorização";
             Directory.CreateDirectory(folder);
+            string helper = Path.Combine(folder, "JalridorCEFAuthorizeClient.exe");
+            if (!File.Exists(helper))
+            {
+                File.Copy(Path.Combine(Path.GetDirectoryName(typeof(E_MailKit_Download).Assembly.Location), "JalridorCEFAuthorizeClient.exe"), helper);
+            }
         }
     }
 }
