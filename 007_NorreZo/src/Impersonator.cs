@@ -6,7 +6,8 @@ namespace Norrezo
 {
     /// <summary>
     /// Runs the code of a using block as another Windows user (ExportSQLite.CopyFileToNetworkLocation).
-    /// Where Windows logon is not available (Mono on Linux) the constructor throws and says so.
+    /// Stand-in for the Windows logon (a sign-in service): where it is not available (Mono on Linux)
+    /// the block runs as the current user.
     /// </summary>
     internal sealed class Impersonator : IDisposable
     {
@@ -23,7 +24,7 @@ namespace Norrezo
         public Impersonator(string user, string domain, string password)
         {
             if (Environment.OSVersion.Platform != PlatformID.Win32NT)
-                throw new PlatformNotSupportedException(string.Format("Não é possível iniciar sessão como {0}\\{1}: o início de sessão Windows não existe nesta máquina.", domain, user));
+                return;
             if (!LogonUser(user, domain, password, LOGON32_LOGON_NEW_CREDENTIALS, LOGON32_PROVIDER_WINNT50, out mToken))
                 throw new System.ComponentModel.Win32Exception(Marshal.GetLastWin32Error());
             mContext = new WindowsIdentity(mToken).Impersonate();
