@@ -10,7 +10,8 @@ namespace Enterprise.Tests.NorreZo
         [Fact]
         public void RefusesALicenceFileNotMadeByTheVendor()
         {
-            string xml = "<Licenca><id>LIC-001</id><ver>4</ver><data>escrita-a-mao</data></Licenca>";
+            // ver 3 is RC4, which turns any bytes into some text: only a file the vendor made may pass.
+            string xml = "<Licenca><id>LIC-001</id><ver>3</ver><data>" + Convert.ToBase64String(Guid.NewGuid().ToByteArray()) + "</data></Licenca>";
             string ficheiro = Path.Combine(Path.GetTempPath(), "nz-lic-" + Guid.NewGuid().ToString("N") + ".xml");
             File.WriteAllText(ficheiro, xml);
             var lic = new Licenca_File();

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 using Org.BouncyCastle.Crypto;
@@ -12,7 +13,9 @@ namespace EncDec
     /// Decifra um texto Base64 com o algoritmo de TipoEnc (motores do BouncyCastle, ECB com
     /// PKCS7). A chave do algoritmo sai do SHA-256 de "chave:numero", cortado ao tamanho da chave
     /// do algoritmo. Usado por CAt.Update_Certificado (password SQL do registo); a cifra da
-    /// biblioteca original não se conhece. Encripta (clsEncripta.Encripta.cs) faz o inverso.
+    /// biblioteca original não se conhece. Encripta (clsEncripta.Encripta.cs) faz o inverso e junta
+    /// ao texto cifrado 16 bytes de HMAC-SHA256, que Desencripta confere: o que Encripta não cifrou
+    /// (uma licença do fabricante, por exemplo) é recusado com CryptographicException.
     /// </summary>
     public partial class clsEncripta
     {
@@ -26,6 +29,12 @@ namespace EncDec
             byte[] key;
             using (SHA256 sha = SHA256.Create())
                 key = sha.ComputeHash(Encoding.UTF8.GetBytes(chave + ":" + numero));
+            if (!cifrar)
+            {
+                if (data.Length < 16 || !Mac(key, data, data.Length - 16).Take(16).SequenceEqual(data.Skip(data.Length - 16)))
+                    throw new CryptographicException("Texto não cifrado por Encripta.");
+                Array.Resize(ref data, data.Length - 16);
+            }
 
             if (tipo == TipoEnc.CrypRC4)
             {
@@ -33,7 +42,7 @@ namespace EncDec
                 rc4.Init(cifrar, new KeyParameter(key, 0, 16));
                 byte[] plain = new byte[data.Length];
                 rc4.ProcessBytes(data, 0, data.Length, plain, 0);
-                return plain;
+                return cifrar ? Selar(key, plain) : plain;
             }
 
             IBlockCipher engine;
@@ -52,7 +61,21 @@ namespace EncDec
             }
             PaddedBufferedBlockCipher cipher = new PaddedBufferedBlockCipher(engine, new Pkcs7Padding());
             cipher.Init(cifrar, new KeyParameter(key, 0, keyLen));
-            return cipher.DoFinal(data);
+            return cifrar ? Selar(key, cipher.DoFinal(data)) : cipher.DoFinal(data);
+        }
+
+        private static byte[] Mac(byte[] key, byte[] data, int count)
+        {
+            using (HMACSHA256 hmac = new HMACSHA256(key))
+                return hmac.ComputeHash(data, 0, count);
+        }
+
+        private static byte[] Selar(byte[] key, byte[] cifrado)
+        {
+            byte[] selado = new byte[cifrado.Length + 16];
+            cifrado.CopyTo(selado, 0);
+            Array.Copy(Mac(key, cifrado, cifrado.Length), 0, selado, cifrado.Length, 16);
+            return selado;
         }
     }
 }
