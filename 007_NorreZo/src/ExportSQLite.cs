@@ -329,8 +329,7 @@ namespace Norrezo {
             bool ret = false;
             ListaTabelas=ListaTabelas.Trim().ToLower();
             string _SQLiteFileName=SQLiteFileName;
-            _SQLiteFileName = _SQLiteFileName.ToLower();
-            if(_SQLiteFileName.EndsWith(".zip")){
+            if(_SQLiteFileName.ToLower().EndsWith(".zip")){
                 _SQLiteFileName=DecompressFile(_SQLiteFileName);
             }
             SqlConnection sqlConn = new SqlConnection(MainMod.ConnStrManual(SQLServer, SQLDb, SQLLogin, SQLPassword));
@@ -617,17 +616,6 @@ namespace Norrezo {
             string ret="";
             mUnzipedDbFileName="";
 
-            string[] p=ZipFile.Split("\\".ToCharArray());
-            StringBuilder sb=new StringBuilder();
-            for(int i=0;i<p.Length;i++){
-                if(sb.Length>0){
-                    sb.Append("\\");
-                }
-                sb.AppendFormat("{0}",p[i]);
-                if(i==p.Length-2){
-                    break;
-                }
-            }
 
 
             try{
@@ -638,7 +626,7 @@ namespace Norrezo {
                 }
                 unzip.FileSpec="*.*";
                 unzip.ZipFile=ZipFile;
-                unzip.Destination=sb.ToString();
+                unzip.Destination=Path.GetDirectoryName(ZipFile);
                 unzip.OverwriteFlag=true;
                 unzip.UnzipMajorStatus+=new UnzipMajorStatus_EvHandler(unzip_UnzipMajorStatus);
                 unzip.ActionDZ=8;
@@ -646,7 +634,7 @@ namespace Norrezo {
                 throw exc;
             }
 
-            ret=String.Format("{0}\\{1}",sb.ToString(), mUnzipedDbFileName); 
+            ret=Path.Combine(Path.GetDirectoryName(ZipFile), mUnzipedDbFileName);
 
             return ret;
         }

@@ -504,7 +504,7 @@ namespace Norrezo
 
             //
             
-            if (!File.Exists(tempFName))    //confirma se realmente existe! Pois poderá dar algum erro ao acede à MEU!
+            if (!File.Exists(e.FullPath))    //confirma se realmente existe! Pois poderá dar algum erro ao acede à MEU!
             {
                 add = false;
             }

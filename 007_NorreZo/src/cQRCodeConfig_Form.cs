@@ -53,7 +53,8 @@ namespace NorreZo
             btnFechar.Click += (s, e) => Close();
             Controls.Add(btnGravar);
             Controls.Add(btnFechar);
-            picQR.Image = CreateQRCode();
+            // ZXing's bitmap has no resolution (0 dpi), which Mono's PictureBox doesn't draw: show a copy.
+            picQR.Image = new Bitmap(CreateQRCode());
         }
 
         public Bitmap CreateQRCode()
@@ -124,7 +125,7 @@ namespace NorreZo
                     cmd.Dispose();
                 }
             }
-            picQR.Image = CreateQRCode();
+            picQR.Image = new Bitmap(CreateQRCode());
         }
     }
 }

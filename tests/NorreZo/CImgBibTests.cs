@@ -30,7 +30,7 @@ namespace Enterprise.Tests.NorreZo
         public void ImagesStoredInTheLibraryReadBackWhole()
         {
             Exec(sql.ConnectionString("master"), "Create Database Imagens");
-            Exec(sql.ConnectionString("Imagens"), "Create Table TabBibImg (numregisto int identity(1,1), tamanho int null, altura int null, comprimento int null, imagem image null, grupo nvarchar(40) null, datasys datetime null)");
+            Exec(sql.ConnectionString("Imagens"), File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TabBibImg.sql")));
             var bib = new CImgBib();
             bib.Init(sql.Server, "Imagens", "sa", "x");
             Assert.Equal(1, bib.InsertImagem(Imagem(120, 80, Color.SkyBlue), "Logotipos"));

@@ -49,6 +49,12 @@ namespace Enterprise.Tests.NorreZo
             Assert.Equal(2, Convert.ToInt32(Scalar("Select count(*) from Clientes")));
             Assert.Equal("Ana Sousa", Scalar("Select Nome from Clientes Where Codigo = 'C1'"));
             Assert.Equal(1, Convert.ToInt32(Scalar("Select count(*) from Artigos")));
+
+            string zip = Path.Combine(dir, "Loja.zip");   // and back from a zip, its name as given
+            Assert.True(ex.ExportDatabaseToSQLite(sql.Server, "Loja", "sa", "x", zip, ""));
+            Scalar("Delete from Clientes");
+            Assert.True(ex.ImportSQLiteDatabase(sql.Server, "Loja", "sa", "x", zip, true, "", ""));
+            Assert.Equal(2, Convert.ToInt32(Scalar("Select count(*) from Clientes")));
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
@@ -32,7 +33,7 @@ namespace Enterprise.Tests.NorreZo
         [Fact]
         public void QR_VbFileListReportsFilesDroppedInTheFolderWithTheirCodes()
         {
-            string d = QrFiles.NewDir();
+            string d = Directory.CreateDirectory(Path.Combine(QrFiles.NewDir(), "Entrada")).FullName;
             var list = new QR_VbFileList();
             var processed = new List<string>();
             list.FileProcessed += key => { lock (processed) processed.Add(key); };
@@ -104,6 +105,21 @@ namespace Enterprise.Tests.NorreZo
             JObject app = (JObject)JObject.Parse(QrFiles.ReadQr(png))["App1"];
             Assert.Equal("10.0.0.5", (string)app["servidor"]);
             Assert.Equal("segredo", new CSSL().Decrypt((string)app["senha"], MainMod.bEnc));
+
+            // its window shows the same code
+            Bitmap shot = null;
+            var t = new System.Windows.Forms.Timer { Interval = 500 };
+            t.Tick += (s, e) =>
+            {
+                t.Stop();
+                Form f = Application.OpenForms[Application.OpenForms.Count - 1];
+                shot = new Bitmap(f.ClientSize.Width, f.ClientSize.Height);
+                using (var g = Graphics.FromImage(shot)) g.CopyFromScreen(f.PointToScreen(Point.Empty), Point.Empty, f.ClientSize);
+                f.Close();
+            };
+            t.Start();
+            cfg.ShowQRCode();
+            Assert.StartsWith("{\"App1\":{\"servidor\":\"10.0.0.5\"", new ZXing.BarcodeReader().Decode(shot)?.Text);
         }
 
         [Fact]
