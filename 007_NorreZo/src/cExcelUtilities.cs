@@ -1100,7 +1100,7 @@ namespace Norrezo
                         return ColorToVBColor(mBackColor);
 
                     // Descobrir o HSSFColor correspondente ao índice
-                    var hssfColor = HSSFColor.GetIndexHash()[idx] as HSSFColor;
+                    var hssfColor = ((HSSFWorkbook)wb).GetCustomPalette().GetColor(idx);
                     if (hssfColor == null)
                         return ColorToVBColor(mBackColor);
 
@@ -1160,7 +1160,7 @@ namespace Norrezo
                         return ColorToVBColor(mForeColor);
 
                     // Descobrir o HSSFColor correspondente ao índice
-                    var hssfColor = HSSFColor.GetIndexHash()[colorIdx] as HSSFColor;
+                    var hssfColor = ((HSSFWorkbook)wb).GetCustomPalette().GetColor(colorIdx);
                     if (hssfColor == null)
                         return ColorToVBColor(mForeColor);
 
@@ -1219,7 +1219,7 @@ namespace Norrezo
                         return ColorToVBColor(mBorderColor);
 
                     // Descobrir o HSSFColor correspondente ao índice
-                    var hssfColor = HSSFColor.GetIndexHash()[idx] as HSSFColor;
+                    var hssfColor = ((HSSFWorkbook)wb).GetCustomPalette().GetColor(idx);
                     if (hssfColor == null)
                         return ColorToVBColor(mBorderColor);
 
