@@ -657,7 +657,7 @@ namespace Norrezo
                     dtnowyear = dtnow.Year;
                     dtnowmonth = dtnow.Month;
                     dtnowday = dtnow.Day;
-                    Norrezo.SNTPClient client = new Norrezo.SNTPClient(ATServicos.NtpHost("ntp04.oal.ul.pt"));
+                    Norrezo.SNTPClient client = new Norrezo.SNTPClient(ServiceSettings.Get("NORREZO_NTP_HOST", "ntp04.oal.ul.pt"));
                     client.Connect(true, reqtimeout);
                     DateTime dtnow2 = DateTime.Now;
                     if (dtnow.Day == dtnow2.Day && dtnow.Month == dtnow2.Month && dtnow.Year == dtnow2.Year)

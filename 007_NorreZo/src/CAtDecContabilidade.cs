@@ -63,9 +63,9 @@ namespace NorreZo
                 DecRequestNS = "https://servicos.portaldasfinancas.gov.pt/dm22ircws/SubmeterDeclaracaoIRCService/201503";
                 DecSoapAction = "";
                 if (Testes)
-                    DecRequestURL = ATServicos.Url("https://servicos.portaldasfinancas.gov.pt:705/dm22ircws/SubmeterDeclaracaoIRCService");
+                    DecRequestURL = ServiceSettings.Base("NORREZO_AT_URL", "https://servicos.portaldasfinancas.gov.pt:705/dm22ircws/SubmeterDeclaracaoIRCService");
                 else
-                    DecRequestURL = ATServicos.Url("https://servicos.portaldasfinancas.gov.pt:405/dm22ircws/SubmeterDeclaracaoIRCService");
+                    DecRequestURL = ServiceSettings.Base("NORREZO_AT_URL", "https://servicos.portaldasfinancas.gov.pt:405/dm22ircws/SubmeterDeclaracaoIRCService");
                 if (DecValidateOnly)
                 {
                     DecRequestName = "validarDeclaracaoIRCRequest";
@@ -82,9 +82,9 @@ namespace NorreZo
                 DecRequestNS = "https://servicos.portaldasfinancas.gov.pt/iesws/SubmeterDeclaracaoIESService/201505";
                 DecSoapAction = "";
                 if (Testes)
-                    DecRequestURL = ATServicos.Url("https://servicos.portaldasfinancas.gov.pt:707/iesws/SubmeterDeclaracaoIESService");
+                    DecRequestURL = ServiceSettings.Base("NORREZO_AT_URL", "https://servicos.portaldasfinancas.gov.pt:707/iesws/SubmeterDeclaracaoIESService");
                 else
-                    DecRequestURL = ATServicos.Url("https://servicos.portaldasfinancas.gov.pt:407/iesws/SubmeterDeclaracaoIESService");
+                    DecRequestURL = ServiceSettings.Base("NORREZO_AT_URL", "https://servicos.portaldasfinancas.gov.pt:407/iesws/SubmeterDeclaracaoIESService");
                 if (DecValidateOnly)
                 {
                     DecRequestName = "validarDeclaracaoIESRequest";
@@ -101,9 +101,9 @@ namespace NorreZo
                 DecRequestNS = "https://servicos.portaldasfinancas.gov.pt/dpivaws/DeclaracaoPeriodicaIVAWebService";
                 DecSoapAction = "";
                 if (Testes)
-                    DecRequestURL = ATServicos.Url("https://servicos.portaldasfinancas.gov.pt:706/dpivaws/DeclaracaoPeriodicaIVAWebService");
+                    DecRequestURL = ServiceSettings.Base("NORREZO_AT_URL", "https://servicos.portaldasfinancas.gov.pt:706/dpivaws/DeclaracaoPeriodicaIVAWebService");
                 else
-                    DecRequestURL = ATServicos.Url("https://servicos.portaldasfinancas.gov.pt:406/dpivaws/DeclaracaoPeriodicaIVAWebService");
+                    DecRequestURL = ServiceSettings.Base("NORREZO_AT_URL", "https://servicos.portaldasfinancas.gov.pt:406/dpivaws/DeclaracaoPeriodicaIVAWebService");
                 if (DecValidateOnly)
                 {
                     DecRequestName = "validarDeclaracaoPeriodicaIVARequest";

@@ -81,7 +81,7 @@ namespace Norrezo
             string securityPath = "";
             if (Testes)
             {
-                securityPath = ATServicos.Url("https://servicos.portaldasfinancas.gov.pt:722/SeriesWSService");
+                securityPath = ServiceSettings.Base("NORREZO_AT_URL", "https://servicos.portaldasfinancas.gov.pt:722/SeriesWSService");
             }
             else
             {
@@ -146,7 +146,7 @@ namespace Norrezo
             string securityPath = "";
             if (Testes)
             {
-                securityPath = ATServicos.Url("https://servicos.portaldasfinancas.gov.pt:722/SeriesWSService");
+                securityPath = ServiceSettings.Base("NORREZO_AT_URL", "https://servicos.portaldasfinancas.gov.pt:722/SeriesWSService");
             }
             else
             {

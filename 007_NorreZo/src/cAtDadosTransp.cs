@@ -178,11 +178,11 @@ namespace Norrezo
                 var urlToUse = "";
                 if (Testes)
                 {
-                    urlToUse = ATServicos.Url("https://servicos.portaldasfinancas.gov.pt:701/sgdtws/documentosTransporte");
+                    urlToUse = ServiceSettings.Base("NORREZO_AT_URL", "https://servicos.portaldasfinancas.gov.pt:701/sgdtws/documentosTransporte");
                 }
                 else
                 {
-                    urlToUse = ATServicos.Url("https://servicos.portaldasfinancas.gov.pt:401/sgdtws/documentosTransporte");
+                    urlToUse = ServiceSettings.Base("NORREZO_AT_URL", "https://servicos.portaldasfinancas.gov.pt:401/sgdtws/documentosTransporte");
                 }
 
                 //Descarrega o certificado para memória
@@ -916,7 +916,7 @@ namespace Norrezo
                 var urlToUse = "";
                 if (Testes)
                 {
-                    urlToUse = ATServicos.Url("https://servicos.portaldasfinancas.gov.pt:702/sgdtws/GuiasAquisicaoProdAgricola");
+                    urlToUse = ServiceSettings.Base("NORREZO_AT_URL", "https://servicos.portaldasfinancas.gov.pt:702/sgdtws/GuiasAquisicaoProdAgricola");
                 }
                 else
                 {
@@ -1277,7 +1277,7 @@ namespace Norrezo
                 var urlToUse = "";
                 if (Testes)
                 {
-                    urlToUse = ATServicos.Url("https://servicos.portaldasfinancas.gov.pt:702/sgdtws/GuiasAquisicaoProdAgricola");
+                    urlToUse = ServiceSettings.Base("NORREZO_AT_URL", "https://servicos.portaldasfinancas.gov.pt:702/sgdtws/GuiasAquisicaoProdAgricola");
                 }
                 else
                 {
