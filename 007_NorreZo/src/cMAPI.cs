@@ -316,6 +316,7 @@ namespace Norrezo
 
                     // converto o texto para html
                     sText = string.Format("<p>{0}</p>\r\n", sText);
+                    typeolMailItem.InvokeMember("HtmlBody", System.Reflection.BindingFlags.SetProperty, null, outlookMailItem, new object[] { sText });
 
                     object[] dParams = null;
                     dParams = new object[1] { sSubject };

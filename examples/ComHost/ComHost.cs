@@ -4,12 +4,13 @@
 // creates it, sets properties and calls members by name, and prints return values, ref/out values
 // and every event the object raises.
 //
-//   mono bin/ComHost.exe <ProgId|FullName> step [; step ...]
+//   mono bin/ComHost.exe <ProgId|FullName> [new <arg> ... ;] step [; step ...]
 //   step:  set <Property> <value>        get <Property>
 //          call <Method> [arg ...]       wait <milliseconds> (windows keep running meanwhile)
+// A first step "new" passes its arguments to the class's constructor (else it takes none).
 // An argument @path is replaced by that file's text; a byte[] parameter takes Base64 text, an
-// object parameter the name of a class to create (or a string its constructor takes). Steps are
-// separated by a lone ";".
+// object parameter the name of a class to create (or a string its constructor takes), or bytes
+// from Base64 text marked "b64:". Steps are separated by a lone ";".
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -36,11 +37,20 @@ namespace ComHost
                 Console.Error.WriteLine("Class not registered: " + args[0]);
                 return 3;
             }
-            object obj = Activator.CreateInstance(type);
+            List<List<string>> steps = SplitSteps(args.Skip(1)).ToList();
+            string[] values = steps.Count > 0 && steps[0][0] == "new" ? steps[0].Skip(1).Select(Expand).ToArray() : new string[0];
+            if (steps.Count > 0 && steps[0][0] == "new") steps.RemoveAt(0);
+            ConstructorInfo ctor = type.GetConstructors().FirstOrDefault(c => c.GetParameters().Length == values.Length);
+            if (ctor == null)
+            {
+                Console.Error.WriteLine("No constructor of " + type.FullName + " takes " + values.Length + " argument(s)");
+                return 3;
+            }
+            object obj = ctor.Invoke(ToArgs(ctor.GetParameters(), values));
             HookEvents(obj);
 
             int rc = 0;
-            foreach (List<string> step in SplitSteps(args.Skip(1)))
+            foreach (List<string> step in steps)
             {
                 try
                 {
@@ -110,12 +120,7 @@ namespace ComHost
                         ?? type.GetMethods().FirstOrDefault(x => x.Name == member && x.GetParameters().Count(p => !p.IsOptional) <= values.Length)
                         ?? throw new MissingMethodException(type.FullName, member);
                     ParameterInfo[] ps = m.GetParameters();
-                    object[] callArgs = new object[ps.Length];
-                    for (int i = 0; i < ps.Length; i++)
-                    {
-                        Type pt = ps[i].ParameterType.IsByRef ? ps[i].ParameterType.GetElementType() : ps[i].ParameterType;
-                        callArgs[i] = i < values.Length ? ConvertArg(values[i], pt) : ps[i].DefaultValue;
-                    }
+                    object[] callArgs = ToArgs(ps, values);
                     object ret = m.Invoke(obj, callArgs);
                     if (m.ReturnType != typeof(void)) Console.WriteLine(member + " = " + Show(ret));
                     for (int i = 0; i < ps.Length; i++)
@@ -140,9 +145,13 @@ namespace ComHost
 
         private static string Expand(string arg) => arg.StartsWith("@") && File.Exists(arg.Substring(1)) ? File.ReadAllText(arg.Substring(1)) : arg;
 
+        private static object[] ToArgs(ParameterInfo[] ps, string[] values) => ps.Select((p, i) => i < values.Length
+            ? ConvertArg(values[i], p.ParameterType.IsByRef ? p.ParameterType.GetElementType() : p.ParameterType) : p.DefaultValue).ToArray();
+
         private static object ConvertArg(string value, Type type)
         {
             if (value == null) return type.IsValueType ? Activator.CreateInstance(type) : null;
+            if (type == typeof(object) && value.StartsWith("b64:")) return Convert.FromBase64String(value.Substring(4).Trim());
             if (type == typeof(string) || type == typeof(object)) return value;
             if (type.IsEnum) return Enum.Parse(type, value, true);
             if (type == typeof(bool) && int.TryParse(value, out int b)) return b != 0;

@@ -1,10 +1,12 @@
 // Stand-in for the Outlook COM server ("Outlook.Application"), a Windows host that can't be had
-// here; 007 creates it by ProgId. Only the members cOutlookMail calls: the session's accounts
-// and a mail item sent through a chosen account. The accounts are listed in OUTLOOK_ACCOUNTS
+// here; 007 creates it by ProgId. Only the members cOutlookMail and cMAPI call: the session's
+// accounts and a mail item sent through a chosen account (cMAPI's late-bound names BCC/HtmlBody
+// too: Outlook's COM names are case-insensitive). The accounts are listed in OUTLOOK_ACCOUNTS
 // ("Name <address>;address2;...", none when unset). Send builds the message with MimeKit and
 // delivers it as an .eml file into <OUTLOOK_OUTBOX>/<account address>/Outbox (default outbox:
 // <temp>/outlook-outbox), with a copy in "Sent Items" unless DeleteAfterSubmit; like Outlook,
-// it refuses an item with no recipients.
+// it refuses an item with no recipients. Display, with no window to show, saves the item into the
+// account's Drafts (SendUsingAccount, else the first account); Close(1) (olDiscard) drops it again.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -64,7 +66,7 @@ namespace Outlook
     {
         internal readonly List<string> Files = new List<string>();
 
-        public void Add(string path) { Files.Add(path); }
+        public void Add(string path, object type = null, object position = null, object displayName = null) { Files.Add(path); }
     }
 
     public class MailItem
@@ -79,31 +81,61 @@ namespace Outlook
         public bool DeleteAfterSubmit { get; set; }
         public Account SendUsingAccount { get; set; }
         public Attachments Attachments { get; } = new Attachments();
+        public string BCC { get { return Bcc; } set { Bcc = value; } }
+        public string HtmlBody { get { return HTMLBody; } set { HTMLBody = value; } }
+        private string mDraft;
 
         public void Save() { }
 
         public void Send()
         {
             if (SendUsingAccount == null) { throw new InvalidOperationException("Sem conta para o envio."); }
+            MimeMessage msg = Build(SendUsingAccount);
+            if (msg.To.Count + msg.Cc.Count + msg.Bcc.Count == 0) { throw new InvalidOperationException("Tem de existir pelo menos um nome ou lista de distribuição nas caixas Para, Cc ou Bcc."); }
+            foreach (string folder in DeleteAfterSubmit ? new[] { "Outbox" } : new[] { "Outbox", "Sent Items" })
+            {
+                Write(msg, SendUsingAccount, folder);
+            }
+        }
+
+        /// <summary>modal: true/false or 0/1, as callers pass it.</summary>
+        public void Display(object modal = null)
+        {
+            Accounts all = new Accounts();
+            Account acc = SendUsingAccount ?? (all.Count > 0 ? all[1] : null);
+            if (acc == null) { throw new InvalidOperationException("Sem conta para o envio."); }
+            mDraft = Write(Build(acc), acc, "Drafts");
+        }
+
+        /// <summary>saveMode: 0 olSave, 1 olDiscard, 2 olPromptForSaveChanges (kept).</summary>
+        public void Close(int saveMode)
+        {
+            if (saveMode == 1 && mDraft != null) { File.Delete(mDraft); mDraft = null; }
+        }
+
+        private MimeMessage Build(Account acc)
+        {
             MimeMessage msg = new MimeMessage();
-            msg.From.Add(new MailboxAddress(SendUsingAccount.DisplayName, SendUsingAccount.SmtpAddress));
+            msg.From.Add(new MailboxAddress(acc.DisplayName, acc.SmtpAddress));
             AddList(msg.To, To);
             AddList(msg.Cc, CC);
             AddList(msg.Bcc, Bcc);
-            if (msg.To.Count + msg.Cc.Count + msg.Bcc.Count == 0) { throw new InvalidOperationException("Tem de existir pelo menos um nome ou lista de distribuição nas caixas Para, Cc ou Bcc."); }
             msg.Subject = Subject;
-            if (ReadReceiptRequested) { msg.Headers[HeaderId.DispositionNotificationTo] = SendUsingAccount.SmtpAddress; }
+            if (ReadReceiptRequested) { msg.Headers[HeaderId.DispositionNotificationTo] = acc.SmtpAddress; }
             BodyBuilder body = new BodyBuilder { TextBody = Body };
             if (HTMLBody.Length > 0) { body.HtmlBody = HTMLBody; }
             foreach (string f in Attachments.Files) { body.Attachments.Add(f); }
             msg.Body = body.ToMessageBody();
             msg.Date = DateTimeOffset.Now;
-            string box = Path.Combine(Environment.GetEnvironmentVariable("OUTLOOK_OUTBOX") ?? Path.Combine(Path.GetTempPath(), "outlook-outbox"), SendUsingAccount.SmtpAddress);
-            foreach (string folder in DeleteAfterSubmit ? new[] { "Outbox" } : new[] { "Outbox", "Sent Items" })
-            {
-                Directory.CreateDirectory(Path.Combine(box, folder));
-                msg.WriteTo(Path.Combine(box, folder, msg.MessageId + ".eml"));
-            }
+            return msg;
+        }
+
+        private static string Write(MimeMessage msg, Account acc, string folder)
+        {
+            string dir = Path.Combine(Environment.GetEnvironmentVariable("OUTLOOK_OUTBOX") ?? Path.Combine(Path.GetTempPath(), "outlook-outbox"), acc.SmtpAddress, folder);
+            Directory.CreateDirectory(dir);
+            msg.WriteTo(Path.Combine(dir, msg.MessageId + ".eml"));
+            return Path.Combine(dir, msg.MessageId + ".eml");
         }
 
         private static void AddList(InternetAddressList list, string addresses)
