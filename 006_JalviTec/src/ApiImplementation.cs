@@ -198,7 +198,9 @@ namespace JalviTec
             if (err == BS2ErrorCode.BS_SDK_SUCCESS)
             {
                 // Devices that connect without being accepted first are only added to the
-                // dictionary. Their Connected flag is not changed here.
+                // dictionary. Their Connected flag is not changed here. One at a time with the
+                // registration workers and Device_RefreshConfig, so a terminal met twice is kept once.
+                lock (mDevices)
                 if (!mDevices.ContainsKey(deviceID.ToString()))
                 {
                     Device dev = new Device();
@@ -221,6 +223,7 @@ namespace JalviTec
             if (mDevices.ContainsKey(deviceID.ToString()))
             {
                 mDevices[deviceID.ToString()].Connected = false;
+                mDevices[deviceID.ToString()].OnLogMonitoring = false; // a disconnected terminal sends no log until monitored again
             }
         }
 
@@ -730,9 +733,9 @@ namespace JalviTec
                 case BS2EventCodeEnum.IDENTIFY_DURESS:
                     record.Category = EventLogCategory.log_Verify;
 
-                    // The full, unmasked code is compared here. Only 0x1102 counts as a failure;
-                    // other codes in the same group are treated as successes.
-                    if (eventLog.code == 0x1102) // authentication failed
+                    // Every code of the VERIFY_FAIL and IDENTIFY_FAIL groups (e.g. 0x1102, or a finger
+                    // no user matches) is a failure; success and duress codes are successes.
+                    if ((eventLog.code & 0xFF00) == (int)BS2EventCodeEnum.VERIFY_FAIL || (eventLog.code & 0xFF00) == (int)BS2EventCodeEnum.IDENTIFY_FAIL) // authentication failed
                     {
                         record.TnaFunctionNo = -1;
                         record.Success = EventSuccess.ev_Fail;

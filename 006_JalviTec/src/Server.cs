@@ -138,39 +138,43 @@ namespace JalviTec
             StaticMembers.ServerConfig.RefreshConfig();
             StaticMembers.ServerConfig.ConfigSaved = true;
 
-            foreach (Device dv in ApiImplementation.getInstance().Devices.Values)
+            // One at a time with DeviceConnected and the registration workers: a terminal met twice is kept once.
+            lock (ApiImplementation.getInstance().Devices)
             {
-                try
-                {
-                    ApiImplementation.getInstance().Device_ConnectToDeviceWithSerial(dv.SerialNumber);
-                }
-                catch { }
-            }
-            List<string> lstDispose = new List<string>();
-            foreach (Device dv in ApiImplementation.getInstance().Devices.Values)
-            {
-                if (dv.NumRegisto == 0)
-                    lstDispose.Add(dv.SerialNumber);
-            }
-            foreach (String s in lstDispose)
-            {
-                ApiImplementation.getInstance().Devices.Remove(s);
-            }
-
-            foreach (Device dv in StaticMembers.ServerConfig.Devices.Values)
-            {
-                if (!ApiImplementation.getInstance().Devices.ContainsKey(dv.SerialNumber))
+                foreach (Device dv in ApiImplementation.getInstance().Devices.Values)
                 {
                     try
                     {
                         ApiImplementation.getInstance().Device_ConnectToDeviceWithSerial(dv.SerialNumber);
                     }
                     catch { }
-                    try
+                }
+                List<string> lstDispose = new List<string>();
+                foreach (Device dv in ApiImplementation.getInstance().Devices.Values)
+                {
+                    if (dv.NumRegisto == 0)
+                        lstDispose.Add(dv.SerialNumber);
+                }
+                foreach (String s in lstDispose)
+                {
+                    ApiImplementation.getInstance().Devices.Remove(s);
+                }
+
+                foreach (Device dv in StaticMembers.ServerConfig.Devices.Values)
+                {
+                    if (!ApiImplementation.getInstance().Devices.ContainsKey(dv.SerialNumber))
                     {
-                        ApiImplementation.getInstance().Devices.Add(dv.SerialNumber, dv);
+                        try
+                        {
+                            ApiImplementation.getInstance().Device_ConnectToDeviceWithSerial(dv.SerialNumber);
+                        }
+                        catch { }
+                        try
+                        {
+                            ApiImplementation.getInstance().Devices.Add(dv.SerialNumber, dv);
+                        }
+                        catch { }
                     }
-                    catch { }
                 }
             }
         }
@@ -180,7 +184,7 @@ namespace JalviTec
             Boolean ret = false;
             try
             {
-                if (ApiImplementation.getInstance().Device_ConnectToDevice(IPAddress, porNumber) == 0)
+                if (ApiImplementation.getInstance().Device_ConnectToDevice(IPAddress, porNumber) != 0)
                     ret = true;
             }
             catch (Exception ex)

@@ -15,7 +15,7 @@ namespace Enterprise.Tests.JalviTec
     /// The terminal system as a run joins it: ServiceConfig's local file (MainMod.getConfigPath
     /// under CommonApplicationData, fixed at /usr/share under Mono; one per machine, so these tests
     /// share one collection) points at a SQL Server stand-in, the server settings at a free loopback
-    /// port, and bin/JalviTec.exe runs with two simulated terminals (stubs/Suprema).
+    /// port, and bin/JalviTec.exe runs with two simulated terminals (stubs/Suprema), the second registered.
     /// </summary>
     public sealed class JalviTecFixture : IDisposable
     {
@@ -35,11 +35,13 @@ namespace Enterprise.Tests.JalviTec
             Config.WCFPortNumber = NBioServiceClient.NBioSrvClientTests.FreePort();
             Config.SaveSQLConfig();
             Config.RefreshConfig();
+            Config.RegTerminal(Terminal2, "127.0.0.2", 51211, "Entrada", "BioStation 2", 8); // registered before the server starts
 
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(dir, "bin", "JalviTec.exe"))) dir = Path.GetDirectoryName(dir);
             var psi = new ProcessStartInfo("mono", "\"" + Path.Combine(dir, "bin", "JalviTec.exe") + "\"") { UseShellExecute = false, RedirectStandardOutput = true };
             psi.EnvironmentVariables["SUPREMA_TERMINALS"] = Terminal1 + "@127.0.0.1/8;" + Terminal2 + "@127.0.0.2/8";
+            psi.EnvironmentVariables["SUPREMA_SENSOR_DIR"] = Sql.DataDir; // what is put on the terminals' sensors
             server = Process.Start(psi);
             string line = server.StandardOutput.ReadLine() ?? "";
             if (!line.StartsWith("JalviTec: http://127.0.0.1:")) throw new InvalidOperationException("JalviTec did not start: " + line);

@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using RallaTro;
 using Xunit;
 
@@ -33,8 +35,8 @@ namespace Enterprise.Tests.JalviTec
             Assert.Contains("1001", onTerminal);
             Assert.DoesNotContain("1002", onTerminal);
 
-            // No code writes the DeviceLog table that Log_GetLogs reads: no records.
-            EventLogRecord log = c.Log_GetLogs("%", "2026-01-01 00:00:00", "2099-12-31 23:59:59").Single();
+            // 1002 never clocked in: no records.
+            EventLogRecord log = c.Log_GetLogs("1002", "2026-01-01 00:00:00", "2099-12-31 23:59:59").Single();
             Assert.True(log.NoRecs);
             Assert.True(string.IsNullOrEmpty(log.Error));
         }
@@ -49,6 +51,43 @@ namespace Enterprise.Tests.JalviTec
             Assert.Equal(-1, c.User_GetUserInfo("404").RetError);
             Assert.True(string.IsNullOrEmpty(c.Device_TestConnection("127.0.0.9", 0).SerialNumber)); // no terminal at that address
             Assert.False(string.IsNullOrEmpty(c.Log_GetLogs("%", "ontem", "hoje").Single().Error));
+        }
+
+        [Fact]
+        public void ConnectsOnlyWhereATerminalIs()
+        {
+            Assert.True(fx.Client().Device_ConnectToDevice("127.0.0.2", 51211));
+            Assert.False(fx.Client().Device_ConnectToDevice("127.0.0.9", 51211));
+        }
+
+        // A finger put on the registered terminal (the stand-in's <id>.identify file) until the terminal takes it.
+        private void Identify(string finger)
+        {
+            string file = Path.Combine(fx.Sql.DataDir, JalviTecFixture.Terminal2 + ".identify");
+            File.WriteAllText(file, finger);
+            for (int i = 0; i < 100 && File.Exists(file); i++) Thread.Sleep(100);
+        }
+
+        [Fact]
+        public void AFingerIdentifiedOnATerminalComesBackFromTheLogs()
+        {
+            var c = fx.Client();
+            for (int i = 0; i < 50 && !c.Device_Search().Single(d => d.SerialNumber == JalviTecFixture.Terminal2).OnLogMonitoring; i++) Thread.Sleep(200);
+            File.WriteAllText(Path.Combine(fx.Sql.DataDir, JalviTecFixture.Terminal2 + ".finger"), "ana-indicador");
+            User u = NewUser("1003");
+            u.FingerPrints.AddRange(c.User_ExtractFP(JalviTecFixture.Terminal2, new FPEnrollResult()).Fingers);
+            Assert.Equal(0, c.User_EnrollUser(u).ErrorNumber);
+            Assert.Equal(0, c.User_AddUserToTerminal(JalviTecFixture.Terminal2, "1003").ErrorNumber);
+
+            DateTime before = DateTime.UtcNow.AddSeconds(-1);
+            Identify("rui-polegar"); // no user's finger: a failure, not a clock-in
+            Identify("ana-indicador");
+            EventLogRecord[] logs = null;
+            for (int i = 0; i < 50 && (logs = c.Log_GetLogs("%", "2026-01-01 00:00:00", "2099-12-31 23:59:59"))[0].NoRecs; i++) Thread.Sleep(200);
+            EventLogRecord log = logs.Single();
+            Assert.Equal("1003", log.UserID);
+            Assert.Equal(JalviTecFixture.Terminal2, log.DeviceID);
+            Assert.InRange(log.EventTime, before, DateTime.UtcNow.AddSeconds(1));
         }
     }
 }
