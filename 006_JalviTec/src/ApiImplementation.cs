@@ -392,41 +392,7 @@ namespace JalviTec
                 dev = new Device();
             }
 
-            List<IntPtr> ipList = new List<IntPtr>();
-            foreach (NetworkInterface item in NetworkInterface.GetAllNetworkInterfaces())
-            {
-                if (item.NetworkInterfaceType == NetworkInterfaceType.Wireless80211 || item.NetworkInterfaceType == NetworkInterfaceType.Ethernet)
-                {
-                    foreach (var ip in item.GetIPProperties().UnicastAddresses)
-                    {
-                        if (ip.Address.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork)
-                        {
-                            string[] ipAddr = ip.Address.ToString().Split('.');
-                            if (ip.IPv4Mask.ToString() == "255.255.255.0")
-                            {
-                                ipAddr[3] = "255";
-                            }
-                            else if (ip.IPv4Mask.ToString().Equals("255.255.0.0"))
-                            {
-                                ipAddr[2] = "255";
-                                ipAddr[3] = "255";
-                            }
-                            else if (ip.IPv4Mask.ToString().Equals("255.0.0.0"))
-                            {
-                                ipAddr[1] = "255";
-                                ipAddr[2] = "255";
-                                ipAddr[3] = "255";
-                            }
-
-                            string ipString = string.Format("{0}.{1}.{2}.{3}", ipAddr[0], ipAddr[1], ipAddr[2], ipAddr[3]);
-                            // Each address string is copied to unmanaged ANSI memory because
-                            // BS2_SearchDevicesEx takes a native string pointer.
-                            IntPtr subnetString = Marshal.StringToHGlobalAnsi(ipString);
-                            ipList.Add(subnetString);
-                        }
-                    }
-                }
-            }
+            List<IntPtr> ipList = getSubnetList();
 
             for (int i = 0; i < ipList.Count; i++)
             {
@@ -494,8 +460,69 @@ namespace JalviTec
             return dev;            
         }
 
+        // The broadcast address of each local IPv4 subnet, searched by Device_SearchForDevice and Device_SearchDevices.
+        private List<IntPtr> getSubnetList()
+        {
+            List<IntPtr> ipList = new List<IntPtr>();
+            foreach (NetworkInterface item in NetworkInterface.GetAllNetworkInterfaces())
+            {
+                if (item.NetworkInterfaceType == NetworkInterfaceType.Wireless80211 || item.NetworkInterfaceType == NetworkInterfaceType.Ethernet)
+                {
+                    foreach (var ip in item.GetIPProperties().UnicastAddresses)
+                    {
+                        if (ip.Address.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork)
+                        {
+                            string[] ipAddr = ip.Address.ToString().Split('.');
+                            if (ip.IPv4Mask.ToString() == "255.255.255.0")
+                            {
+                                ipAddr[3] = "255";
+                            }
+                            else if (ip.IPv4Mask.ToString().Equals("255.255.0.0"))
+                            {
+                                ipAddr[2] = "255";
+                                ipAddr[3] = "255";
+                            }
+                            else if (ip.IPv4Mask.ToString().Equals("255.0.0.0"))
+                            {
+                                ipAddr[1] = "255";
+                                ipAddr[2] = "255";
+                                ipAddr[3] = "255";
+                            }
+
+                            string ipString = string.Format("{0}.{1}.{2}.{3}", ipAddr[0], ipAddr[1], ipAddr[2], ipAddr[3]);
+                            // Each address string is copied to unmanaged ANSI memory because
+                            // BS2_SearchDevicesEx takes a native string pointer.
+                            IntPtr subnetString = Marshal.StringToHGlobalAnsi(ipString);
+                            ipList.Add(subnetString);
+                        }
+                    }
+                }
+            }
+            return ipList;
+        }
+
         public bool Device_SearchDevices()
         {
+            // Each terminal found on a local subnet that is not in mDevices yet is added and connected as an accepted one.
+            foreach (IntPtr subnet in getSubnetList())
+            {
+                IntPtr ptrDeviceId = IntPtr.Zero;
+                uint numDeviceId = 0;
+                if ((BS2ErrorCode)API.BS2_SearchDevicesEx(this.sdkContext, subnet) != BS2ErrorCode.BS_SDK_SUCCESS
+                    || (BS2ErrorCode)API.BS2_GetDevices(this.sdkContext, out ptrDeviceId, out numDeviceId) != BS2ErrorCode.BS_SDK_SUCCESS)
+                {
+                    return false;
+                }
+
+                for (uint i = 0; i < numDeviceId; ++i)
+                {
+                    uint deviceId = Convert.ToUInt32(Marshal.ReadInt32(ptrDeviceId, (int)i * sizeof(uint)));
+                    if (!mDevices.ContainsKey(deviceId.ToString()))
+                    {
+                        BgRegDevice_DoWork(this, new DoWorkEventArgs(deviceId));
+                    }
+                }
+            }
             return true;
         }
 

@@ -60,6 +60,17 @@ namespace Enterprise.Tests.JalviTec
             Assert.False(fx.Client().Device_ConnectToDevice("127.0.0.9", 51211));
         }
 
+        [Fact]
+        public void SearchFindsAgainTheUnregisteredTerminalThatRefreshConfigDropped()
+        {
+            var c = fx.Client();
+            c.Device_RefreshConfig(); // keeps only the registered terminal (005's Gravar)
+            Device found = c.Device_Search().Single(d => d.SerialNumber == JalviTecFixture.Terminal1);
+            Assert.True(found.Connected);
+            Assert.Equal("<Não Registado>", found.Description);
+            Assert.True(c.Device_ConnectToDevice("127.0.0.1", 51211));
+        }
+
         // A finger put on the registered terminal (the stand-in's <id>.identify file) until the terminal takes it.
         private void Identify(string finger)
         {
