@@ -197,7 +197,7 @@ namespace Norrezo
                 v["Mail_SignCertPwd"] = mParent.Encrypt(txtCertPassword.Text);
                 if (!inReg) { v["Mail_SignCert"] = File.ReadAllBytes(txtCertFile.Text.Trim()); }
             }
-            if (mAuthorized && mParent.eMailCom.OAuth != null)
+            if (mAuthorized && mParent.eMailCom.OAuth != null && mParent.eMailCom.OAuth.Token.AccessToken.Length > 0)
             {
                 AccessTokens tk = mParent.eMailCom.OAuth.Token;
                 v[prefix + "_RefreshToken"] = mParent.Encrypt(tk.RefreshToken);

@@ -43,6 +43,8 @@ namespace Norrezo
         Queue<string> mFileAddedQue = null;
         Queue<string> mFileProcessedQue = null;
         Queue<string> mFileRemovedQue = null;
+        // Mono's watcher raises Created/Deleted/Renamed on several threads at once: the list and the queues change one at a time
+        object mListLock = new object();
 
         /// <summary>
         /// Constructor da classe. Cria uma lista vazia
@@ -194,6 +196,7 @@ namespace Norrezo
                 return;
             }
 
+            lock (mListLock)
             if (tempFName.EndsWith(".pdf") 
                 || tempFName.EndsWith(".png")
                 || tempFName.EndsWith(".jpg")
@@ -241,6 +244,7 @@ namespace Norrezo
         // @param fName
         public void RemoveFileFromList(string fName)
         {
+            lock (mListLock)
             if (mFileList.ContainsKey(fName))
             {
                 mFileList[fName].Removed = true;
@@ -304,6 +308,7 @@ namespace Norrezo
         bool mOnFileProcessed = false;        
         internal void Que_AddElement(string itemProc, bool changed)
         {
+            lock (mListLock)
             while (true)
             {
                 try
@@ -330,6 +335,7 @@ namespace Norrezo
                 break;
             }
             //
+            lock (mListLock)
             RaiseElementChanged();
         }
 
@@ -424,6 +430,7 @@ namespace Norrezo
             //
             //Run certa!
             //
+            lock (mListLock)
             if (mFileList.ContainsKey(e.OldFullPath))
             {
                 mFileList[e.OldFullPath].Removed = true;
@@ -438,6 +445,7 @@ namespace Norrezo
         //
         void fswChange_Deleted(object sender, FileSystemEventArgs e)
         {
+            lock (mListLock)
             try
             {
                 Debug.Print("fswChange_Deleted");

@@ -558,11 +558,11 @@ namespace Norrezo
         }
 
         /// <summary>
-        /// The palette slot is overwritten for the whole workbook, so every style that uses the
-        /// same index shows the last colour set. SetValue_XLS uses slot 57 for font colour, 58 for
-        /// fill and 59 for borders, which means all cells share a single colour per role.
+        /// A palette slot is shared by every style of the workbook that uses its index, so each
+        /// distinct colour gets its own slot: one that already holds the colour, else the highest
+        /// slot no font or style refers to (the nearest colour once all 56 are taken).
         /// </summary>
-        NPOI.HSSF.Util.HSSFColor VB6ColorToHSSColor(HSSFWorkbook workbook, int vb6Color, short paletteIndex = 57)
+        NPOI.HSSF.Util.HSSFColor VB6ColorToHSSColor(HSSFWorkbook workbook, int vb6Color)
         {
 
             // Get the custom palette from the workbook
@@ -574,7 +574,16 @@ namespace Norrezo
             byte green = (byte)((vb6Color & 0x0000FF00) >> 8);
             byte blue = (byte)((vb6Color & 0x00FF0000) >> 16);
 
-            // Change the given palette index to the desired RGB
+            var found = palette.FindColor(red, green, blue);
+            if (found != null) return found;
+            var used = new System.Collections.Generic.HashSet<short>();
+            for (short i = 0; i < workbook.NumberOfFonts; i++) used.Add(workbook.GetFontAt(i).Color);
+            for (int i = 0; i < workbook.NumCellStyles; i++) { var s = workbook.GetCellStyleAt(i); used.UnionWith(new[] { s.FillForegroundColor, s.TopBorderColor, s.LeftBorderColor, s.BottomBorderColor, s.RightBorderColor }); }
+            short paletteIndex = 0x3F;
+            while (used.Contains(paletteIndex)) paletteIndex--;
+            if (paletteIndex < 8) return palette.FindSimilarColor(red, green, blue);
+
+            // Change the free palette index to the desired RGB
             palette.SetColorAtIndex(paletteIndex, red, green, blue);
 
             // Retrieve the now-configured HSSFColor
@@ -835,7 +844,7 @@ namespace Norrezo
                         // The cast works because wb is only ever assigned an HSSFWorkbook.
                         var hssfWorkbook = (HSSFWorkbook)cell.Row.Sheet.Workbook;
 
-                        var customColor = VB6ColorToHSSColor(hssfWorkbook, ColorToVBColor(mForeColor), 57);
+                        var customColor = VB6ColorToHSSColor(hssfWorkbook, ColorToVBColor(mForeColor));
 
                         font.Color = customColor.Indexed;
                     }
@@ -870,7 +879,7 @@ namespace Norrezo
 
                     var hssfWorkbook = (NPOI.HSSF.UserModel.HSSFWorkbook)cell.Row.Sheet.Workbook;
 
-                    var customColor = VB6ColorToHSSColor(hssfWorkbook, ColorToVBColor(mBackColor), 58);
+                    var customColor = VB6ColorToHSSColor(hssfWorkbook, ColorToVBColor(mBackColor));
                     style.FillForegroundColor = customColor.Indexed;
                 }
 
@@ -880,7 +889,7 @@ namespace Norrezo
                 {
                     var hssfWorkbook = (NPOI.HSSF.UserModel.HSSFWorkbook)cell.Row.Sheet.Workbook;
 
-                    var customColor = VB6ColorToHSSColor(hssfWorkbook, ColorToVBColor(mBorderColor), 59);
+                    var customColor = VB6ColorToHSSColor(hssfWorkbook, ColorToVBColor(mBorderColor));
 
                     if (BorderAll | BorderTop) style.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;
                     if (BorderAll | BorderLeft) style.BorderLeft = NPOI.SS.UserModel.BorderStyle.Thin;

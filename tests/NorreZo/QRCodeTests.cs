@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Enterprise.Tests.SqlServer;
@@ -33,21 +34,31 @@ namespace Enterprise.Tests.NorreZo
         [Fact]
         public void QR_VbFileListReportsFilesDroppedInTheFolderWithTheirCodes()
         {
-            string d = Directory.CreateDirectory(Path.Combine(QrFiles.NewDir(), "Entrada")).FullName;
-            var list = new QR_VbFileList();
-            var processed = new List<string>();
-            list.FileProcessed += key => { lock (processed) processed.Add(key); };
-            Assert.True(list.SetPath(d));
-            list.SetFSWEvents(true);
+            string src = QrFiles.Png(Path.Combine(QrFiles.NewDir(), "a.png"), QrFiles.Code1);
+            for (int run = 0; run < 7; run++)
+            {
+                string d = Directory.CreateDirectory(Path.Combine(QrFiles.NewDir(), "Entrada")).FullName;
+                var list = new QR_VbFileList();
+                var added = new List<string>();
+                var processed = new List<string>();
+                list.FileAdded += key => { lock (added) added.Add(key); };
+                list.FileProcessed += key => { lock (processed) processed.Add(key); };
+                Assert.True(list.SetPath(d));
+                list.SetFSWEvents(true);
 
-            string png = Path.Combine(d, "a.png");
-            QrFiles.Png(png + ".tmp", QrFiles.Code1);
-            File.Move(png + ".tmp", png);
-            Pump(() => { lock (processed) return processed.Count > 0; }, false);
+                // Three files copied together: the watcher raises their events on several threads.
+                string[] pngs = { Path.Combine(d, "a.png"), Path.Combine(d, "b.png"), Path.Combine(d, "c.png") };
+                foreach (string png in pngs) File.Copy(src, png);
+                Pump(() => { lock (processed) return processed.Count >= 3; }, false);
 
-            Assert.Equal(new[] { png }, processed);
-            Assert.Equal(1, list.GetElementByKey(png).State);
-            Assert.Equal(QrFiles.Code1 + "[NEW_BAR_CODE]", list.GetElementByKey(png).QRCodes);
+                Assert.Equal(pngs, added.Distinct().OrderBy(k => k));
+                Assert.Equal(pngs, processed.OrderBy(k => k));
+                Assert.Equal(pngs, list.GetKeys().OrderBy(k => k));
+                Assert.Equal(QrFiles.Code1 + "[NEW_BAR_CODE]", list.GetElementByKey(pngs[1]).QRCodes);
+                File.Delete(pngs[0]);
+                Pump(() => list.FileCount < 3, false);
+                Assert.Equal(pngs.Skip(1), list.GetKeys().OrderBy(k => k));
+            }
         }
 
         [Fact]
