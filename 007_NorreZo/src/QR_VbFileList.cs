@@ -43,7 +43,7 @@ namespace Norrezo
         Queue<string> mFileAddedQue = null;
         Queue<string> mFileProcessedQue = null;
         Queue<string> mFileRemovedQue = null;
-        // Mono's watcher raises Created/Deleted/Renamed on several threads at once: the list and the queues change one at a time
+        // O watcher do Mono lança Created/Deleted/Renamed em várias threads ao mesmo tempo: a lista e as filas mudam uma de cada vez
         object mListLock = new object();
 
         /// <summary>

@@ -574,14 +574,33 @@ namespace Norrezo
             byte green = (byte)((vb6Color & 0x0000FF00) >> 8);
             byte blue = (byte)((vb6Color & 0x00FF0000) >> 16);
 
+            // A slot that already holds the colour is reused.
             var found = palette.FindColor(red, green, blue);
-            if (found != null) return found;
+            if (found != null)
+            {
+                return found;
+            }
+
+            // Else the highest slot that no font or cell style of the workbook refers to.
             var used = new System.Collections.Generic.HashSet<short>();
-            for (short i = 0; i < workbook.NumberOfFonts; i++) used.Add(workbook.GetFontAt(i).Color);
-            for (int i = 0; i < workbook.NumCellStyles; i++) { var s = workbook.GetCellStyleAt(i); used.UnionWith(new[] { s.FillForegroundColor, s.TopBorderColor, s.LeftBorderColor, s.BottomBorderColor, s.RightBorderColor }); }
+            for (short i = 0; i < workbook.NumberOfFonts; i++)
+            {
+                used.Add(workbook.GetFontAt(i).Color);
+            }
+            for (int i = 0; i < workbook.NumCellStyles; i++)
+            {
+                var style = workbook.GetCellStyleAt(i);
+                used.UnionWith(new[] { style.FillForegroundColor, style.TopBorderColor, style.LeftBorderColor, style.BottomBorderColor, style.RightBorderColor });
+            }
             short paletteIndex = 0x3F;
-            while (used.Contains(paletteIndex)) paletteIndex--;
-            if (paletteIndex < 8) return palette.FindSimilarColor(red, green, blue);
+            while (used.Contains(paletteIndex))
+            {
+                paletteIndex--;
+            }
+            if (paletteIndex < 8)
+            {
+                return palette.FindSimilarColor(red, green, blue);
+            }
 
             // Change the free palette index to the desired RGB
             palette.SetColorAtIndex(paletteIndex, red, green, blue);
