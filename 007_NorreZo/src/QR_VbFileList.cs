@@ -196,7 +196,6 @@ namespace Norrezo
                 return;
             }
 
-            lock (mListLock)
             if (tempFName.EndsWith(".pdf") 
                 || tempFName.EndsWith(".png")
                 || tempFName.EndsWith(".jpg")
@@ -205,32 +204,39 @@ namespace Norrezo
             )
             {
                 //
-                if (!mFileList.ContainsKey(fName))
+                QR_VbFile z1 = null;
+                lock (mListLock)
                 {
-                    QR_VbFile z1 = new QR_VbFile(this);
-                    z1.FileComp = fName;
-                    z1.FileSee = Path.GetFileName(fName);
-                    z1.DateMod = File.GetLastWriteTime(fName).ToString("g");
-                    z1.TempPath = string.Format("{0}\\{1}",mTempPath, Guid.NewGuid().ToString());
-                    //
-                    mFileList.Add(fName, z1);
-                    //
-                    while (true)
+                    if (!mFileList.ContainsKey(fName))
                     {
-                        try
+                        z1 = new QR_VbFile(this);
+                        z1.FileComp = fName;
+                        z1.FileSee = Path.GetFileName(fName);
+                        z1.DateMod = File.GetLastWriteTime(fName).ToString("g");
+                        z1.TempPath = string.Format("{0}\\{1}",mTempPath, Guid.NewGuid().ToString());
+                        //
+                        mFileList.Add(fName, z1);
+                        //
+                        while (true)
                         {
-                            if (!mFileAddedQue.Contains(fName))
+                            try
                             {
-                                mFileAddedQue.Enqueue(fName);
+                                if (!mFileAddedQue.Contains(fName))
+                                {
+                                    mFileAddedQue.Enqueue(fName);
+                                }
                             }
-                        }
-                        catch
-                        {
-                            continue;
-                        }
-                        break;
-                    }                    
-                    //
+                            catch
+                            {
+                                continue;
+                            }
+                            break;
+                        }                    
+                    }
+                }
+                //
+                if (z1 != null)
+                {
                     //Check if something is subscribed
                     RaiseFileAdded();
                     //Start extraction
@@ -244,11 +250,22 @@ namespace Norrezo
         // @param fName
         public void RemoveFileFromList(string fName)
         {
+            QR_VbFile z1 = null;
             lock (mListLock)
-            if (mFileList.ContainsKey(fName))
             {
-                mFileList[fName].Removed = true;
-                mFileList.Remove(fName);
+                if (mFileList.ContainsKey(fName))
+                {
+                    z1 = mFileList[fName];
+                }
+            }
+            //
+            if (z1 != null)
+            {
+                z1.Removed = true;
+                lock (mListLock)
+                {
+                    mFileList.Remove(fName);
+                }
             }
         }
 
@@ -257,9 +274,16 @@ namespace Norrezo
         {
             while (mFileRemovedQue.Count > 0)
             {
-                string ele1 = mFileRemovedQue.Dequeue();
+                string ele1 = null;
+                lock (mListLock)
+                {
+                    if (mFileRemovedQue.Count > 0)
+                    {
+                        ele1 = mFileRemovedQue.Dequeue();
+                    }
+                }
                 //
-                if (FileRemoved != null)
+                if (FileRemoved != null && ele1 != null)
                 {
                     FileRemoved(ele1);
                 }
@@ -270,27 +294,40 @@ namespace Norrezo
         bool mOnFileAdded = false;
         private void RaiseFileAdded()
         {
-            if (mOnFileAdded)
+            lock (mListLock)
             {
-                return;
+                if (mOnFileAdded)
+                {
+                    return;
+                }
+                //
+                mOnFileAdded = true;
             }
-            //
-            mOnFileAdded = true;
             //
             if (FileAdded != null)
             {
-                while (mFileAddedQue.Count > 0)
+                while (true)
                 {
                     string ele1 = "";
                     try
                     {
-                        ele1 = mFileAddedQue.Dequeue();
+                        // Fila vazia e fim do lançamento de uma só vez: o que outra thread juntar depois lança ela
+                        lock (mListLock)
+                        {
+                            if (mFileAddedQue.Count == 0)
+                            {
+                                mOnFileAdded = false;
+                                return;
+                            }
+                            ele1 = mFileAddedQue.Dequeue();
+                            if (ele1 != null && !mFileList.ContainsKey(ele1))
+                            {
+                                ele1 = null;
+                            }
+                        }
                         if(ele1 != null)
                         {
-                            if (mFileList.ContainsKey(ele1))
-                            {
-                                FileAdded(ele1);
-                            }
+                            FileAdded(ele1);
                         }
                     }
                     catch
@@ -309,33 +346,34 @@ namespace Norrezo
         internal void Que_AddElement(string itemProc, bool changed)
         {
             lock (mListLock)
-            while (true)
             {
-                try
+                while (true)
                 {
-                    if (!changed)
+                    try
                     {
-                        if (!mFileAddedQue.Contains(itemProc))
+                        if (!changed)
                         {
-                            mFileAddedQue.Enqueue(itemProc);
+                            if (!mFileAddedQue.Contains(itemProc))
+                            {
+                                mFileAddedQue.Enqueue(itemProc);
+                            }
+                        }
+                        else
+                        {
+                            if (!mFileProcessedQue.Contains(itemProc))
+                            {
+                                mFileProcessedQue.Enqueue(itemProc);
+                            }
                         }
                     }
-                    else
+                    catch
                     {
-                        if (!mFileProcessedQue.Contains(itemProc))
-                        {
-                            mFileProcessedQue.Enqueue(itemProc);
-                        }
+                        continue;
                     }
+                    break;
                 }
-                catch
-                {
-                    continue;
-                }
-                break;
             }
             //
-            lock (mListLock)
             RaiseElementChanged();
         }
 
@@ -344,39 +382,52 @@ namespace Norrezo
         //
         internal void RaiseElementChanged()
         {
-            if (mOnFileProcessed)
+            lock (mListLock)
             {
-                return;
+                if (mOnFileProcessed)
+                {
+                    return;
+                }
+                mOnFileProcessed = true;
             }
-            mOnFileProcessed = true;
             //
             if (FileProcessed != null || FileChanged != null)
             {
-                while (mFileProcessedQue.Count > 0)
+                while (true)
                 {
                     string ele1 ="";
                     try
                     {
-                        ele1 = mFileProcessedQue.Dequeue();
-                        if (ele1 != null)
+                        QR_VbFile z1 = null;
+                        // Fila vazia e fim do lançamento de uma só vez: o que outra thread juntar depois lança ela
+                        lock (mListLock)
                         {
-                            if (mFileList.ContainsKey(ele1))
+                            if (mFileProcessedQue.Count == 0)
                             {
-                                QR_VbFile z1 = mFileList[ele1];
-                                //
-                                if (z1.State > 0)
+                                mOnFileProcessed = false;
+                                return;
+                            }
+                            ele1 = mFileProcessedQue.Dequeue();
+                            if (ele1 != null && mFileList.ContainsKey(ele1))
+                            {
+                                z1 = mFileList[ele1];
+                            }
+                        }
+                        if (z1 != null)
+                        {
+                            //
+                            if (z1.State > 0)
+                            {
+                                if (FileProcessed != null)
                                 {
-                                    if (FileProcessed != null)
-                                    {
-                                        FileProcessed(z1.FileComp);
-                                    }
+                                    FileProcessed(z1.FileComp);
                                 }
-                                else
+                            }
+                            else
+                            {
+                                if (FileChanged != null)
                                 {
-                                    if (FileChanged != null)
-                                    {
-                                        FileChanged(z1.FileComp);
-                                    }
+                                    FileChanged(z1.FileComp);
                                 }
                             }
                         }
@@ -430,12 +481,7 @@ namespace Norrezo
             //
             //Run certa!
             //
-            lock (mListLock)
-            if (mFileList.ContainsKey(e.OldFullPath))
-            {
-                mFileList[e.OldFullPath].Removed = true;
-                mFileList.Remove(e.OldFullPath);
-            }
+            RemoveFileFromList(e.OldFullPath);
             //
             AddItemToList(e.FullPath);
         }
@@ -445,36 +491,43 @@ namespace Norrezo
         //
         void fswChange_Deleted(object sender, FileSystemEventArgs e)
         {
-            lock (mListLock)
             try
             {
                 Debug.Print("fswChange_Deleted");
                 //
-                if (mFileList.ContainsKey(e.FullPath))
+                QR_VbFile z1 = null;
+                lock (mListLock)
                 {
-                    mFileList[e.FullPath].Removed = true;
-                    while (true)
+                    if (mFileList.ContainsKey(e.FullPath))
                     {
-                        try
+                        z1 = mFileList[e.FullPath];
+                        while (true)
                         {
-                            if (!mFileRemovedQue.Contains(e.FullPath))
+                            try
                             {
-                                mFileRemovedQue.Enqueue(e.FullPath);
+                                if (!mFileRemovedQue.Contains(e.FullPath))
+                                {
+                                    mFileRemovedQue.Enqueue(e.FullPath);
+                                }
+                                break;
                             }
-                            break;
-                        }
-                        catch 
-                        {
-                            
+                            catch 
+                            {
+                                
+                            }
                         }
                     }
-                    //
-                    if (mFileList[e.FullPath].IsWorkerBusy())
+                }
+                //
+                if (z1 != null)
+                {
+                    if (z1.IsWorkerBusy())
                     {
-                        mFileList[e.FullPath].CancelWorker();
+                        z1.CancelWorker();
                     }
                     //
-                    mFileList.Remove(e.FullPath);
+                    // Removed (que lança FileChanged/FileProcessed) e a saída da lista, fora do lock
+                    RemoveFileFromList(e.FullPath);
                 }
                 //
                 //Raises FILE REMOVED Event

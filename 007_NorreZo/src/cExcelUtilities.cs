@@ -581,9 +581,10 @@ namespace Norrezo
                 return found;
             }
 
-            // Else the highest slot that no font or cell style of the workbook refers to.
+            // Else the highest slot that no font or cell style of the workbook refers to
+            // (font indexes skip 4, so the newest font's index is NumberOfFonts).
             var used = new System.Collections.Generic.HashSet<short>();
-            for (short i = 0; i < workbook.NumberOfFonts; i++)
+            for (short i = 0; i <= workbook.NumberOfFonts; i++)
             {
                 used.Add(workbook.GetFontAt(i).Color);
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
@@ -59,6 +60,34 @@ namespace Enterprise.Tests.NorreZo
                 Pump(() => list.FileCount < 3, false);
                 Assert.Equal(pngs.Skip(1), list.GetKeys().OrderBy(k => k));
             }
+        }
+
+        [Fact]
+        public void QR_VbFileListHandlersThatSetAFileFromTheCallersThreadDoNotHangTheList()
+        {
+            // The caller's own (form) thread: a handler waits there for its work, as Control.Invoke does.
+            var callerThread = new BlockingCollection<Action>();
+            new Thread(() => { foreach (Action a in callerThread.GetConsumingEnumerable()) a(); }) { IsBackground = true }.Start();
+            string d = Directory.CreateDirectory(Path.Combine(QrFiles.NewDir(), "Entrada")).FullName;
+            var list = new QR_VbFileList();
+            var added = new List<string>();
+            list.FileAdded += key => { lock (added) added.Add(key); };
+            list.FileProcessed += key =>
+            {
+                var done = new ManualResetEventSlim();
+                callerThread.Add(() => { QR_VbFile f = list.GetElementByKey(key); if (f.Info != "visto") f.Info = "visto"; done.Set(); });
+                done.Wait(TimeSpan.FromMinutes(3));
+            };
+            Assert.True(list.SetPath(d));
+            list.SetFSWEvents(true);
+
+            string src = QrFiles.Png(Path.Combine(QrFiles.NewDir(), "a.png"), QrFiles.Code1);
+            string[] pngs = { Path.Combine(d, "a.png"), Path.Combine(d, "b.png"), Path.Combine(d, "c.png") };
+            foreach (string png in pngs) File.Copy(src, png);
+            Pump(() => list.FileCount == 3 && pngs.All(k => list.GetElementByKey(k)?.Info == "visto"), false);
+
+            Assert.Equal(pngs, pngs.Where(k => list.GetElementByKey(k)?.Info == "visto"));
+            Assert.Equal(pngs, added.Distinct().OrderBy(k => k));
         }
 
         [Fact]
