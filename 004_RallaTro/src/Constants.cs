@@ -4,7 +4,7 @@ namespace RallaTro
     public enum defDataType
     {
         dtText_CI = 1,
-        dtText_CS = 2,
+        dtText_CS = 5,
         dtInt = 2,
         dtReal = 3,
         dtBlob = 4,
