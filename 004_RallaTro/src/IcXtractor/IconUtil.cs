@@ -86,7 +86,8 @@ namespace IcXtractor
             using (var ms = new MemoryStream())
             {
                 icon.Save(ms);
-                return (Bitmap)Image.FromStream(ms);
+                using (var img = Image.FromStream(ms))
+                    return new Bitmap(img);
             }
         }
 
