@@ -255,8 +255,7 @@ namespace RallaTro
                 cmd.Parameters.Add("@SettingKey", System.Data.SqlDbType.VarChar, 128).Value = settingKey;
                 cmd.Parameters.Add("@SettingName", System.Data.SqlDbType.VarChar, 128).Value = settingName;
                 // A null value throws here at GetType before any SQL runs. Types are compared
-                // exactly, so a derived type or a boxed enum matches no branch and falls to the
-                // last one.
+                // exactly, so a derived type matches no branch and falls to the last one.
                 if (value.GetType() == typeof(System.Int32) ||
                     value.GetType() == typeof(System.Int16) ||
                     value.GetType() == typeof(System.Int32) ||
@@ -272,13 +271,18 @@ namespace RallaTro
                     int iValue = efun.drInt(value);
                     cmd.Parameters.Add("@Value", System.Data.SqlDbType.Int).Value = (int)iValue;
                 }
+                else if (value.GetType().IsEnum)
+                {
+                    colName = "intValue";
+                    cmd.Parameters.Add("@Value", System.Data.SqlDbType.Int).Value = Convert.ToInt32(value);
+                }
                 else if (value.GetType() == typeof(decimal))
                 {
                     colName = "reaValue";
                     decimal rValue = efun.drDecimal(value);
                     cmd.Parameters.Add("@Value", System.Data.SqlDbType.Real).Value = (decimal)rValue;
                 }
-                else if (value.GetType() == typeof(Double))
+                else if (value.GetType() == typeof(Double) || value.GetType() == typeof(Single))
                 {
                     colName = "reaValue";
                     Double rValue = efun.drDouble(value);
@@ -299,8 +303,7 @@ namespace RallaTro
                 }
                 else
                 {
-                    // Any type not listed above, including byte[], float and enums, is written to
-                    // the image column.
+                    // Any type not listed above, including byte[], is written to the image column.
                     colName = "bloValue";
                     cmd.Parameters.Add("@Value", System.Data.SqlDbType.Image).Value = value;
                 }
