@@ -74,7 +74,7 @@ namespace RallaTro
                 {
                     string tmpString = mCardNumber.Substring(i - 1, 2);
 
-                    if (!tmpString.Equals("00"))
+                    if (!tmpString.Equals("00") || mCardNumber.Substring(0, i - 1).Trim('0').Length != 0)
                     {
                         if (OpCardNumber.Length != 0)
                         {
