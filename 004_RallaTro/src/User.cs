@@ -121,7 +121,7 @@ namespace RallaTro
         public String CardNumber
         {
             get { 
-                // Reads pairs from the right and drops every "00" pair, leading or inner, then
+                // Reads pairs from the right and drops only the leading "00" pairs, then
                 // joins the rest with dashes. Example: stored "0000A1B2" gives "A1-B2", and an
                 // empty value gives "".
                 StringBuilder CadNum = new StringBuilder();
@@ -130,7 +130,7 @@ namespace RallaTro
                     // i - 1 stays valid only while the length is even. An odd length would reach
                     // Substring(-1, 2) and throw.
                     String tRead = mCardNumber.Substring(i - 1, 2);
-                    if (!tRead.Equals("00"))
+                    if (!tRead.Equals("00") || mCardNumber.Substring(0, i - 1).TrimStart('0').Length != 0)
                     {
                         if (CadNum.Length != 0)
                             CadNum.Insert(0, "-");
