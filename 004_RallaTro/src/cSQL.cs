@@ -23,10 +23,15 @@ namespace RallaTro
 
         public static string getConnStr(string server, string dbname, string login, string password, int timeout)
         {
-            // Values are inserted as given with no escaping, so a semicolon inside a password or
-            // name would split it into extra keywords.
-            string Str = String.Format("Data Source={0};Initial Catalog={1};User ID={2};password={3};Connect Timeout={4}",server,
-                dbname, login, password, timeout);
+            // Values are quoted by the builder, so a semicolon inside a password or name stays
+            // part of that value.
+            SqlConnectionStringBuilder csb = new SqlConnectionStringBuilder();
+            csb.DataSource = server ?? "";
+            csb.InitialCatalog = dbname ?? "";
+            csb.UserID = login ?? "";
+            csb.Password = password ?? "";
+            csb.ConnectTimeout = timeout;
+            string Str = csb.ConnectionString;
             return Str;
         }
         /// <summary>
