@@ -30,10 +30,9 @@ namespace RallaTro
         bool mFireItemClick = true;
         /// <summary>
         /// While this is true, selection changes neither fire OnItemClick nor get restored by
-        /// mTmrSel. It starts true, so nothing fires until the first ClearSelection call sets it
-        /// back to false.
+        /// mTmrSel. It starts false.
         /// </summary>
-        bool mOnClearSelection = true;
+        bool mOnClearSelection = false;
         /// <summary>
         /// Index of the last selected row, or -1 when there is none. The timers, selectedItem and
         /// the selection-based overloads of getColumnValue and setItemIcon all read it.
@@ -875,6 +874,10 @@ namespace RallaTro
         public void setColumnValue(string Key, string ColumnName, object value)
         {
             int idx = getItemIndex(Key);
+            if (idx < 0)
+            {
+                throw new KeyNotFoundException("A chave não existe na colecção!");
+            }
             setColumnValue(idx, ColumnName, value);
         }
 
@@ -1267,6 +1270,7 @@ namespace RallaTro
         {
             isSQLLoading = true;
             BeginUpdate();
+            SqlDataReader rs = null;
             try
             {
 
@@ -1323,7 +1327,7 @@ namespace RallaTro
                 int t1 = 0;
                 int t2 = 0;
 
-                SqlDataReader rs = cmd.ExecuteReader();
+                rs = cmd.ExecuteReader();
                 while (rs.Read())
                 {
                     DateTime ts1 = DateTime.Now;
@@ -1372,8 +1376,14 @@ namespace RallaTro
             {
                 Debug.WriteLine(ex.Message);
             }
-            EndUpdate();
-            isSQLLoading = false;
+            finally
+            {
+                // The reader is closed on every path, so an error while filling rows leaves the
+                // connection free for the next command.
+                if (rs != null) rs.Close();
+                EndUpdate();
+                isSQLLoading = false;
+            }
         }
 
         /// <summary>
@@ -1382,6 +1392,7 @@ namespace RallaTro
         /// </summary>
         public void SQL_AddRecord(SqlConnection conn, string sqlStatement, lvwSQLParCollection pars)
         {
+            SqlDataReader rs = null;
             try
             {
                 if (mBaseSQL.Trim().Length == 0)
@@ -1421,7 +1432,7 @@ namespace RallaTro
                     }
                 }
 
-                SqlDataReader rs = cmd.ExecuteReader();
+                rs = cmd.ExecuteReader();
 
                 if (rs.Read())
                 {
@@ -1450,6 +1461,10 @@ namespace RallaTro
             {
                 Debug.WriteLine(ex.Message);
             }
+            finally
+            {
+                if (rs != null) rs.Close();
+            }
         }
 
         /// <summary>
@@ -1458,6 +1473,7 @@ namespace RallaTro
         /// </summary>
         public void SQL_UpdateItemKey(SqlConnection conn, string sqlStatement, lvwSQLParCollection pars)
         {
+            SqlDataReader rs = null;
             try
             {
                 if (mBaseSQL.Trim().Length == 0)
@@ -1497,7 +1513,7 @@ namespace RallaTro
                     }
                 }
 
-                SqlDataReader rs = cmd.ExecuteReader();
+                rs = cmd.ExecuteReader();
 
                 if (rs.Read())
                 {
@@ -1528,6 +1544,10 @@ namespace RallaTro
             catch (Exception ex)
             {
                 Debug.WriteLine(ex.Message);
+            }
+            finally
+            {
+                if (rs != null) rs.Close();
             }
         }
 
