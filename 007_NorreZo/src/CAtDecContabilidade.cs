@@ -153,6 +153,12 @@ namespace NorreZo
                 Result.ReturnMessage = "O Certificado da Empresa Emitente não foi detetado no sistema!";
                 return Result;
             }
+            if (ATCert == null)
+            {
+                Result.ReturnCode = -1002;
+                Result.ReturnMessage = "O Certificado da AT não foi detetado no sistema!";
+                return Result;
+            }
 
             DecFileContent = "";
             byte[] arrData = System.IO.File.ReadAllBytes(DecFileName);
