@@ -217,6 +217,7 @@ namespace Norrezo
             Bitmap bitmap = new Bitmap(im);
             int woodPicWidth = bitmap.Width;
             int woodPicHeight = bitmap.Height;
+            bitmap.Dispose();
             FileStream fs = System.IO.File.OpenRead(filename);
             // Size in bytes of the file on disk, not of the stored blob.
             int woodPicSize = (int)fs.Length;
@@ -237,6 +238,7 @@ namespace Norrezo
             insertCommand.Parameters.Add("@imagem", SqlDbType.Image).Value = FenbeVan.Efun.ImageToBlob(im);
             insertCommand.Parameters.Add("@grupo", SqlDbType.NVarChar, 40).Value = grupo;
             insertCommand.ExecuteNonQuery();
+            im.Dispose();
             // The follow-up query takes no parameters, so the insert parameters are removed first.
             insertCommand.Parameters.Clear();
             //-----------------------------------------------------
