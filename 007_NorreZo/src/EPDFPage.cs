@@ -48,25 +48,24 @@ namespace Norrezo
         {
             iText.Kernel.Pdf.Canvas.Parser.Data.TextRenderInfo RenderInfo = (iText.Kernel.Pdf.Canvas.Parser.Data.TextRenderInfo)data;
             IList<iText.Kernel.Pdf.Canvas.Parser.Data.TextRenderInfo> charRenderInfos = RenderInfo.GetCharacterRenderInfos();
-            // The raw string bytes are decoded with the machine's default ANSI code page, not the
-            // font encoding, so text from fonts with custom encodings or multi-byte codes can come
-            // out garbled.
-            string curText = System.Text.Encoding.Default.GetString(RenderInfo.GetPdfString().GetValueBytes());
+            // The text is decoded through the font's own encoding.
+            string curText = RenderInfo.GetText();
             if (charRenderInfos != null)
             {
                 // A text event with no glyphs adds nothing, so empty strings never become text
                 // objects.
                 if (charRenderInfos.Count > 0)
                 {
-                    // Only the last glyph's baseline box is used, so PosX_Ini/PosX_Fim span that
-                    // last character rather than the whole fragment, and the Y is taken from the
+                    // PosX_Ini comes from the first glyph's baseline box and PosX_Fim from the
+                    // last glyph's, so they span the whole fragment, and the Y is taken from the
                     // baseline top.
+                    iText.Kernel.Geom.Rectangle firstRect = charRenderInfos[0].GetBaseline().GetBoundingRectangle();
                     iText.Kernel.Geom.Rectangle rect = charRenderInfos[charRenderInfos.Count - 1].GetBaseline().GetBoundingRectangle();
 
                     EPDFTextObject textObj = new EPDFTextObject();
 
                     textObj.TextContent = curText;
-                    textObj.PosX_Ini = rect.GetLeft();
+                    textObj.PosX_Ini = firstRect.GetLeft();
                     textObj.PosX_Fim = rect.GetRight();
                     // PDF user space has its origin at the bottom left; subtracting from the page
                     // height turns Y into a distance from the top edge, so sorting ascending runs
@@ -117,8 +116,8 @@ namespace Norrezo
                         // encodings such as raw JBIG2 or CCITT throw here and abort the parse.
                         Bitmap bmp = new Bitmap(ms);
 
-                        // Each image gets a new temp file that this class never deletes;
-                        // EPDFPage.Dispose removes only the page file, not these.
+                        // Each image gets a new temp file;
+                        // EPDFPage.Dispose removes these along with the page file.
                         String sTempFileName = System.IO.Path.GetTempFileName();
                         bmp.Save(sTempFileName);
 
@@ -333,14 +332,24 @@ namespace Norrezo
         }
 
         /// <summary>
-        /// Disposing Images[i].Bitmap only disposes a newly made copy; the temp image files remain
-        /// on disk.
+        /// Disposing Images[i].Bitmap only disposes a newly made copy; the temp image files are
+        /// deleted here as well.
         /// </summary>
         public void Dispose()
         {
             for (int i = 0; i < Images.Count; i++)
             {
                 Images[i].Bitmap.Dispose();
+                try
+                {
+                    if (File.Exists(Images[i].TempPath))
+                    {
+                        File.Delete(Images[i].TempPath);
+                    }
+                }
+                catch (Exception)
+                {
+                }
             }
             // A failed delete of the page file is ignored so Dispose never throws.
             try

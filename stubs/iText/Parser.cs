@@ -1,9 +1,8 @@
 // Stand-in for iText 7's content parser (iText.Kernel.Pdf.Canvas.Parser and its .Listener/.Data,
 // iText.Kernel.Pdf.Xobject), which is not served here. PdfCanvasProcessor reads the page with
 // PdfPig and hands the listener one RENDER_TEXT event per text-showing operator (PdfPig's letters
-// grouped by their TextSequence) and one RENDER_IMAGE event per image. PdfPig gives the decoded
-// text, not the string's raw codes: GetPdfString() holds the text in the Windows-1252 code page
-// (what a simple font's codes are for WinAnsi text).
+// grouped by their TextSequence) and one RENDER_IMAGE event per image. GetText() gives the text
+// as PdfPig decoded it through the font's encoding.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -91,18 +90,11 @@ namespace iText.Kernel.Pdf.Canvas.Parser.Data
     /// <summary>One text-showing operator, or (from GetCharacterRenderInfos) one of its glyphs.</summary>
     public class TextRenderInfo : IEventData
     {
-        static readonly Encoding codes = GetCodes();
         readonly List<Letter> letters;
 
         internal TextRenderInfo(List<Letter> letters)
         {
             this.letters = letters;
-        }
-
-        static Encoding GetCodes()
-        {
-            try { return Encoding.GetEncoding(1252); }
-            catch (Exception) { return Encoding.GetEncoding(28591); }
         }
 
         internal string Text => string.Concat(letters.Select(l => l.Value));
@@ -114,9 +106,9 @@ namespace iText.Kernel.Pdf.Canvas.Parser.Data
             return letters.Select(l => new TextRenderInfo(new List<Letter> { l })).ToList();
         }
 
-        public PdfString GetPdfString()
+        public string GetText()
         {
-            return new PdfString(codes.GetBytes(Text));
+            return Text;
         }
 
         /// <summary>From the first glyph's baseline start to the last glyph's baseline end.</summary>

@@ -209,20 +209,4 @@ namespace iText.Kernel.Pdf
             return r < 0 ? r + 360 : r;
         }
     }
-
-    /// <summary>A PDF string; GetValueBytes gives its bytes.</summary>
-    public class PdfString
-    {
-        readonly byte[] value;
-
-        internal PdfString(byte[] value)
-        {
-            this.value = value;
-        }
-
-        public byte[] GetValueBytes()
-        {
-            return value;
-        }
-    }
 }
