@@ -235,6 +235,12 @@ namespace Norrezo
 			{
 				res = false;
 				mErrors.AppendFormat("Falha na inicialização:\r\n{0}\r\n", ex.Message);
+				// Registry settings do not depend on the SQL connection, so they are still loaded.
+				if (mSettingsInReg)
+				{
+					try { res = LoadConfigura(conn); }
+					catch { }
+				}
 			}
 			finally
 			{
