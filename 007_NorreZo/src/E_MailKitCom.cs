@@ -316,13 +316,17 @@ namespace Norrezo
                         try
                             {
                             // This point is also reached when the lock was never taken, and in
-                            // that case the unlock below is unbalanced. A refresh failure returns
-                            // without calling UnlockUpdateToken.
+                            // that case the unlock below is unbalanced. A refresh failure also
+                            // calls UnlockUpdateToken before returning.
                             mOAuth.DoRefreshToken(mRefreshToken);
                             }
                         catch (Exception ex)
                             {
                             mErrors.AppendLine(ex.Message);
+                            if (mBaseMailKit != null)
+                                {
+                                mBaseMailKit.UnlockUpdateToken();
+                                }
                             ret = false;
                             return ret;
                             }
@@ -539,6 +543,10 @@ namespace Norrezo
                     catch (Exception ex)
                         {
                         mErrors.AppendLine(ex.Message);
+                        if (mBaseMailKit != null)
+                            {
+                            mBaseMailKit.UnlockUpdateToken();
+                            }
                         ret = false;
                         return ret;
                         }
