@@ -372,6 +372,7 @@ namespace Norrezo
                     HttpWebRequest httpRequest = null;
                     httpRequest = (HttpWebRequest)WebRequest.Create(ServiceSettings.Get("NORREZO_GRAPH_URL", "https://graph.microsoft.com/v1.0/me/sendMail"));
                     httpRequest.Headers.Add("Accept-Encoding", "gzip");
+                    httpRequest.AutomaticDecompression = DecompressionMethods.GZip;
                     httpRequest.ContentType = "text/plain";
                     httpRequest.KeepAlive = true;
                     httpRequest.Method = "POST";

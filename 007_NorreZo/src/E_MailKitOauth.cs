@@ -244,6 +244,7 @@ namespace Norrezo
                                 {
                                     Code = Code.Substring(0, Code.IndexOf("</"));
                                 }
+                                Code = HttpUtility.UrlDecode(Code);
                             }
                             else if (sRowElements[nElem].StartsWith("login_hint="))
                             {
@@ -324,9 +325,10 @@ namespace Norrezo
             // URL for Token
             HttpWebRequest httpWebRequest2 = (HttpWebRequest)WebRequest.Create(mMSTokenURL);
             httpWebRequest2.Accept = "application/json";
-            // Asking for gzip by hand does not turn on AutomaticDecompression, so a compressed
-            // reply would reach the JSON parser still compressed.
+            // Asking for gzip by hand does not turn on AutomaticDecompression, so it is set as
+            // well and a compressed reply is decompressed before the JSON parser reads it.
             httpWebRequest2.Headers.Add("Accept-Encoding", "gzip");
+            httpWebRequest2.AutomaticDecompression = DecompressionMethods.GZip;
             httpWebRequest2.ContentType = "application/x-www-form-urlencoded";
             httpWebRequest2.KeepAlive = true;
             httpWebRequest2.Method = "POST";
@@ -491,6 +493,7 @@ namespace Norrezo
             HttpWebRequest httpWebRequest2 = (HttpWebRequest)WebRequest.Create(mMSTokenURL);
             httpWebRequest2.Accept = "application/json";
             httpWebRequest2.Headers.Add("Accept-Encoding", "gzip");
+            httpWebRequest2.AutomaticDecompression = DecompressionMethods.GZip;
             httpWebRequest2.ContentType = "application/x-www-form-urlencoded";
             httpWebRequest2.KeepAlive = true;
             httpWebRequest2.Method = "POST";
