@@ -209,6 +209,7 @@ namespace NorreZo
             if (ParentHandle != 0)
             {
                 IntPtr f = new IntPtr(ParentHandle);
+                wp = new WindowWrapper(f);
             }
 
             // A null path is treated as empty, so the Trim below cannot throw and a cancelled
