@@ -362,11 +362,12 @@ namespace Norrezo
                     catch (Exception ex)
                     {
                         mErrorCode = -200;
+                        zip.Dispose();
                         throw new Exception($"{-200}\r\n{ex.Message}\r\n{ex.StackTrace}");
                     }
                 }
             }
-            // Dispose is reached only on success. A throw inside the loop leaves the archive open.
+            // Dispose is reached here on success. A failed extraction disposes the archive before rethrowing.
             zip.Dispose();
         }
 
