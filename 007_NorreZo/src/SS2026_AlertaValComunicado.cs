@@ -44,9 +44,9 @@ namespace NorreZo
             get
             {
                 string anoMesRem = "";
-                // Throws NullReferenceException when anoMes was never set or was absent from the
-                // JSON, because the length check dereferences it.
-                if (anoMes.Length == 6)
+                // Returns an empty string when anoMes was never set or was absent from the
+                // JSON.
+                if (anoMes != null && anoMes.Length == 6)
                 {
                     // Only a six-character value is split; "202603" gives "2026" here and "03"
                     // from mes. Any other length yields an empty string rather than an error.
@@ -62,7 +62,7 @@ namespace NorreZo
                 string anoMesRem = "";
                 // Uses the same six-character rule as ano, so both are either filled or empty
                 // together.
-                if (anoMes.Length == 6)
+                if (anoMes != null && anoMes.Length == 6)
                 {
                     anoMesRem = anoMes.Substring(4,2);
                 }
