@@ -244,6 +244,17 @@ namespace NorreZo
                     token = new_accesstoken;
                     refreshtoken = new_refreshtoken;
                     UpdateDBTokens(sqlServer, sqlDatabase, sqlLogin, sqlPWD, new_accesstoken, new_refreshtoken, ssl_pwd);
+
+                    if (newCredentialID.Trim().Length == 0)
+                    {
+                        newCredentialID = GetCredentialList(endpoint, token, username, password, clientname, ref updateDB, ref error);
+                        if (error.Trim().Length > 0) { throw new Exception(error); }
+
+                        if (newCredentialID.Trim().Length > 0 && UpdateDBCredentialID(sqlServer, sqlDatabase, sqlLogin, sqlPWD, newCredentialID).Trim().Length == 0)
+                        {
+                            credentialID = newCredentialID;
+                        }
+                    }
                 }
             }
 
