@@ -680,9 +680,13 @@ namespace Norrezo
             bool _Result = false;
             int secs_exp = 0;
 
-            // If no authorization code came back, new_Token is "" and secs_exp stays 0, and those
-            // values are still written.
+            // If no authorization code came back, new_Token is "" and secs_exp stays 0; nothing is
+            // written then and false is returned.
             string new_Token = getToken(endpoint, username, password, ssl_pwd, ref secs_exp);
+            if (string.IsNullOrEmpty(new_Token))
+            {
+                return _Result;
+            }
             // Local time, not UTC.
             DateTime new_Token_Date = System.DateTime.Now;
             DateTime new_Token_Exp = new_Token_Date.AddSeconds(secs_exp);
