@@ -490,10 +490,9 @@ namespace NorreZo
                     // builder, so a retry can repeat them.
                     Result.FileName = mTempPath;
                     //Read The Result File
-                    string[] ResF = new string[] { "" };
-                    // With no result file, the single empty line still adds one "[NEW_BAR_CODE]"
-                    // marker, so QRCodes is never empty and State becomes "1" even when nothing
-                    // was read.
+                    string[] ResF = new string[] { };
+                    // With no result file, no lines are read, so QRCodes stays empty and State
+                    // becomes "2".
                     if (File.Exists(OutText))
                     {
                         ResF = File.ReadAllLines(OutText);
