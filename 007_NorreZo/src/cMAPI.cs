@@ -252,8 +252,8 @@ namespace Norrezo
 
         /// <summary>
         /// Return codes: 0 is success or the Outlook path, -1 means MAPI init failed, -2 means
-        /// login failed, and -3 means the message store failed to open. Receipt flags apply only to
-        /// the MAPI path.
+        /// login failed, -3 means the message store failed to open, and -4 means the message could
+        /// not be created. Receipt flags apply only to the MAPI path.
         /// </summary>
         private int sendMailInternal(int hwnd, string sSubject, string sText, bool showForm, bool useOutlook)
         {
@@ -386,7 +386,7 @@ namespace Norrezo
                         if (backgroundWorker1.IsBusy == true)
                         {
                             // Once Display returns, the window is already gone, so the poll loop
-                            // is asked to stop. The loop itself never checks CancellationPending.
+                            // is asked to stop. The loop checks CancellationPending on each pass.
                             backgroundWorker1.CancelAsync();
                         }
                     }
@@ -416,7 +416,7 @@ namespace Norrezo
                         if (mapi.OpenMessageStore() == true)
                         {
                             MAPIMessage message = new LorraDor.MAPIMessage();
-                            // If Create fails, retc stays 0 and mLastError is left unchanged.
+                            // If Create fails, retc is set to -4 and mLastError describes it.
                             if (message.Create(mapi, LorraDor.MAPIMessage.Importance.IMPORTANCE_NORMAL, true))
                             {
                                 message.SetMessageEditorFormat(MAPIObject.MessageEditorFormat.EDITOR_FORMAT_HTML);
@@ -461,6 +461,11 @@ namespace Norrezo
                                 message.Dispose();
 
                             }
+                            else
+                            {
+                                retc = -4;
+                                this.mLastError = "Message Create Failed";
+                            }
                         }
                         else
                         {
@@ -498,9 +503,9 @@ namespace Norrezo
 
             try
             {
-                // The only exit is a match or an exception. If no window ever matches, the loop
-                // runs until the process ends.
-                while (!foundit)
+                // The loop exits on a match, a cancellation request or an exception. If no window
+                // ever matches, it runs until cancellation is requested.
+                while (!foundit && !((BackgroundWorker)sender).CancellationPending)
                 {
                     System.Threading.Thread.Sleep(200);
                     string p1 = p.caption;
