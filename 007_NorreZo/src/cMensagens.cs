@@ -42,7 +42,8 @@ namespace Norrezo
                 }
                 finally
                 {
-                    c.Close();
+                    try { c.Close(); }
+                    catch (Exception) { c.Abort(); }
                 }
             }
         }
