@@ -5,6 +5,7 @@ using System.Net;
 using System.IO;
 using System.Security.Cryptography.X509Certificates;
 using System.Xml;
+using System.Security;
 
 namespace NorreZo
 {
@@ -110,11 +111,11 @@ namespace NorreZo
             // throws at ToUpper.
             if (PaisCliente.Equals("PT"))
             {
-                ssc.AppendFormat(Invoice_CustomerTaxID, NifCliente);
+                ssc.AppendFormat(Invoice_CustomerTaxID, SecurityElement.Escape(NifCliente));
             }
             else
             {
-                ssc.AppendFormat(Invoice_InternationalCustomerTaxID, NifCliente, PaisCliente);
+                ssc.AppendFormat(Invoice_InternationalCustomerTaxID, SecurityElement.Escape(NifCliente), SecurityElement.Escape(PaisCliente));
             }
             StringBuilder sbtaxlines = new StringBuilder();
 
@@ -124,7 +125,7 @@ namespace NorreZo
                 // An exemption reason is emitted only for lines taxed at exactly zero percent; any
                 // other rate leaves placeholder {5} empty.
                 if (ln.TaxPercentage.Equals(0d)) {
-                    sTaxExemptionReason = string.Format(TaxExemptionReason, ln.TaxExemptionReason);
+                    sTaxExemptionReason = string.Format(TaxExemptionReason, SecurityElement.Escape(ln.TaxExemptionReason));
                 }
                 string sTaxPercentage = MainMod.ValorToXML(ln.TaxPercentage, -1);
                 string SumMov = MainMod.ValorToXML(ln.Amount, -1);
@@ -156,10 +157,9 @@ namespace NorreZo
             sBase = sBase.Replace("'", (char)34 + "");
 
             StringBuilder sbBase = new StringBuilder();
-            // Values are inserted raw, not XML-escaped, so a value holding '<' or '&' makes
-            // LoadXml throw; a literal brace in a value is harmless, but braces in the template
-            // itself would break AppendFormat.
-            sbBase = sbBase.AppendFormat(sBase, Header_Username, Header_Password, Header_Nonce, Header_Created, NifEmpresa, InvoiceNo, InvoiceDate, InvoiceType, InvoiceStatus, ssc.ToString(), sbtaxlines, sIva, sValIliq, sTotDoc);
+            // String values are XML-escaped before insertion; a literal brace in a value is
+            // harmless, but braces in the template itself would break AppendFormat.
+            sbBase = sbBase.AppendFormat(sBase, SecurityElement.Escape(Header_Username), SecurityElement.Escape(Header_Password), SecurityElement.Escape(Header_Nonce), SecurityElement.Escape(Header_Created), SecurityElement.Escape(NifEmpresa), SecurityElement.Escape(InvoiceNo), SecurityElement.Escape(InvoiceDate), SecurityElement.Escape(InvoiceType), SecurityElement.Escape(InvoiceStatus), ssc.ToString(), sbtaxlines, sIva, sValIliq, sTotDoc);
 
 
             // Stripping CR and LF collapses the template's layout; any line break inside a value
