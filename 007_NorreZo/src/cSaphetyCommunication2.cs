@@ -935,7 +935,7 @@ namespace NorreZo
                 // Polling sequence: a status other than Finished is retried after a 2 second
                 // sleep. The fourth non-finished answer makes i reach 4 and exits, so there are at
                 // most four status calls and about six seconds of waiting. On that exit retorno
-                // keeps its value from the send step, which is true when the request was accepted.
+                // is set to false, because the signed PDF was not downloaded.
                 int i = 0;
                 while (true)
                 {
@@ -970,6 +970,7 @@ namespace NorreZo
                             i++;
                             if (i > 3)
                             {
+                                retorno = false;
                                 break; // still sent or queued while retireving pdf file 3x max.
                             }
                             System.Threading.Thread.Sleep(2000);
