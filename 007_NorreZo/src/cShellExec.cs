@@ -62,12 +62,15 @@ namespace NorreZo
                 Process ExternalBat = new Process();
                 ExternalBat.StartInfo = start;
                 ExternalBat.Start();
+                // Standard error is drained in the background so the child cannot block on it.
+                var errTask = ExternalBat.StandardError.ReadToEndAsync();
                 // Blocks until the process closes its output stream.
                 Ret = ExternalBat.StandardOutput.ReadToEnd();
+                string errText = errTask.Result;
                 // Standard error is returned only when standard output is blank or whitespace.
                 if (Ret.Trim().Length == 0)
                 {
-                    Ret = ExternalBat.StandardError.ReadToEnd();
+                    Ret = errText;
                 }
 
             }
