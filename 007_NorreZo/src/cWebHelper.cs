@@ -40,9 +40,9 @@ namespace NorreZo
 
             // A trailing backslash is added so the folder and the file name join into one path.
             if (!destFolder.EndsWith("\\")) destFolder = $"{destFolder}\\";
-            // The file name is the last non-empty segment of the URL split on '/', so a query
-            // string stays part of the name.
-            string dfile = $"{destFolder}{parts[parts.Length - 1]}";
+            // The file name is the last non-empty segment of the URL split on '/', without any
+            // query string or fragment.
+            string dfile = $"{destFolder}{parts[parts.Length - 1].Split('?', '#')[0]}";
             try
             {
                 mIsBusy = true;
