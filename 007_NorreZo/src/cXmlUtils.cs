@@ -51,18 +51,15 @@ namespace Norrezo
 			bool rreturn = false;
 			mcancel = false;
 
-			// Subtracting null removes nothing, so each call to LoadDoc adds one more subscription
-			// to the static refresh event.
-			cXmlUtilsNode.XmlNodeRefreshChild -= null;
+			// The handler is removed before it is added again, so repeated calls keep a single
+			// subscription to the static refresh event.
+			cXmlUtilsNode.XmlNodeRefreshChild -= new XmlNodeRefreshChild_EventHandler(cXmlUtilsNode_XmlNodeRefreshChild);
 			cXmlUtilsNode.XmlNodeRefreshChild += new XmlNodeRefreshChild_EventHandler(cXmlUtilsNode_XmlNodeRefreshChild);
 
 			doc = new XmlDocument();
-			if (OnXmlLoading != null)
-			{
-				// Node-insertion tracking is attached only when a loading listener exists, so
-				// without one mlastnodeindex stays at -1 and error positions cannot be mapped.
-				doc.NodeInserted += new XmlNodeChangedEventHandler(doc_NodeInserted);
-			}
+			// Node-insertion tracking is always attached so error positions can be mapped and
+			// Cancel can stop the load.
+			doc.NodeInserted += new XmlNodeChangedEventHandler(doc_NodeInserted);
 
 			merrors = new List<cXmlUtilsError>();
 
@@ -98,6 +95,10 @@ namespace Norrezo
 			{
 				// COM exceptions are swallowed, so a load aborted through COM still reaches the
 				// node building below; any other exception is rethrown.
+				if (reader != null)
+				{
+					reader.Close();
+				}
 				if (ex.GetType() != typeof(COMException))
 				{
 					throw ex;
@@ -165,9 +166,9 @@ namespace Norrezo
 
 						xmlErrorType ray = xmlErrorType.errorNoError;
 						string sdesc = "";
-						// When the message names the node itself, the value is treated as out of
-						// range.
-						if (te.SystemErrorDescription.ToLower().Contains(nodetotag.Name.ToLower()))
+						// When the message names the node itself and is neither an invalid-child nor
+						// an incomplete-content message, the value is treated as out of range.
+						if (!te.SystemErrorDescription.ToLower().Contains("has invalid child element") && !te.SystemErrorDescription.ToLower().Contains("has incomplete content") && te.SystemErrorDescription.ToLower().Contains(nodetotag.Name.ToLower()))
 						{
 							ray = xmlErrorType.errorOutOfRangeValue;
 							sdesc = string.Format("O conteúdo para a Tag {0} ({1}) está fora dos limites aceitáveis", nodetotag.Name, nodetotag.Value);
@@ -275,12 +276,12 @@ namespace Norrezo
 
 				// processar
 
-				conta++;
 				if (conta == indexfind)
 				{
 					rkey = keyappend.Append(n).ToString();
 					return rkey;
 				}
+				conta++;
 
 				// recursividade
 				if (basecol[n].ChildNodes.Count > 0)
@@ -304,7 +305,7 @@ namespace Norrezo
 			XmlSchema schemacol;
 			try
 			{
-				fsmain = new FileStream(SchemaFileName, FileMode.Open);
+				fsmain = new FileStream(SchemaFileName, FileMode.Open, FileAccess.Read);
 			}
 			catch (Exception ex)
 			{
@@ -444,10 +445,14 @@ namespace Norrezo
 			// processar colecção
 
 			List<cXmlUtilsNode> tt;
-			// Accepts either a node list or a single node, whose children are then searched.
+			// Accepts a node list, a node array or a single node, whose children are then searched.
 			if (Colection.GetType() == typeof(List<cXmlUtilsNode>))
 			{
 				tt = (List<cXmlUtilsNode>)Colection;
+			}
+			else if (Colection is Array)
+			{
+				tt = ((Array)Colection).Cast<cXmlUtilsNode>().ToList();
 			}
 			else
 			{
@@ -817,6 +822,7 @@ namespace Norrezo
 		{
 			try
 			{
+				cXmlUtilsNode.XmlNodeRefreshChild -= new XmlNodeRefreshChild_EventHandler(cXmlUtilsNode_XmlNodeRefreshChild);
 				mnodes.Clear();
 				doc = null;
 				// caso seja um reader com ficheiro aberto fechar.
