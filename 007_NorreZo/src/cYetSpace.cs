@@ -10,6 +10,7 @@ using System.Web;
 using System.Web.Script.Serialization;
 using System.Runtime.Serialization.Json;
 using System.Runtime.Serialization;
+using System.Globalization;
 
 namespace Norrezo
 {
@@ -560,10 +561,16 @@ namespace Norrezo
             public bool direction { get; set; }
 
             /// <summary>
-            /// DataContractJsonSerializer expects its own date format for DateTime members. A date
-            /// the serializer cannot read makes the whole notification fail to deserialize.
+            /// DataContractJsonSerializer expects its own date format for DateTime members, so
+            /// createdAt is read as text and parsed from the standard ISO form.
             /// </summary>
             [DataMember(Name = "createdAt")]
+            private string createdAtText
+            {
+                get { return createdAt.ToString("o", CultureInfo.InvariantCulture); }
+                set { if (value != null) createdAt = DateTime.Parse(value, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind); }
+            }
+
             public DateTime createdAt { get; set; }
 
             [DataMember(Name = "documentDetails")]
