@@ -28,8 +28,8 @@ namespace NorreZo
             {
                 int ival = (int)Math.Abs(val);
                 double dval = Math.Abs(val);
-                double dres = Math.Abs(dval - ival);
-                string strcastdec = dres.ToString();
+                decimal dres = Math.Abs((decimal)dval - ival);
+                string strcastdec = dres.ToString("0.############################", CultureInfo.InvariantCulture);
                 // Counts the digits after "0." in the fractional part, e.g. 12.25 gives "0.25" and
                 // 2 decimals. A whole number gives "0" and -1, which the next check turns into 0.
                 casasdec = strcastdec.Length - 2;
