@@ -36,6 +36,7 @@ namespace Norrezo
         private string mItemList = "";
         private string mTempPath = "";
         private string mZipFile = "";
+        private bool mCanceled = false;
 
         public JalridorZip()
         {
@@ -135,6 +136,7 @@ namespace Norrezo
             currentMajorCount = 0;
             currentMinorCount = 0;
             mLastItem = "";
+            mCanceled = false;
             finalItemList = new Dictionary<string, ZipEntries>();
 
             if (mActionDZ != 4)
@@ -240,7 +242,7 @@ namespace Norrezo
             List<string> laux = new List<string>();
 
             // ItemList is parsed as "a" "b" "c". Without the `" "` separator the whole string is
-            // taken as a single item, quotes included at this stage.
+            // taken as a single item, its quotes removed.
             int pos = mItemList.IndexOf("\" \"");
             int posfim = 0;
             if (pos > 0)
@@ -285,7 +287,7 @@ namespace Norrezo
             }
             else
             {
-                laux.Add(mItemList);
+                laux.Add(mItemList.Replace("\"", ""));
             }
 
             string[] lvalores = laux.ToArray();
@@ -350,7 +352,10 @@ namespace Norrezo
                     ovalperc = ovalperc * 100;
                     ZipMajorStatus(cu.ItemFullName, (int)(ovalperc), ref zcancel);
                     if (zcancel == 1)
+                    {
+                        mCanceled = true;
                         break;
+                    }
                 }
 
                 try
@@ -379,7 +384,7 @@ namespace Norrezo
 
             // Originals are deleted only after a successful save. A failed delete throws partway,
             // which can leave some originals removed.
-            if (mDeleteOriginalFlag)
+            if (mDeleteOriginalFlag && !mCanceled)
             {
                 foreach (ZipEntries c in finalItemList.Values)
                 {
@@ -419,6 +424,7 @@ namespace Norrezo
                     ZipMajorStatus(e.CurrentEntry.FileName, (int)(ovalperc), ref zcancel);
                     if (zcancel == 1)
                     {
+                        mCanceled = true;
                         e.Cancel = true;
                         return;
                     }
@@ -452,6 +458,7 @@ namespace Norrezo
                     ZipMinorStatus("Compressing:  " + e.CurrentEntry.FileName, (int)(ovalperc), ref zcancel);
                     if (zcancel == 1)
                     {
+                        mCanceled = true;
                         e.Cancel = true;
                     }
                 }
