@@ -72,7 +72,7 @@ namespace AlraRel {
                         tw.Dispose();
                     }
                     pdf.Dispose();
-                } else if (tpath.Equals(".tiff")) {
+                } else if (tpath.Equals(".tiff") || tpath.Equals(".tif")) {
                     ETiffPageExtractor pe = new ETiffPageExtractor();
                     pe.LoadTiff(fpath);
                     pagecount = pe.Pages.Count; 
