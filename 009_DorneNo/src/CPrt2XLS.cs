@@ -90,6 +90,7 @@ namespace DorneNo
                 // An empty name means the dialog returned no destination, so nothing is written
                 // and the caller gets "".
                 if (xlsFileNameDestino.Trim() == "") { return ""; }
+                if (ds == null) { return ""; }
 
                 Cursor.Current = Cursors.WaitCursor;
 
@@ -220,7 +221,7 @@ namespace DorneNo
                                     cell.Value = Value.ToString();
                                 }
                             }
-                            else if (DataType == "currency")
+                            else if (DataType == "currency" || DataType == "double")
                             {
                                 try
                                 {
