@@ -181,6 +181,7 @@ namespace NBioServiceClient
 
             x64Srv = null;
             x32Srv = null;
+            m_initok = false;
             is64service = is32service = false;
 
             if (ServerAddress.Trim() == "") ServerAddress = "localhost";
@@ -869,7 +870,7 @@ namespace NBioServiceClient
 
             bool ret=Init(m_hostname);
 
-            if (!ret && m_storedfir!=null)
+            if (ret && m_storedfir!=null)
             {
                     List<StoredFP> rege = m_storedfir.GetRange(0, m_storedfir.Count);
 
