@@ -276,12 +276,12 @@ namespace Norrezo
 
 				// processar
 
+				conta++;
 				if (conta == indexfind)
 				{
 					rkey = keyappend.Append(n).ToString();
 					return rkey;
 				}
-				conta++;
 
 				// recursividade
 				if (basecol[n].ChildNodes.Count > 0)
