@@ -2,7 +2,7 @@
 //   POST Corev2/api/v1/auth/login {clientId, userName, password}   {accessToken, refreshToken}; a wrong
 //        user or password (or no clientId) gets 401 {type, title, status, detail}
 //   POST Ediv2/api/v1.2/Transaction/Outbound {mainDocument{content (Base64), fileName, …}}  (Bearer)
-//        201 {id, transactionState "PendingParser", docNumber, …}; 400 when content is not Base64 XML
+//        201 {id, transactionState "PendingParser", docNumber, createdAt (ISO 8601), …}; 400 when content is not Base64 XML
 //   GET  Ediv2/api/v1.2/Transaction/{id}       the transaction; its state moves one step per look:
 //        PendingParser -> ToProcess -> ToSend -> Sent, or -> Error when the XML has no ID
 //   GET  Ediv2/api/v1.2/Notification           {items:[{id, notificationState, notificationType,
@@ -23,7 +23,7 @@ namespace YetSpace
 {
     public static class YetSpaceServer
     {
-        class Transaction { public string Id, User, Number, FileName, State = "PendingParser"; public bool Valid; }
+        class Transaction { public string Id, User, Number, FileName, State = "PendingParser"; public bool Valid; public DateTime Created = DateTime.UtcNow; }
 
         static readonly string[] steps = { "PendingParser", "ToProcess", "ToSend", "Sent" };
         static readonly List<string[]> users = new List<string[]>();
@@ -44,7 +44,7 @@ namespace YetSpace
 
         static JObject Json(Transaction t)
         {
-            return new JObject { ["id"] = t.Id, ["docNumber"] = t.Number, ["documentType"] = "Invoice", ["documentExtenion"] = "XML", ["transactionState"] = t.State, ["transactionType"] = "Outbound" };
+            return new JObject { ["id"] = t.Id, ["docNumber"] = t.Number, ["documentType"] = "Invoice", ["documentExtenion"] = "XML", ["transactionState"] = t.State, ["transactionType"] = "Outbound", ["createdAt"] = t.Created.ToString("o") };
         }
 
         static Reply Answer(Request req, string body)

@@ -42,6 +42,14 @@ namespace Enterprise.Tests.AlraRel
         }
 
         [Fact]
+        public void EveryPageOfATifGivesItsCode()
+        {
+            string tif = QrFiles.Tiff(Path.Combine(QrFiles.NewDir(), "faturas.tif"), QrFiles.Code1, QrFiles.Code2);
+
+            Assert.Equal(QrFiles.Code1 + Environment.NewLine + QrFiles.Code2 + Environment.NewLine, Result(tif));
+        }
+
+        [Fact]
         public void FilesWithoutCodesGiveAnEmptyResult()
         {
             string d = QrFiles.NewDir();

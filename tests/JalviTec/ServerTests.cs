@@ -25,10 +25,13 @@ namespace Enterprise.Tests.JalviTec
         {
             var c = fx.Client();
             Assert.Equal(0, c.User_EnrollUser(NewUser("1001")).ErrorNumber);
-            Assert.Equal(0, c.User_EnrollUser(NewUser("1002")).ErrorNumber);
+            User card = NewUser("1002");
+            card.CardNumber = "12-00-34";
+            Assert.Equal(0, c.User_EnrollUser(card).ErrorNumber);
             User u = c.User_GetUserInfo("1002");
             Assert.Equal("Utilizador 1002", u.Name);
             Assert.Equal("4321", u.Pin);
+            Assert.Equal("12-00-34", u.CardNumber);
 
             Assert.Equal(0, c.User_AddUserToTerminal(JalviTecFixture.Terminal1, "1001").ErrorNumber);
             var onTerminal = c.User_GetUsersInDevice(JalviTecFixture.Terminal1).Select(x => x.ID).ToList();

@@ -132,6 +132,7 @@ namespace Enterprise.Tests.NBioServiceClient
 
             Assert.False(client.CheckService());
             Assert.False(client.Init(Address));
+            Assert.False(client.InitOk);
             Assert.True(client.VerifyMatchUsingHamster("balcao1", 0, 5).Error);
         }
     }

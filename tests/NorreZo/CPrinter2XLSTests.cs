@@ -27,6 +27,7 @@ namespace Enterprise.Tests.NorreZo
                     cell(500, pagina * 16000 + 1000 + i * 250, "string", "0" + pagina + i, 0);
                     cell(2500, pagina * 16000 + 1000 + i * 250, "integer", (10 * (i + 1) + pagina).ToString(), 2);
                     cell(4500, pagina * 16000 + 1000 + i * 250, "currency", (12.5 * (i + 1)).ToString(System.Globalization.CultureInfo.InvariantCulture), 2);
+                    cell(6500, pagina * 16000 + 1000 + i * 250, "double", "0.25", 2);
                 }
             }
             return sb.Append("</Report>").ToString();
@@ -52,6 +53,7 @@ namespace Enterprise.Tests.NorreZo
                 Assert.Equal("012", ws.Cell(8, 1).GetString());
                 Assert.Equal(31, ws.Cell(8, 2).GetValue<int>());
                 Assert.Equal(37.5, ws.Cell(8, 3).GetValue<double>());
+                Assert.Equal(XLDataType.Number, ws.Cell(8, 4).DataType);
             }
             using (var f = File.OpenRead(Path.Combine(dir, "r.xls")))
             {

@@ -36,6 +36,21 @@ namespace Enterprise.Tests.NorreZo
         }
 
         [Fact]
+        public void ACancelledZipKeepsTheOriginalsItWasToDelete()
+        {
+            string dir = NewDir();
+            File.WriteAllText(Path.Combine(dir, "a.txt"), "primeiro");
+            File.WriteAllText(Path.Combine(dir, "b.txt"), "segundo");
+            var zip = new JalridorZip { ZipFile = Path.Combine(dir, "arq.zip"), DeleteOriginalFlag = true,
+                ItemList = string.Format("\"{0}\" \"{1}\"", Path.Combine(dir, "a.txt"), Path.Combine(dir, "b.txt")) };
+            zip.ZipMajorStatus += (string item, int pct, ref int cancel) => cancel = 1;
+            zip.ActionDZ = 4;
+
+            Assert.True(File.Exists(Path.Combine(dir, "a.txt")));
+            Assert.True(File.Exists(Path.Combine(dir, "b.txt")));
+        }
+
+        [Fact]
         public void WrongPasswordAndBadTargetSetErrorCodes()
         {
             string dir = NewDir();

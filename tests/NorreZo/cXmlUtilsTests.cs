@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using NorreZo;
 using Norrezo;
 using Xunit;
 
@@ -48,6 +49,18 @@ namespace Enterprise.Tests.NorreZo
             cXmlUtilsError err = Assert.Single(x.Errors);
             Assert.Contains("Qtd", err.SystemErrorDescription);
             Assert.StartsWith("1:", Assert.Single(events));
+            Assert.Equal(xmlErrorType.errorMissingTag, err.ErrorType);
+            Assert.Equal("O elemento Linha tem o seu conteudo incompleto. Conteudo esperado Qtd", err.ErrorDescription);
+        }
+
+        [Fact]
+        public void ARepeatedElementIsReportedAsAnInvalidTag()
+        {
+            var events = new List<string>();
+            cXmlUtils x = Load("<Linha><Artigo>A1</Artigo><Artigo>A2</Artigo><Qtd>2</Qtd></Linha>", events);
+            cXmlUtilsError err = x.Errors[0];
+            Assert.Equal(xmlErrorType.errorInvalidTag, err.ErrorType);
+            Assert.Equal("A Tag Artigo dentro do elemento Linha não é válida.", err.ErrorDescription);
         }
     }
 }

@@ -47,11 +47,15 @@ namespace Enterprise.Tests.RallaTro
             s.SaveSetting("u", "k", "dec", 2.5m);
             s.SaveSetting("u", "k", "str", "texto");
             s.SaveSetting("u", "k", "data", d);
+            s.SaveSetting("u", "k", "real", 1.5f);
+            s.SaveSetting("u", "k", "dia", DayOfWeek.Friday);
             Assert.Equal(8, s.getIntSetting("u", "k", "int", 0));
             Assert.True(s.getBoolSetting("u", "k", "bool", false));
             Assert.Equal(2.5m, s.getDecimalSetting("u", "k", "dec", 0));
             Assert.Equal("texto", s.getStringSetting("u", "k", "str", ""));
             Assert.Equal(d, s.getDateTimeSetting("u", "k", "data", DateTime.MinValue));
+            Assert.Equal(1.5, s.getDoubleSetting("u", "k", "real", 0));
+            Assert.Equal((int)DayOfWeek.Friday, s.getIntSetting("u", "k", "dia", 0));
             Assert.Equal(5, s.getIntSetting("u", "k", "falta", 5));
             Assert.Equal(d, s.getDateTimeSetting("u", "outra", "data", d));
         }
