@@ -36,7 +36,7 @@ namespace NorreZo
         Mod_97_10 = 10, Mod_661_26 = 11, Mod_1271_36 = 12
     }
 
-    // Segurança Social 2026 contract (NorreZo.3.cs); the contract names no members.
+    // Segurança Social 2026 contract (NorreZo.Contracts.cs); the contract names no members.
     [ComVisible(true)]
     public enum SS2026_EstadoPedido : int
     {
