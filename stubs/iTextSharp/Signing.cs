@@ -1,4 +1,4 @@
-// Stand-in for the iTextSharp-5-style BasePdLib.text / BasePdLib.text.pdf / .pdf.security API
+// Stand-in for iTextSharp 5's iTextSharp.text / iTextSharp.text.pdf / .pdf.security API
 // (not served here), with only what 007's cPDFSign.cs calls: PdfReader, PdfStamper.CreateSignature,
 // PdfSignatureAppearance, Rectangle, PrivateKeySignature and MakeSignature.SignDetached. It hands
 // on to the iText 7 stand-in's PdfSigner, which signs with PDFsharp 6.2.4 and BouncyCastle. As in
@@ -7,13 +7,13 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using BasePdLib.text.pdf.security;
+using iTextSharp.text.pdf.security;
 using Org.BouncyCastle.Crypto;
 using Org.BouncyCastle.Crypto.Parameters;
 using Org.BouncyCastle.Security;
 using X509Certificate = Org.BouncyCastle.X509.X509Certificate;
 
-namespace BasePdLib.text
+namespace iTextSharp.text
 {
     /// <summary>A rectangle by two corners (lower-left and upper-right, in any order).</summary>
     public class Rectangle
@@ -30,7 +30,7 @@ namespace BasePdLib.text
     }
 }
 
-namespace BasePdLib.text.pdf
+namespace iTextSharp.text.pdf
 {
     public class PdfReader
     {
@@ -74,7 +74,7 @@ namespace BasePdLib.text.pdf
 
         internal readonly PdfStamper Stamper;
         internal readonly iText.Signatures.PdfSigner Signer;
-        internal BasePdLib.text.Rectangle Rect;
+        internal iTextSharp.text.Rectangle Rect;
         internal int Page = 1;
 
         internal PdfSignatureAppearance(PdfStamper stamper, iText.Signatures.PdfSigner signer)
@@ -89,7 +89,7 @@ namespace BasePdLib.text.pdf
         public string ReasonCaption { get; set; } = "Reason: ";
         public string LocationCaption { get; set; } = "Location: ";
 
-        public void SetVisibleSignature(BasePdLib.text.Rectangle pageRect, int page, string fieldName)
+        public void SetVisibleSignature(iTextSharp.text.Rectangle pageRect, int page, string fieldName)
         {
             Rect = pageRect;
             Page = page;
@@ -98,7 +98,7 @@ namespace BasePdLib.text.pdf
     }
 }
 
-namespace BasePdLib.text.pdf.security
+namespace iTextSharp.text.pdf.security
 {
     public enum CryptoStandard
     {
@@ -152,7 +152,7 @@ namespace BasePdLib.text.pdf.security
     {
         /// <summary>Signs the stamper's document and writes (and closes) its output, with the
         /// description text of iTextSharp's DESCRIPTION mode in the visible rectangle.</summary>
-        public static void SignDetached(BasePdLib.text.pdf.PdfSignatureAppearance sap, IExternalSignature externalSignature,
+        public static void SignDetached(iTextSharp.text.pdf.PdfSignatureAppearance sap, IExternalSignature externalSignature,
                                         ICollection<X509Certificate> chain, ICollection<ICrlClient> crlList, IOcspClient ocspClient,
                                         ITSAClient tsaClient, int estimatedSize, CryptoStandard sigtype)
         {

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using BasePdLib.text;
-using BasePdLib.text.pdf;
+using iTextSharp.text;
+using iTextSharp.text.pdf;
 
-namespace BasePdLib.text.html.simpleparser {
+namespace iTextSharp.text.html.simpleparser {
     /// <summary>
     /// Kept out of COM and marked obsolete, so only managed code can implement it; a true result
     /// means this implementation added the image itself.
