@@ -220,12 +220,10 @@ namespace NorreZo
 
         private void reader_ResultFound(ZXing.Result obj)
         {
-            string hoje = "";
         }
 
         private void reader_ResultPointFound(ZXing.ResultPoint obj)
         {
-            string hoje = "";
         }
 
 
