@@ -130,9 +130,7 @@ namespace Norrezo
                     this.m_winauth = Convert.ToBoolean(Microsoft.Win32.Registry.GetValue(spathSec, "optWinAut", false));
                 }
 
-                string ssql;
-                System.Data.SqlClient.SqlConnection conn1 = new System.Data.SqlClient.SqlConnection(ModWEuroLic.get_connManual(this.m_dbname, this.m_server, this.m_uid, this.m_pwd, this.m_winauth, 5));
-                conn = conn1;
+                conn = new System.Data.SqlClient.SqlConnection(ModWEuroLic.get_connManual(this.m_dbname, this.m_server, this.m_uid, this.m_pwd, this.m_winauth, 5));
                 conn.Open();
                 this.ActualizaDB(conn);
                 
