@@ -127,7 +127,6 @@ namespace NorreZo
             string DecFileContent;
             string SPA_UserPassword;
             string TOC_UserPassword;
-            string SPA_Nonce, SPA_Created;
             byte[] SPA_RequestKey;
             byte[] SPA_InitializationVector = null;
             byte[] cypherSPAreqkey;
@@ -136,7 +135,6 @@ namespace NorreZo
             byte[] cypherSPAuserpassworddigest;
             string SPA_UserPasswordDigest;
             string SPA_RequestKeyB64;
-            string TOC_Nonce, TOC_Created;
             byte[] TOC_RequestKey;
             byte[] TOC_InitializationVector = null;
             byte[] cypherTOCreqkey;
@@ -242,7 +240,7 @@ namespace NorreZo
             {
                 PF_Request = CreateWebRequest(Testes, DecRequestURL, XMLRequest, ProdCert, this.reqtimeout, DecRequestNS, DecSoapAction);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 Result.ReturnCode = -200;
                 Result.ReturnMessage = "Falha de Comunicação com o Portal da AT";
