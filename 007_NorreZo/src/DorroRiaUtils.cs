@@ -212,7 +212,6 @@ namespace Norrezo
         public int InsertImagem(string filename, string grupo)
         {
             //determina dimensões e comprimento da imagem
-            int result = 0;
             Image im = Image.FromFile(filename);
             Bitmap bitmap = new Bitmap(im);
             int woodPicWidth = bitmap.Width;
