@@ -484,7 +484,7 @@ namespace NorreZo
                     {
                         File.Delete(fos.Name);
                     }
-                    catch (Exception ex1)
+                    catch (Exception)
                     { }
                 }
 
