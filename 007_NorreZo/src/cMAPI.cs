@@ -200,7 +200,6 @@ namespace Norrezo
             object outlookApp = null;
             object outlookMailItem = null;
             object oAttachments = null;
-            bool isNewInstance = false;
             Type typeoutlookApp = ComProgId.GetTypeFromProgID("Outlook.Application");
             Type typeolMailItem = null;
             Type oAttachmentsType = null;
@@ -209,7 +208,6 @@ namespace Norrezo
             {
                 //If not running, create a new instance of Outlook.
                 outlookApp = Activator.CreateInstance(typeoutlookApp);
-                isNewInstance = true;
             }
             // If an instance of Outlook is already running.
             else
@@ -227,7 +225,6 @@ namespace Norrezo
                     if (ex.Message.ToLower().Contains("unavailable"))
                     {
                         outlookApp = Activator.CreateInstance(typeoutlookApp);
-                        isNewInstance = true;
                     }
                 }
             }
@@ -275,7 +272,6 @@ namespace Norrezo
                     object outlookApp = null;
                     object outlookMailItem = null;
                     object oAttachments = null;
-                    bool isNewInstance = false;
                     Type typeoutlookApp = ComProgId.GetTypeFromProgID("Outlook.Application");
                     Type typeolMailItem = null;
                     Type oAttachmentsType = null;
@@ -284,7 +280,6 @@ namespace Norrezo
                     {
                         //If not running, create a new instance of Outlook.
                         outlookApp = Activator.CreateInstance(typeoutlookApp);
-                        isNewInstance = true;
                     }
                     // If an instance of Outlook is already running.
                     else
@@ -299,7 +294,6 @@ namespace Norrezo
                             if (ex.Message.ToLower().Contains("unavailable"))
                             {
                                 outlookApp = Activator.CreateInstance(typeoutlookApp);
-                                isNewInstance = true;
                             }
                         }
                     }
