@@ -883,9 +883,9 @@ namespace NorreZo
                                     err.Append('\r');
                                     try
                                     {
-                                        err.Append((string)(err1.Values[0]));
+                                        err.Append(err1.Values[0]);
                                     }
-                                    catch (Exception x3) { }
+                                    catch (Exception) { }
                                 }
                                 errors = err.ToString();
 
