@@ -351,13 +351,6 @@ namespace Norrezo
 		{
 			bool res = false;
 
-			String locSqlSrv = mSQLSrv;
-			String locSqlLogin = mSQLLogin;
-			String locSqlPwd = mSQLPwd;
-			String locSqlDB = mSQLDb;
-			String locSettingsKey = mSettingsKey;
-			String locLocSettingsKey = mLocSettingsKey;
-			String locSSLPwd = mSSLPwd;
 			E_MailKit parent = this;
 
 			String locFrom = baseFrom;
@@ -845,7 +838,6 @@ namespace Norrezo
 			mReceiptTo = "";
 			mBody = "";
 			mBodyAdic = "";
-			bool forcePost = mSettingsInReg_Base;
 			if (!mSettingsInReg)
 			{
 				// A ComType of Outlook in the registry switches this key to registry settings even
