@@ -689,7 +689,6 @@ namespace Norrezo
             }
             // Local time, not UTC.
             DateTime new_Token_Date = System.DateTime.Now;
-            DateTime new_Token_Exp = new_Token_Date.AddSeconds(secs_exp);
 
             SqlConnection conn = new SqlConnection();
             conn.ConnectionString = MainMod.ConnStrManual(sqlserver, sqldatabase, sqllogin, sqlpwd);
