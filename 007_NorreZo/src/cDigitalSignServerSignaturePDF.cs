@@ -112,7 +112,6 @@ namespace Norrezo
                 {
                     Totp totp = new Totp(Base32Encoding.ToBytes(_secret));
                     digitalsign_signRequestCloudQSCD_Body.totpValue = totp.ComputeTotp(DateTime.UtcNow);
-                    MemoryStream ms = new MemoryStream();
                     JavaScriptSerializer serializer = new JavaScriptSerializer();
                     serializer.MaxJsonLength = Int32.MaxValue;
                     string sData = serializer.Serialize(digitalsign_signRequestCloudQSCD_Body);
