@@ -97,7 +97,7 @@ namespace NorreZo
 
             // Country and number are passed by reference, so the properties reflect the values the
             // service returns rather than the caller's input.
-            DateTime _qdate = checkvat.checkVat(ref retCountry, ref retVatNumber, out retVal, out retVatName, out retAddress);
+            checkvat.checkVat(ref retCountry, ref retVatNumber, out retVal, out retVatName, out retAddress);
 
             // Line breaks are converted to CRLF so multi-line names and addresses display
             // correctly in Windows controls.
