@@ -513,7 +513,6 @@ namespace Norrezo
                 {
                     if (result.success)
                     {
-                        int count = result.response.data.Count;
                         if (result.response.data.Count > 0)
                         {
                             ret = 1; //devem ser feitos download de documentos
