@@ -19,7 +19,6 @@ namespace NorreZo
             try
             {
                 var barcodeWriter = new ZXing.BarcodeWriter();
-                var encoder = new ZXing.QrCode.QRCodeWriter();
 
                 var options = new ZXing.QrCode.QrCodeEncodingOptions();
 
