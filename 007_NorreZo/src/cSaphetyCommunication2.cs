@@ -321,7 +321,6 @@ namespace NorreZo
                         var serializer = new DataContractJsonSerializer(typeof(Saphety2_RequestStatus_Response));
                         var stream_data = new MemoryStream(Encoding.UTF8.GetBytes(value.Result));
                         var result_data = (Saphety2_RequestStatus_Response)serializer.ReadObject(stream_data);
-                        string debug1 = value.Result;
 
                         if (result_data.IsValid)
                         {
