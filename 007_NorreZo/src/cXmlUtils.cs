@@ -237,9 +237,8 @@ namespace Norrezo
 						te.ErrorType = ray;
 						te.ErrorDescription = sdesc;
 					}
-					catch(Exception ex)
+					catch(Exception)
 					{
-						string w = ex.Message;
 					}
 
 				}
@@ -601,7 +600,6 @@ namespace Norrezo
 			// non-text node.
 			if (e.Node.Name != "#text")
 			{
-				XmlNode teste = e.Node;
 				mlastnodeinserted = e.Node.Name;
 				mlastnodevalue = "";
 			}
