@@ -192,8 +192,6 @@ namespace Norrezo
 
                 foreach (var c in store.Certificates)
                 {
-                    var name = c.Subject;
-
                     if (c.SerialNumber == ATCertSN)
                     {
                         atCCert = c;
@@ -211,8 +209,6 @@ namespace Norrezo
 
                 foreach (var c in store.Certificates)
                 {
-                    var name = c.Subject;
-
                     if (c.SerialNumber == ClientCertSN)
                     {
                         clientCert = c;
@@ -248,8 +244,6 @@ namespace Norrezo
                         var found = false;
                         foreach (var c in store.Certificates)
                         {
-                            var name = c.Subject;
-
                             if (c.SerialNumber.ToUpper().Equals(s_cert_at_val))
                             {
                                 clientCert = c;
@@ -272,8 +266,6 @@ namespace Norrezo
 
                             foreach (var c in store.Certificates)
                             {
-                                var name = c.Subject;
-
                                 if (c.SerialNumber.ToUpper().Equals(s_cert_at_val))
                                 {
                                     clientCert = c;
@@ -323,7 +315,6 @@ namespace Norrezo
                 using (StreamWriter sw = new StreamWriter(cs1))
                     sw.Write(passWord);
 
-                var utf8 = new UTF8Encoding();
                 var S_Now = System.DateTime.UtcNow.ToString("yyyy<@>MM<@>ddTHH<§>mm<§>ss<$>ff") + "Z";
                 S_Now = S_Now.Replace("<@>", "-");
                 S_Now = S_Now.Replace("<§>", ":");
@@ -472,8 +463,6 @@ namespace Norrezo
 
                 if (Response != null)
                 {
-                    var sResp = Response.ToString();
-
                     var stream = Response.GetResponseStream();
 
                     var returnString = new XmlDocument();
@@ -930,8 +919,6 @@ namespace Norrezo
 
                 foreach (var c in store.Certificates)
                 {
-                    var name = c.Subject;
-
                     if (c.SerialNumber == ATCertSN)
                     {
                         atCCert = c;
@@ -949,8 +936,6 @@ namespace Norrezo
 
                 foreach (var c in store.Certificates)
                 {
-                    var name = c.Subject;
-
                     if (c.SerialNumber == ClientCertSN)
                     {
                         clientCert = c;
@@ -997,7 +982,6 @@ namespace Norrezo
                 using (StreamWriter sw = new StreamWriter(cs1))
                     sw.Write(passWord);
 
-                var utf8 = new UTF8Encoding();
                 var S_Now = System.DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss.ff") + "Z";
                 var ms4 = new MemoryStream();
                 //cs2 é o Header com o CREATED cifrado
@@ -1070,8 +1054,6 @@ namespace Norrezo
                 }
                 catch (Exception exc)
                 {
-                    var m = exc.Message;
-
                     try
                     {
                         var ex2 = (WebException)exc;
@@ -1118,8 +1100,6 @@ namespace Norrezo
 
                 if (Response != null)
                 {
-                    var sResp = Response.ToString();
-
                     var stream = Response.GetResponseStream();
 
                     var returnString = new XmlDocument();
@@ -1291,8 +1271,6 @@ namespace Norrezo
 
                 foreach (var c in store.Certificates)
                 {
-                    var name = c.Subject;
-
                     if (c.SerialNumber == ATCertSN)
                     {
                         atCCert = c;
@@ -1310,8 +1288,6 @@ namespace Norrezo
 
                 foreach (var c in store.Certificates)
                 {
-                    var name = c.Subject;
-
                     if (c.SerialNumber == ClientCertSN)
                     {
                         clientCert = c;
@@ -1358,7 +1334,6 @@ namespace Norrezo
                 using (StreamWriter sw = new StreamWriter(cs1))
                     sw.Write(passWord);
 
-                var utf8 = new UTF8Encoding();
                 var S_Now = System.DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss.ff") + "Z";
                 var ms4 = new MemoryStream();
                 //cs2 é o Header com o CREATED cifrado
@@ -1441,8 +1416,6 @@ namespace Norrezo
                 }
                 catch (Exception exc)
                 {
-                    var m = exc.Message;
-
                     try
                     {
                         var ex2 = (WebException)exc;
@@ -1487,8 +1460,6 @@ namespace Norrezo
 
                 if (Response != null)
                 {
-                    var sResp = Response.ToString();
-
                     var stream = Response.GetResponseStream();
 
                     var returnString = new XmlDocument();
