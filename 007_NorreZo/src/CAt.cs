@@ -335,8 +335,6 @@ namespace Norrezo
                     System.IO.File.WriteAllBytes(newcertpath, blob); //REGRAVA NOVO CERTIFICADO 
                     X509Certificate2 cert_x509 = new X509Certificate2(newcertpath, certpw);
                     string m_sn = cert_x509.SerialNumber;
-                    DateTime m_dt1 = cert_x509.NotAfter;
-                    DateTime m_dt2 = cert_x509.NotBefore;
                     X509Store store = new X509Store(storename, StoreLocation.CurrentUser);
                     string CertificateFriendlyName = "";
                     string CertificateSN = "";
