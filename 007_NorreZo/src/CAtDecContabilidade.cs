@@ -604,7 +604,6 @@ namespace NorreZo
                     while (Enum2.MoveNext())
                     {
                         X509Certificate2 SignCert = Enum2.Current;
-                        string aj = SignCert.Subject;
                         if (SignCert.SerialNumber.ToUpper().Equals(ATTestSN))
                         {
                             Signer = SignCert;
@@ -625,7 +624,6 @@ namespace NorreZo
                         while (Enum2.MoveNext())
                         {
                             X509Certificate2 SignCert = Enum2.Current;
-                            string aj = SignCert.Subject;
                             if (SignCert.SerialNumber.ToUpper().Equals(ATTestSN))
                             {
                                 Signer = SignCert;
