@@ -122,8 +122,6 @@ namespace Norrezo {
                     string ColumnName=String.Format("_{0}", sqlRdr["colname"].ToString());
                     string ParameterName=String.Format("@{0}",ColumnName);
                     string ColType=sqlRdr["datatype"].ToString();
-                    int Length=MainMod.drint(sqlRdr["length"]);
-                    int Precision=MainMod.drint(sqlRdr["prec"]);
                     int Scale=MainMod.drint(sqlRdr["scale"]);
                     bool _string=false;
                     bool _doublei=false;
