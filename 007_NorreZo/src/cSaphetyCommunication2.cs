@@ -79,7 +79,6 @@ namespace NorreZo
                 // as an AggregateException, and its outer message is what ends up in errors.
                 using (var task = client.SendAsync(message))
                 {
-                    var response = task.Result;
                     var value = task.Result.Content.ReadAsStringAsync();
                     if (task.Result.StatusCode == System.Net.HttpStatusCode.OK)
                     {
@@ -212,7 +211,6 @@ namespace NorreZo
                 };
                 using (var task = client.SendAsync(message))
                 {
-                    var response = task.Result;
                     var value = task.Result.Content.ReadAsStringAsync();
 
 
@@ -314,7 +312,6 @@ namespace NorreZo
                 };
                 using (var task = client.SendAsync(message))
                 {
-                    var response = task.Result;
                     var value = task.Result.Content.ReadAsStringAsync();
                     if (task.Result.StatusCode == System.Net.HttpStatusCode.OK)
                     {
@@ -421,7 +418,6 @@ namespace NorreZo
                 };
                 using (var task = client.SendAsync(message))
                 {
-                    var response = task.Result;
                     var value = task.Result.Content.ReadAsStringAsync();
                     if (task.Result.StatusCode == System.Net.HttpStatusCode.OK)
                     {
@@ -506,7 +502,6 @@ namespace NorreZo
                 };
                 using (var task = client.SendAsync(message))
                 {
-                    var response = task.Result;
                     var value = task.Result.Content.ReadAsStringAsync();
                     if (task.Result.StatusCode == System.Net.HttpStatusCode.OK)
                     {
@@ -609,7 +604,6 @@ namespace NorreZo
                 };
                 using (var task = client.SendAsync(message))
                 {
-                    var response = task.Result;
                     var value = task.Result.Content.ReadAsStringAsync();
                     if (task.Result.StatusCode == System.Net.HttpStatusCode.OK)
                     {
@@ -853,7 +847,6 @@ namespace NorreZo
                     };
                     using (var task = client.SendAsync(message))
                     {
-                        var response = task.Result;
                         var value = task.Result.Content.ReadAsStringAsync();
                         if (task.Result.StatusCode == System.Net.HttpStatusCode.OK)
                         {
