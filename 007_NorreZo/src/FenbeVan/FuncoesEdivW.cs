@@ -63,7 +63,6 @@ namespace FenbeVan
 
         public static void SelNextControl(Control parent, Control Activectrl, bool forward)
         {
-            Control ctrl = parent.GetNextControl(Activectrl, forward);
             // The last argument is false, so focus stops at the last control instead of wrapping
             // around.
             parent.SelectNextControl(Activectrl, forward, true, true, false);
