@@ -338,7 +338,7 @@ namespace Norrezo
             {
                 var sheet = wb.GetSheetAt(SheetIndex);
                 // CreateRow already takes an int, so the cast changes nothing.
-                var row = sheet.GetRow(RowIndex) ?? sheet.CreateRow((int)RowIndex);
+                var row = sheet.GetRow(RowIndex) ?? sheet.CreateRow(RowIndex);
                 var cell = row.GetCell(ColIndex) ?? row.CreateCell(ColIndex);
 
                 if (value == null)
@@ -644,7 +644,7 @@ namespace Norrezo
             {
                 IXLWorksheet ws = wb_x.Worksheet(mActiveSheet_x);
 
-                IXLCell cell = ws.Cell((int)Line, (int)Column);
+                IXLCell cell = ws.Cell(Line, Column);
 
                 if (Value == null)
                     cell.Value = "";
@@ -762,11 +762,11 @@ namespace Norrezo
                 // leave it unchanged.
                 if (Height > 0)
                 {
-                    wb_x.Worksheet(mActiveSheet_x).Row((int)Line).Height = Height;
+                    wb_x.Worksheet(mActiveSheet_x).Row(Line).Height = Height;
                 }
                 else if (Height == 0)
                 {
-                    wb_x.Worksheet(mActiveSheet_x).Row((int)Line).Height = 12.75;
+                    wb_x.Worksheet(mActiveSheet_x).Row(Line).Height = 12.75;
                 }
 
                 // Width 1 does nothing, -1 hides the column, 0 fits the column to its contents,
@@ -799,12 +799,12 @@ namespace Norrezo
             {
                 NPOI.SS.UserModel.ISheet sheet = wb.GetSheetAt(mActiveSheet);
                 NPOI.SS.UserModel.IRow row = null;
-                row = sheet.GetRow((int)Line);
-                if (row == null) row = sheet.CreateRow((int)Line);
+                row = sheet.GetRow(Line);
+                if (row == null) row = sheet.CreateRow(Line);
 
                 NPOI.SS.UserModel.ICell cell = null;
-                cell = sheet.GetRow((int)Line).GetCell(Column);
-                if (cell == null) cell = sheet.GetRow((int)Line).CreateCell(Column);
+                cell = sheet.GetRow(Line).GetCell(Column);
+                if (cell == null) cell = sheet.GetRow(Line).CreateCell(Column);
 
                 // A new style is created for every call, because the legacy format has a fixed
                 // ceiling on the number of cell styles and many writes can reach it. Once that
@@ -940,11 +940,11 @@ namespace Norrezo
                     // Column width is set in 1/256ths of a character, with one character of
                     // padding. For example, Width 10 gives 2816. Width 0 has no legacy
                     // counterpart, so the column is not fitted to its contents.
-                    sheet.SetColumnWidth((int)Column, (int)((Width + 1) * 256));
+                    sheet.SetColumnWidth(Column, (Width + 1) * 256);
                 }
                 else if (Width == -1)
                 {
-                    sheet.SetColumnHidden((int)Column, true);
+                    sheet.SetColumnHidden(Column, true);
                 }
             }
             catch  {
@@ -1061,7 +1061,7 @@ namespace Norrezo
                 // "Z" and not to "A" followed by a zero.
                 int modulo = (dividend - 1) % 26;
                 columnLetters = Convert.ToChar(65 + modulo).ToString() + columnLetters;
-                dividend = (int)((dividend - modulo) / 26);
+                dividend = (dividend - modulo) / 26;
             }
 
             return columnLetters;
