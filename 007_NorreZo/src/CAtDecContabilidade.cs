@@ -652,9 +652,7 @@ namespace NorreZo
             Buffer.BlockCopy(passw, 0, final, simetric.Length + timeS.Length, passw.Length);
 
             SHA1Managed hash_SHA1 = new SHA1Managed();
-            byte[] hash = hash_SHA1.ComputeHash(final);
-
-            return hash;
+            return hash_SHA1.ComputeHash(final);
         }
 
         //SPA - Encripta a chave do pedido
