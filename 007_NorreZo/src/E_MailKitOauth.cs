@@ -390,8 +390,7 @@ namespace Norrezo
                             // replaced by q, so the server text never reaches the caller.
                             byte[] buffer = new byte[stream.Length];
                             stream.Read(buffer, 0, (int)stream.Length);
-                            string bufferStr = Encoding.Default.GetString(buffer);
-                            throw new Exception(bufferStr);
+                            throw new Exception(Encoding.Default.GetString(buffer));
                         }
                     }
                     else
@@ -460,8 +459,7 @@ namespace Norrezo
                         {
                             byte[] buffer = new byte[stream.Length];
                             stream.Read(buffer, 0, (int)stream.Length);
-                            string bufferStr = Encoding.UTF8.GetString(buffer);
-                            throw new Exception(bufferStr);
+                            throw new Exception(Encoding.UTF8.GetString(buffer));
                         }
                     }
                     else
@@ -535,8 +533,7 @@ namespace Norrezo
                         {
                             byte[] buffer = new byte[stream.Length];
                             stream.Read(buffer, 0, (int)stream.Length);
-                            string bufferStr = Encoding.Default.GetString(buffer);
-                            throw new Exception(bufferStr);
+                            throw new Exception(Encoding.Default.GetString(buffer));
                         }
                     }
                     else
@@ -600,8 +597,7 @@ namespace Norrezo
                         {
                             byte[] buffer = new byte[stream.Length];
                             stream.Read(buffer, 0, (int)stream.Length);
-                            string bufferStr = Encoding.UTF8.GetString(buffer);
-                            throw new Exception(bufferStr);
+                            throw new Exception(Encoding.UTF8.GetString(buffer));
                         }
                     }
                     else
