@@ -106,9 +106,7 @@ namespace FenbeVan
             gint = 16 * gFirstInt + gSecondInt;
             bint = 16 * bFirstInt + bSecondInt;
 
-            Color ac = Color.FromArgb(rint, gint, bint);
-
-            return ac;
+            return Color.FromArgb(rint, gint, bint);
         }
 
         /// <summary>
