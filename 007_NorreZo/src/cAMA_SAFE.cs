@@ -687,8 +687,7 @@ namespace NorreZo
                     {
                         DataContractJsonSerializer ser = new DataContractJsonSerializer(typeof(AMA_SAFE_Credentials_Info_Response));
                         MemoryStream ms = new MemoryStream(Encoding.UTF8.GetBytes(apiResponse.Result));
-                        AMA_SAFE_Credentials_Info_Response resp = (AMA_SAFE_Credentials_Info_Response)ser.ReadObject(ms);
-                        ret = resp;
+                        ret = (AMA_SAFE_Credentials_Info_Response)ser.ReadObject(ms);
                     }
                     else
                     {
