@@ -130,8 +130,7 @@ namespace Norrezo
             System.Net.ServicePointManager.SetTcpKeepAlive(false, 0, 0);
 
             // NoCacheNoStore makes the login page and its redirects always come from the server.
-            System.Net.Cache.HttpRequestCachePolicy requestCachePolicy = new System.Net.Cache.HttpRequestCachePolicy(System.Net.Cache.HttpRequestCacheLevel.NoCacheNoStore);
-            System.Net.HttpWebRequest.DefaultCachePolicy = requestCachePolicy;
+            System.Net.HttpWebRequest.DefaultCachePolicy = new System.Net.Cache.HttpRequestCachePolicy(System.Net.Cache.HttpRequestCacheLevel.NoCacheNoStore);
 
             System.Net.CookieContainer cookies = new System.Net.CookieContainer();
 
