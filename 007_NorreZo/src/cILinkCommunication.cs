@@ -436,8 +436,7 @@ namespace Norrezo
                 }
                 catch (Exception xp)
                 {
-                    string s2 = string.Format("{0}\r\n{1}", resultstr,xp.Message);
-                    throw new Exception(s2);
+                    throw new Exception(string.Format("{0}\r\n{1}", resultstr,xp.Message));
                 }
             }
             catch (Exception e)
