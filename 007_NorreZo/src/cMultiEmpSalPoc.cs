@@ -385,8 +385,7 @@ namespace Norrezo
             string ret = defaultValue;
             try
             {
-                string tmp = Microsoft.Win32.Registry.GetValue(string.Format(@"HKEY_CURRENT_USER\Software\JALRIDOR\{0}", DbConfName), valueName, defaultValue).ToString();
-                ret = tmp;
+                ret = Microsoft.Win32.Registry.GetValue(string.Format(@"HKEY_CURRENT_USER\Software\JALRIDOR\{0}", DbConfName), valueName, defaultValue).ToString();
             }
             catch
             {}
@@ -1127,8 +1126,7 @@ namespace Norrezo
             cmd.Parameters.Add("@RetValue", SqlDbType.Int).Value = 0;
             cmd.Parameters["@RetValue"].Direction = ParameterDirection.ReturnValue;
             cmd.ExecuteNonQuery();
-            int ret = MainMod.drint(cmd.Parameters["@RetValue"].Value);
-            return ret;
+            return MainMod.drint(cmd.Parameters["@RetValue"].Value);
         }
         
         internal string GetAcessoPrincipal(SqlConnection connConfig)
