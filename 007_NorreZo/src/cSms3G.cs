@@ -114,8 +114,7 @@ namespace NorreZo
         {
             // Builds the same parts SendSMS would, so this count matches the number of messages
             // actually sent.
-            int iRet = BuildSMS(Text, PhoneNumber).Length;
-            return iRet;
+            return BuildSMS(Text, PhoneNumber).Length;
         }
 
         public bool SendSMS(string Text, string PhoneNumber)
