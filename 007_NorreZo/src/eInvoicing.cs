@@ -4,8 +4,7 @@ namespace NorreZo {
         /// Parameters are ignored; the result is always the empty string.
         /// </summary>
         private string getDescricaoLinhaDocSemIva_Impselo(string tipo, string numero, string ano) {
-            string ret = "";
-            return ret;
+            return "";
         }
     }
 }
