@@ -124,9 +124,8 @@ namespace Norrezo
             }
             catch (Exception e1)
             {
-                string cerro = e1.Message;
                 ret.Code = -10000;
-                ret.Description = cerro;
+                ret.Description = e1.Message;
             }
 
 
