@@ -157,7 +157,7 @@ namespace EGoogleSend
                 // Requires InitCGMail or SetTokenPars to have run first, otherwise mService is
                 // null. mFromAddress is passed as the Gmail userId, so it must be the authorised
                 // account's address or "me".
-                var sent = mService.Users.Messages.Send(draft.Message, mFromAddress).Execute();
+                mService.Users.Messages.Send(draft.Message, mFromAddress).Execute();
                 ret = true;
             }
             catch (Exception e)
