@@ -139,7 +139,6 @@ namespace ValviNor
                     sbSql.AppendLine(", ApiSender = @ApiSender");
                 }
                 cmd.CommandText = sbSql.ToString();
-                CSSL bc = new CSSL();
                 cmd.Parameters.Add("@EndPoint", DbType.String).Value = mclosum_endpoint;
                 cmd.Parameters.Add("@ApiSender", DbType.String).Value = mclosum_apisender;
                 cmd.Parameters.Add("@ApiKey", DbType.String).Value = mclosum_apikey;
@@ -596,9 +595,7 @@ namespace ValviNor
                 int numreg = MainMod.drint(rw["NumRegisto"]);
                 DateTime dtdata = MainMod.drdatetime(rw["datasrv"]);
                 string maq = rw["Maquina"].ToString();
-                string daviso = rw["DataAviso"].ToString();
                 DateTime dinspecao = MainMod.drdatetime(rw["DataInspecao"]);
-                string cliente = rw["Cliente"].ToString();
                 string email = rw["ChaveEnvio"].ToString();
                 string erroenvio = "";
                 cmd.Parameters.Clear();
@@ -698,9 +695,7 @@ namespace ValviNor
                 int numreg = MainMod.drint(rw["NumRegisto"]);
                 DateTime dtdata = MainMod.drdatetime(rw["datasrv"]);
                 string maq = rw["Maquina"].ToString();
-                string daviso = rw["DataAviso"].ToString();
                 DateTime dinspecao = MainMod.drdatetime(rw["DataInspecao"]);
-                string cliente = rw["Cliente"].ToString();
                 string numero = rw["ChaveEnvio"].ToString();
                 cmd.Parameters.Clear();
                 // SMS_HoraIni and SMS_HoraFim are compared as HH:mm strings against the server
