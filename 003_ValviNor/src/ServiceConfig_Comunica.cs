@@ -373,7 +373,7 @@ namespace ValviNor
             string DataRef = "";
             int DiasObra = 0;
             string DataUlt = "";
-            bool bProcessa = false;
+            bool bNaoProcessa = false;
             SqlDataReader dr = cmd.ExecuteReader();
             if (dr.Read())
             {
@@ -384,7 +384,7 @@ namespace ValviNor
                 // yyyy-MM-dd. An empty DataUltProc sorts first, so a never-run database is never
                 // skipped here. If the reference is already behind the last processed day, nothing
                 // is done.
-                if (DataRef.CompareTo(DataUlt) < 0) bProcessa = true;
+                if (DataRef.CompareTo(DataUlt) < 0) bNaoProcessa = true;
                 // Catch-up: when the last processed day plus one is still before the reference,
                 // that next day is processed instead. For example, if the last day was D and the
                 // reference is D+5, this run handles D+1 and the next run handles D+2, so no day
@@ -400,10 +400,10 @@ namespace ValviNor
                     }
                 }
             }
-            else bProcessa = true;
+            else bNaoProcessa = true;
             dr.Close();
 
-            if (bProcessa)
+            if (bNaoProcessa)
             {
                 dt.Dispose();
                 cmd.Dispose();
