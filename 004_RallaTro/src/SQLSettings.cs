@@ -263,13 +263,13 @@ namespace RallaTro
                 {
                     colName = "intValue";
                     int iValue = efun.drInt(value);
-                    cmd.Parameters.Add("@Value", System.Data.SqlDbType.VarChar, 4000).Value = (int)iValue;
+                    cmd.Parameters.Add("@Value", System.Data.SqlDbType.VarChar, 4000).Value = iValue;
                 }
                 else if (value.GetType() == typeof(System.Boolean))
                 {
                     colName = "intValue";
                     int iValue = efun.drInt(value);
-                    cmd.Parameters.Add("@Value", System.Data.SqlDbType.Int).Value = (int)iValue;
+                    cmd.Parameters.Add("@Value", System.Data.SqlDbType.Int).Value = iValue;
                 }
                 else if (value.GetType().IsEnum)
                 {
@@ -280,19 +280,19 @@ namespace RallaTro
                 {
                     colName = "reaValue";
                     decimal rValue = efun.drDecimal(value);
-                    cmd.Parameters.Add("@Value", System.Data.SqlDbType.Real).Value = (decimal)rValue;
+                    cmd.Parameters.Add("@Value", System.Data.SqlDbType.Real).Value = rValue;
                 }
                 else if (value.GetType() == typeof(Double) || value.GetType() == typeof(Single))
                 {
                     colName = "reaValue";
                     Double rValue = efun.drDouble(value);
-                    cmd.Parameters.Add("@Value", System.Data.SqlDbType.Real).Value = (Double)rValue;
+                    cmd.Parameters.Add("@Value", System.Data.SqlDbType.Real).Value = rValue;
                 }
                 else if (value.GetType() == typeof(string))
                 {
                     colName = "strValue";
                     string strValue = value.ToString();
-                    cmd.Parameters.Add("@Value", System.Data.SqlDbType.VarChar, 4000).Value = (string)strValue;
+                    cmd.Parameters.Add("@Value", System.Data.SqlDbType.VarChar, 4000).Value = strValue;
                 }
                 else if (value.GetType() == typeof(DateTime))
                 {
@@ -313,7 +313,7 @@ namespace RallaTro
                     // Only the key columns are inserted, so the value columns of a new row start
                     // as NULL.
                     cmd.CommandText = "Insert Into Settings (UserKey, SettingKey, SettingName) values (@UserKey, @SettingKey, @SettingName)";
-                    int r = cmd.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                 }
                 catch (Exception ex)
                 {
