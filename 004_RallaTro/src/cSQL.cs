@@ -31,8 +31,7 @@ namespace RallaTro
             csb.UserID = login ?? "";
             csb.Password = password ?? "";
             csb.ConnectTimeout = timeout;
-            string Str = csb.ConnectionString;
-            return Str;
+            return csb.ConnectionString;
         }
         /// <summary>
         /// The connection must be open and able to read sysdatabases, normally one pointed at
