@@ -1189,14 +1189,12 @@ namespace RallaTro
 
         public void setItemIcon(string key, Bitmap icon)
         {
-            int idx = getItemIndex(key);
-            setItemIcon_(idx, icon, key, false);
+            setItemIcon_(getItemIndex(key), icon, key, false);
         }
 
         public void setItemIcon(Bitmap icon)
         {
-            int idx = mLastSel;
-            setItemIcon(idx, icon);
+            setItemIcon(mLastSel, icon);
         }
         /// <summary>
         /// Clearing the last sorted column forces the requested order instead of a toggle against
