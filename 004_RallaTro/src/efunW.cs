@@ -435,7 +435,7 @@ namespace RallaTro {
             }
             // Without Shift, numpad keys 96–105 become '0'–'9': 96 - 97 + 49 = 48 ('0').
             if (k.Shift == false && k.KeyValue >= 96 && k.KeyValue <= 105) {
-                return (char)(((int)k.KeyValue) - 97 + 49);
+                return (char)(k.KeyValue - 97 + 49);
             }
             // Every other key value is cast straight to a char, Shift or not.
             return (char)KeyFromChar;
