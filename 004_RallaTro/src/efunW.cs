@@ -38,23 +38,23 @@ namespace RallaTro {
                 if (form.ActiveControl.GetType() == typeof(SplitContainer)) {
                     SplitContainer sc = (SplitContainer)form.ActiveControl;
                     if (sc.Panel1.Contains(sc.ActiveControl)) {
-                        Control ccc = sc.ActiveControl;
+                        Control prevCtrl = sc.ActiveControl;
                         SelNextControl(sc.Panel1, sc.ActiveControl, true);
                         ControlEnterCheckBox(form, sc.ActiveControl);
                         // If the active control did not change, the move inside Panel1 found
                         // nothing further, so Enter continues into Panel2.
-                        if (sc.ActiveControl == ccc) {
+                        if (sc.ActiveControl == prevCtrl) {
                             SelNextControl(sc.Panel2, sc.ActiveControl, true);
                             ControlEnterCheckBox(form, sc.ActiveControl);
                         }
                     }
                     else if (sc.Panel2.Contains(sc.ActiveControl)) {
-                        Control ccc = sc.ActiveControl;
+                        Control prevCtrl = sc.ActiveControl;
                         SelNextControl(sc.Panel2, sc.ActiveControl, true);
                         ControlEnterCheckBox(form, sc.ActiveControl);
                         // If Panel2 has nothing further, Enter leaves the SplitContainer and moves
                         // on from it at form level.
-                        if (sc.ActiveControl == ccc) {
+                        if (sc.ActiveControl == prevCtrl) {
                             SelNextControl(form, ActiveCtrl, true);
                             ControlEnterCheckBox(form, form.ActiveControl);
                         }
@@ -72,26 +72,26 @@ namespace RallaTro {
                 if (form.ActiveControl.GetType() == typeof(SplitContainer)) {
                     SplitContainer sc = (SplitContainer)form.ActiveControl;
                     if (sc.Panel1.Contains(sc.ActiveControl)) {
-                        Control ccc = sc.ActiveControl;
+                        Control prevCtrl = sc.ActiveControl;
                         SelNextControl(sc.Panel1, sc.ActiveControl, false);
                         ControlEnterCheckBox(form, sc.ActiveControl);
-                        if (sc.ActiveControl == ccc) {
+                        if (sc.ActiveControl == prevCtrl) {
                             // Escape tries a second backward move inside Panel1 before leaving the
                             // SplitContainer, so a step that did not move focus gets one more
                             // attempt.
                             SelNextControl(sc.Panel1, sc.ActiveControl, false);
                             ControlEnterCheckBox(form, sc.ActiveControl);
-                            if (sc.ActiveControl == ccc) {
+                            if (sc.ActiveControl == prevCtrl) {
                                 SelNextControl(form, ActiveCtrl, false);
                                 ControlEnterCheckBox(form, form.ActiveControl);
                             }
                         }
                     }
                     else if (sc.Panel2.Contains(sc.ActiveControl)) {
-                        Control ccc = sc.ActiveControl;
+                        Control prevCtrl = sc.ActiveControl;
                         SelNextControl(sc.Panel2, sc.ActiveControl, false);
                         ControlEnterCheckBox(form, sc.ActiveControl);
-                        if (sc.ActiveControl == ccc) {
+                        if (sc.ActiveControl == prevCtrl) {
                             // From the start of Panel2, Escape moves back into Panel1 rather than
                             // out of the SplitContainer.
                             sc.Panel1.SelectNextControl(sc.ActiveControl, false, true, true, false);
