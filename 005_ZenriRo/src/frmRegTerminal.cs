@@ -155,7 +155,7 @@ namespace ZenriRo
                     srSupremaServer.ServerInterfaceClient srv =
                         LocalStatic.getServerClient(mCfg.WCFHostName, mCfg.WCFPortNumber);
                     
-                    int NumRegisto = mCfg.RegTerminal(this.txtSerialNumber.Text, this.txtIpAddress.Text,
+                    mCfg.RegTerminal(this.txtSerialNumber.Text, this.txtIpAddress.Text,
                         this.eintPortNumber.ValorInt, this.txtDeviceDescription.Text,
                         this.txtModelName.Text, this.mModelNumber);
                    
@@ -186,9 +186,9 @@ namespace ZenriRo
                         u.Level = 1;
 
                         //Adicionar ao Control da DB.
-                        OperationResult r = srv.User_EnrollUser(u);
+                        srv.User_EnrollUser(u);
                         //Adição do User ao Terminal.
-                        r = srv.User_AddUserToTerminal(this.txtSerialNumber.Text, u.ID);
+                        srv.User_AddUserToTerminal(this.txtSerialNumber.Text, u.ID);
                     }
                     catch (Exception)
                     {
