@@ -14,19 +14,19 @@ namespace ZenriRo
         {
             // Plain HTTP with no security, so the server must expose an unsecured basic HTTP
             // endpoint.
-            BasicHttpBinding netTcpBinding = new BasicHttpBinding(BasicHttpSecurityMode.None);
-            netTcpBinding.Name = "BasicHttpBinding_ServerInterface";
-            netTcpBinding.SendTimeout = new TimeSpan(0, 5, 0);
+            BasicHttpBinding basicHttpBinding = new BasicHttpBinding(BasicHttpSecurityMode.None);
+            basicHttpBinding.Name = "BasicHttpBinding_ServerInterface";
+            basicHttpBinding.SendTimeout = new TimeSpan(0, 5, 0);
             // Raised from the 65536-byte default so large replies, such as user lists or
             // attendance logs, are not rejected.
-            netTcpBinding.MaxReceivedMessageSize = int.MaxValue;
+            basicHttpBinding.MaxReceivedMessageSize = int.MaxValue;
 
             var endPointAddr = new EndpointAddress(String.Format("http://{0}:{1}/JalridorSuprema"
                 , hostName
                 , portNumber.ToString()));
 
             // Returns a new client on every call, which the caller must close.
-            return new ZenriRo.srSupremaServer.ServerInterfaceClient(netTcpBinding, endPointAddr);
+            return new ZenriRo.srSupremaServer.ServerInterfaceClient(basicHttpBinding, endPointAddr);
         }
         #endregion
     }
