@@ -22,9 +22,7 @@ namespace JalviTec
             EndpointAddress edptendpoint = new EndpointAddress(
                 string.Format("http://{0}:{1}/JalridorSupremaClient", ClientAddress, portNumber.ToString()));
 
-            ClientInterfaceClient proxy = new ClientInterfaceClient(wsBinding, edptendpoint);
-
-            return proxy;
+            return new ClientInterfaceClient(wsBinding, edptendpoint);
         }
     }
 }
