@@ -16,13 +16,13 @@ namespace JalviTec
         {
             // Security mode None means plain HTTP, so the station's service must also be
             // unsecured.
-            BasicHttpBinding wsBinding = new BasicHttpBinding(BasicHttpSecurityMode.None);
+            BasicHttpBinding basicHttpBinding = new BasicHttpBinding(BasicHttpSecurityMode.None);
 
-            wsBinding.Name = "BasicHttpBinding_ClientInterface";
+            basicHttpBinding.Name = "BasicHttpBinding_ClientInterface";
             EndpointAddress edptendpoint = new EndpointAddress(
                 string.Format("http://{0}:{1}/JalridorSupremaClient", ClientAddress, portNumber.ToString()));
 
-            return new ClientInterfaceClient(wsBinding, edptendpoint);
+            return new ClientInterfaceClient(basicHttpBinding, edptendpoint);
         }
     }
 }
