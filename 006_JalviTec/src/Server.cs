@@ -370,7 +370,6 @@ namespace JalviTec
 
         public FPEnrollResult User_ExtractFP(string deviceID, FPEnrollResult enrolledFPs)
         {
-            FPEnrollResult enrolledFP = new FPEnrollResult();
             return (ApiImplementation.getInstance().User_EnrollFP(deviceID, (FpSecurityLevel)MainMod.drint(StaticMembers.ServerConfig.FPSecurityLevel), enrolledFPs));
         }
 
@@ -381,8 +380,7 @@ namespace JalviTec
 
         public FaceEnrollResult User_EnrollFace(string deviceID, int faceNumber, FaceEnrollResult enrolledFaces)
         {
-            FaceEnrollResult enrolledFace = ApiImplementation.getInstance().User_EnrollFace(deviceID,enrolledFaces,faceNumber);
-            return (enrolledFace);
+            return (ApiImplementation.getInstance().User_EnrollFace(deviceID,enrolledFaces,faceNumber));
         }
 
         public OperationResult User_AddUserToTerminal(string deviceID, string userID)
@@ -886,8 +884,7 @@ namespace JalviTec
                 return;
             }
 
-            srClientEvents.ClientInterfaceClient aCli = cClients.getClient(clientName, clientPort);
-            cClients.mClients.Add(clientKey, aCli);
+            cClients.mClients.Add(clientKey, cClients.getClient(clientName, clientPort));
         }
 
         public void UnregisterClient(string clientName, int clientPort)
