@@ -131,7 +131,6 @@ namespace JalviTec
 
         private void DeviceFound(uint deviceID)
         {
-            int dummy = 0;
         }
 
         private void DeviceAccepted(uint deviceID)
@@ -1065,8 +1064,7 @@ namespace JalviTec
         public void User_AddUserToTerminal(string DeviceID, User user)
         {
             uint deviceId = uint.Parse(DeviceID);
-            Dictionary<string, User> users = this.Device_GetDeviceUserList(DeviceID);
-            bool bIsAdmin = users.ContainsKey(user.ID);
+            this.Device_GetDeviceUserList(DeviceID);
 
             BS2UserBlob[] outUser = this.getUserBlobFromTerminalUser(user);
 
@@ -1290,7 +1288,6 @@ namespace JalviTec
             {
                 err = (BS2ErrorCode)API.BS2_GetFingerprintConfig(this.sdkContext, deviceId, out fpCfg);
 
-                int rawSize = Marshal.SizeOf(typeof(BS2Fingerprint));
 
                 this.cbFingerOnReadyToScan = new API.OnReadyToScan(this.ReadyToScanForFinger);
                 uint qualityScore;
@@ -1360,7 +1357,6 @@ namespace JalviTec
             uint deviceId = uint.Parse(DeviceID);
             CardEnrollResult cardResult = new CardEnrollResult();            
             
-            int rawSizeCSN = Marshal.SizeOf(typeof(BS2CSNCard));
             BS2Card rawCard = Util.AllocateStructure<BS2Card>();
 
             // scan card
@@ -1371,7 +1367,6 @@ namespace JalviTec
                 // The scanned card union begins with a type byte and a bit-count byte, followed by
                 // 32 bytes of card data.
                 byte type = rawCard.cardUnion[0];
-                byte bitCount = rawCard.cardUnion[1];
                 byte[] csn = new byte[32];
                 Array.Copy(rawCard.cardUnion, 2, csn, 0, 32);
 
@@ -1463,7 +1458,6 @@ namespace JalviTec
                             for (uint index = 0; index < numPage; index++)
                             {
                                 User user = new User();
-                                BS2UserBlob userBlob = userBlobs[index];
 
                                 user.ID = getUTF8FromBytes(userBlobs[index].user.userID);
                                 user.Name = getUTF8FromBytes(userBlobs[index].name);                                    
@@ -1477,7 +1471,6 @@ namespace JalviTec
                                 if (userBlobs[index].user.numCards > 0)
                                 {
                                     // have cards associated with user
-                                    int rawSize = Marshal.SizeOf(typeof(BS2CSNCard));
                                     Type t = typeof(BS2CSNCard);
                                     IntPtr tmpCardPtr = userBlobs[index].cardObjs;
 
@@ -1793,7 +1786,6 @@ namespace JalviTec
             if (inUser.FingerPrints.Count > 0)
             {
                 user[0].user.numFingers = (byte)inUser.FingerPrints.Count;
-                int rawSizeFP = Marshal.SizeOf(typeof(BS2Fingerprint));
                 user[0].fingerObjs = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(BS2Fingerprint)) * inUser.FingerPrints.Count);
                 IntPtr tmpPtr = user[0].fingerObjs;
 
