@@ -25,7 +25,7 @@ namespace AlraRel {
             // The page images go through GDI+, which takes no backslash paths outside Windows.
             var processdirectory = sproc[1].Replace('\\', Path.DirectorySeparatorChar);
             if (!Directory.Exists(processdirectory)) {
-                var dir = Directory.CreateDirectory(processdirectory);
+                Directory.CreateDirectory(processdirectory);
             } else {
                 // Emptying the folder keeps page PNGs and the result file from an earlier run from
                 // being read as this document's pages.
@@ -39,7 +39,6 @@ namespace AlraRel {
             var fpath = (sproc[0]);
             var tpath = Path.GetExtension(fpath).ToLower();
             var pagecount = 1;
-            var pageindex = 0;
             try {
                 if (tpath.Equals(".pdf")) {
                     try {
