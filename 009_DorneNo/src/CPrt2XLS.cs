@@ -101,11 +101,11 @@ namespace DorneNo
                 // writes the older format.
                 if (fi.Extension.Contains("xlsx"))
                 {
-                    bool b1 = DataSetToXLSX(ref ds, xlsFileNameDestino, lClearFormats);
+                    DataSetToXLSX(ref ds, xlsFileNameDestino, lClearFormats);
                 }
                 else
                 {
-                    bool b2 = DataSetToXLS(ref ds, xlsFileNameDestino, lClearFormats);
+                    DataSetToXLS(ref ds, xlsFileNameDestino, lClearFormats);
                 }
 
                 Cursor.Current = Cursors.Default;
@@ -144,7 +144,6 @@ namespace DorneNo
 
             private bool DataSetToXLSX(ref DataSet ds, string xlsFilenameDestino, bool ClearFormats)
             {
-                string DateSeparator = System.Threading.Thread.CurrentThread.CurrentCulture.DateTimeFormat.DateSeparator;
                 string ShortDatePattern = System.Threading.Thread.CurrentThread.CurrentCulture.DateTimeFormat.ShortDatePattern;
 
                 var wb = new XLWorkbook();
