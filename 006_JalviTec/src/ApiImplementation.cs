@@ -1412,7 +1412,7 @@ namespace JalviTec
 
             IntPtr userData = IntPtr.Zero;
             uint numUser = 0;
-            API.IsAcceptableUserID isAdmin = null;
+            API.IsAcceptableUserID cbIsAcceptableUserID = null;
             Dictionary<string, int> isAdminDict = new Dictionary<string, int>();
 
             BS2AuthConfig deviceAuthConfig = Util.AllocateStructure<BS2AuthConfig>();
@@ -1430,7 +1430,7 @@ namespace JalviTec
                 }
             }
             
-            err = (BS2ErrorCode)API.BS2_GetUserList(this.sdkContext, deviceId, out userData, out numUser, isAdmin);
+            err = (BS2ErrorCode)API.BS2_GetUserList(this.sdkContext, deviceId, out userData, out numUser, cbIsAcceptableUserID);
             if (err == BS2ErrorCode.BS_SDK_SUCCESS)
             {                                
                 if (numUser != 0)
