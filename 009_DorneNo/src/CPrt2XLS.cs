@@ -483,7 +483,7 @@ namespace DorneNo
             {
                 //*** vai montar LINHA e COLUNA do DataSet com base na posição X e Y
 
-                float lastPosX = -2500;
+                float lastPos = -2500;
                 int col = 0;
                 int sortc = 0;
                 int lin = 0;
@@ -501,10 +501,10 @@ namespace DorneNo
 
                     float FinalPosX = Convert.ToSingle(dr["PosX"]);
 
-                    if (FinalPosX != lastPosX) //Verifica se a soma coluna mudou de posição
+                    if (FinalPosX != lastPos) //Verifica se a soma coluna mudou de posição
                     {
                         col++;
-                        lastPosX = FinalPosX;
+                        lastPos = FinalPosX;
                     }
                     sortc = col;
 
@@ -515,18 +515,18 @@ namespace DorneNo
 
 
 
-                lastPosX = -2500;
-                // Same scheme for lines, driven by PosY in "sortl" order. lastPosX is reused here
+                lastPos = -2500;
+                // Same scheme for lines, driven by PosY in "sortl" order. lastPos is reused here
                 // to hold the previous Y, so it is reset first.
                 dv.Sort = "sortl asc";
                 foreach (DataRowView dr in dv)
                 {
 
                     float FinalPosY = Convert.ToSingle(dr["PosY"]);
-                    if (FinalPosY != lastPosX) //Verifica se a soma linha mudou de posição
+                    if (FinalPosY != lastPos) //Verifica se a soma linha mudou de posição
                     {
                         lin++;
-                        lastPosX = FinalPosY;
+                        lastPos = FinalPosY;
                     }
                     sortl = lin;
 
