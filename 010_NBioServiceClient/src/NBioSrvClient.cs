@@ -872,10 +872,10 @@ namespace NBioServiceClient
 
             if (ret && m_storedfir!=null)
             {
-                    List<StoredFP> rege = m_storedfir.GetRange(0, m_storedfir.Count);
+                    List<StoredFP> storedCopy = m_storedfir.GetRange(0, m_storedfir.Count);
 
-                    if (m_storedfir.Count > 0) ClearFPForVerify(rege[0].ClientID);
-                    foreach (StoredFP s in rege)
+                    if (m_storedfir.Count > 0) ClearFPForVerify(storedCopy[0].ClientID);
+                    foreach (StoredFP s in storedCopy)
                     {
                         AppendFPForVerify(s.ClientID, s.FirID, s.StoredFIR);
                     }
