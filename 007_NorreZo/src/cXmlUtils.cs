@@ -164,13 +164,13 @@ namespace Norrezo
 					{
 						nodetotag = FindNodeByKey(te.NodeKey);
 
-						xmlErrorType ray = xmlErrorType.errorNoError;
+						xmlErrorType errtype = xmlErrorType.errorNoError;
 						string sdesc = "";
 						// When the message names the node itself and is neither an invalid-child nor
 						// an incomplete-content message, the value is treated as out of range.
 						if (!te.SystemErrorDescription.ToLower().Contains("has invalid child element") && !te.SystemErrorDescription.ToLower().Contains("has incomplete content") && te.SystemErrorDescription.ToLower().Contains(nodetotag.Name.ToLower()))
 						{
-							ray = xmlErrorType.errorOutOfRangeValue;
+							errtype = xmlErrorType.errorOutOfRangeValue;
 							sdesc = string.Format("O conteúdo para a Tag {0} ({1}) está fora dos limites aceitáveis", nodetotag.Name, nodetotag.Value);
 						}
 						else
@@ -179,7 +179,7 @@ namespace Norrezo
 							if (te.SystemErrorDescription.ToLower().Contains("has invalid child element"))
 							{
 								// tag inválida
-								ray = xmlErrorType.errorInvalidTag;
+								errtype = xmlErrorType.errorInvalidTag;
 								if (nodetotag.Parent != null)
 								{
 									sdesc = string.Format("A Tag {0} dentro do elemento {1} não é válida.", nodetotag.Name, nodetotag.Parent.Name);
@@ -193,7 +193,7 @@ namespace Norrezo
 							{
 								if (te.SystemErrorDescription.ToLower().Contains("has incomplete content"))
 								{
-									ray = xmlErrorType.errorMissingTag;
+									errtype = xmlErrorType.errorMissingTag;
 									string s = "";
 									// Skips the phrase plus three characters to reach the first
 									// expected element name and cuts at its closing quote. The
@@ -223,7 +223,7 @@ namespace Norrezo
 									if (te.SystemErrorDescription.ToLower().Contains("the key sequence"))
 									{
 
-										ray = xmlErrorType.errorKeyRef;
+										errtype = xmlErrorType.errorKeyRef;
 										sdesc = te.SystemErrorDescription.Substring(te.SystemErrorDescription.ToLower().IndexOf("the key sequence") + "the key sequence".Length + 2);
 										sdesc = sdesc.Substring(0, sdesc.IndexOf("'"));
 
@@ -234,7 +234,7 @@ namespace Norrezo
 							}
 						}
 
-						te.ErrorType = ray;
+						te.ErrorType = errtype;
 						te.ErrorDescription = sdesc;
 					}
 					catch(Exception)
