@@ -289,9 +289,8 @@ namespace Norrezo
                     Directory.Delete(mTempPath, true);
                 }
             }
-            catch (Exception _exp1)
+            catch (Exception)
             {
-                string z1 = _exp1.Message;
             }
         }
 
