@@ -524,9 +524,9 @@ namespace NorreZo
                                 // false.
                                 for ( int i = 0; i < result_data.Data.ErrorList.Count; i++ )
                                 {
-                                    string sDescricao = result_data.Data.ErrorList[i].Code;
+                                    string sCodigo = result_data.Data.ErrorList[i].Code;
                                     if (err.Length > 0) err.Append('\r');
-                                    err.Append(sDescricao);
+                                    err.Append(sCodigo);
                                 } 
                                 errors = err.ToString();
                             }
