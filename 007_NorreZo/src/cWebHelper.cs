@@ -160,8 +160,7 @@ namespace NorreZo
                 {
                     // The sender is the WebClient that raised the event, so the cast holds for the
                     // handlers wired up in the download methods.
-                    System.Net.WebClient tmp1 = (System.Net.WebClient)sender;
-                    tmp1.CancelAsync();
+                    ((System.Net.WebClient)sender).CancelAsync();
                 }
             }
         }
