@@ -68,8 +68,7 @@ namespace Norrezo
             Buffer.BlockCopy(pwd, 0, inpt, key.Length + ts.Length, pwd.Length);
 
             SHA1Managed sha1 = new SHA1Managed();
-            Byte[] result = sha1.ComputeHash(inpt);
-            return result;
+            return sha1.ComputeHash(inpt);
         }
 
         public static Byte[] cypherCredentialBuffer(Byte[] Key, Byte[] IV, Byte[] credential)
