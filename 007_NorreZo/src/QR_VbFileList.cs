@@ -147,32 +147,32 @@ namespace Norrezo
                     mFileList = new Dictionary<string, QR_VbFile>();
                     //
                     //Lista sorted de ficheiros
-                    List<string> z1Sorted = new List<string> ();
+                    List<string> filesSorted = new List<string> ();
                     //
                     int iCount;
                     //
                     try
                     {
                             //
-                            string[] z1 = Directory.GetFiles(mPath, "*.pdf");
-                            z1Sorted.AddRange(z1);
+                            string[] files = Directory.GetFiles(mPath, "*.pdf");
+                            filesSorted.AddRange(files);
                             //
-                            z1 = Directory.GetFiles(mPath, "*.png");
-                            z1Sorted.AddRange(z1);
+                            files = Directory.GetFiles(mPath, "*.png");
+                            filesSorted.AddRange(files);
                             //
-                            z1 = Directory.GetFiles(mPath, "*.jpg");
-                            z1Sorted.AddRange(z1);
+                            files = Directory.GetFiles(mPath, "*.jpg");
+                            filesSorted.AddRange(files);
                             //
-                            z1 = Directory.GetFiles(mPath, "*.tiff");
-                            z1Sorted.AddRange(z1);
+                            files = Directory.GetFiles(mPath, "*.tiff");
+                            filesSorted.AddRange(files);
                             //
-                            z1 = Directory.GetFiles(mPath, "*.bmp");
-                            z1Sorted.AddRange(z1);
+                            files = Directory.GetFiles(mPath, "*.bmp");
+                            filesSorted.AddRange(files);
                         //
                         //Sorts
-                        z1Sorted.Sort();
+                        filesSorted.Sort();
                         //
-                        foreach (var fileName in z1Sorted)
+                        foreach (var fileName in filesSorted)
                         {
                             AddItemToList(fileName);
                         }
@@ -204,18 +204,18 @@ namespace Norrezo
             )
             {
                 //
-                QR_VbFile z1 = null;
+                QR_VbFile qrFile = null;
                 lock (mListLock)
                 {
                     if (!mFileList.ContainsKey(fName))
                     {
-                        z1 = new QR_VbFile(this);
-                        z1.FileComp = fName;
-                        z1.FileSee = Path.GetFileName(fName);
-                        z1.DateMod = File.GetLastWriteTime(fName).ToString("g");
-                        z1.TempPath = string.Format("{0}\\{1}",mTempPath, Guid.NewGuid().ToString());
+                        qrFile = new QR_VbFile(this);
+                        qrFile.FileComp = fName;
+                        qrFile.FileSee = Path.GetFileName(fName);
+                        qrFile.DateMod = File.GetLastWriteTime(fName).ToString("g");
+                        qrFile.TempPath = string.Format("{0}\\{1}",mTempPath, Guid.NewGuid().ToString());
                         //
-                        mFileList.Add(fName, z1);
+                        mFileList.Add(fName, qrFile);
                         //
                         while (true)
                         {
@@ -235,12 +235,12 @@ namespace Norrezo
                     }
                 }
                 //
-                if (z1 != null)
+                if (qrFile != null)
                 {
                     //Check if something is subscribed
                     RaiseFileAdded();
                     //Start extraction
-                    z1.BeginProc();
+                    qrFile.BeginProc();
                 }
             }
         }
@@ -250,18 +250,18 @@ namespace Norrezo
         // @param fName
         public void RemoveFileFromList(string fName)
         {
-            QR_VbFile z1 = null;
+            QR_VbFile qrFile = null;
             lock (mListLock)
             {
                 if (mFileList.ContainsKey(fName))
                 {
-                    z1 = mFileList[fName];
+                    qrFile = mFileList[fName];
                 }
             }
             //
-            if (z1 != null)
+            if (qrFile != null)
             {
-                z1.Removed = true;
+                qrFile.Removed = true;
                 lock (mListLock)
                 {
                     mFileList.Remove(fName);
@@ -398,7 +398,7 @@ namespace Norrezo
                     string ele1 ="";
                     try
                     {
-                        QR_VbFile z1 = null;
+                        QR_VbFile qrFile = null;
                         // Fila vazia e fim do lançamento de uma só vez: o que outra thread juntar depois lança ela
                         lock (mListLock)
                         {
@@ -410,24 +410,24 @@ namespace Norrezo
                             ele1 = mFileProcessedQue.Dequeue();
                             if (ele1 != null && mFileList.ContainsKey(ele1))
                             {
-                                z1 = mFileList[ele1];
+                                qrFile = mFileList[ele1];
                             }
                         }
-                        if (z1 != null)
+                        if (qrFile != null)
                         {
                             //
-                            if (z1.State > 0)
+                            if (qrFile.State > 0)
                             {
                                 if (FileProcessed != null)
                                 {
-                                    FileProcessed(z1.FileComp);
+                                    FileProcessed(qrFile.FileComp);
                                 }
                             }
                             else
                             {
                                 if (FileChanged != null)
                                 {
-                                    FileChanged(z1.FileComp);
+                                    FileChanged(qrFile.FileComp);
                                 }
                             }
                         }
@@ -495,12 +495,12 @@ namespace Norrezo
             {
                 Debug.Print("fswChange_Deleted");
                 //
-                QR_VbFile z1 = null;
+                QR_VbFile qrFile = null;
                 lock (mListLock)
                 {
                     if (mFileList.ContainsKey(e.FullPath))
                     {
-                        z1 = mFileList[e.FullPath];
+                        qrFile = mFileList[e.FullPath];
                         while (true)
                         {
                             try
@@ -519,11 +519,11 @@ namespace Norrezo
                     }
                 }
                 //
-                if (z1 != null)
+                if (qrFile != null)
                 {
-                    if (z1.IsWorkerBusy())
+                    if (qrFile.IsWorkerBusy())
                     {
-                        z1.CancelWorker();
+                        qrFile.CancelWorker();
                     }
                     //
                     // Removed (que lança FileChanged/FileProcessed) e a saída da lista, fora do lock
@@ -582,20 +582,20 @@ namespace Norrezo
         //
         public bool BrowseForFolder(ref string SelectedPath, bool ShowNewFolderButtton)
         {
-            bool z1Ret = false;
+            bool ret = false;
 
-            FolderBrowserDialog z1 = new FolderBrowserDialog();
-            z1.ShowNewFolderButton = ShowNewFolderButtton;
-            z1.Description = "Indique o caminho para procura de ficheiros:";
-            z1.SelectedPath = SelectedPath;
-            DialogResult z2 = z1.ShowDialog();
-            if (z2 == DialogResult.OK)
+            FolderBrowserDialog folderDialog = new FolderBrowserDialog();
+            folderDialog.ShowNewFolderButton = ShowNewFolderButtton;
+            folderDialog.Description = "Indique o caminho para procura de ficheiros:";
+            folderDialog.SelectedPath = SelectedPath;
+            DialogResult dialogResult = folderDialog.ShowDialog();
+            if (dialogResult == DialogResult.OK)
             {
-                SelectedPath = z1.SelectedPath;
-                z1Ret = true;
+                SelectedPath = folderDialog.SelectedPath;
+                ret = true;
             }
             //
-            return z1Ret;
+            return ret;
         }
     }
 }
