@@ -230,7 +230,7 @@ namespace NorreZo
                 // only carries the grant type.
                 myWebRequest.Headers.Add("Authorization", "Basic " + Auth);                
 
-                byte[] bytePost = System.Text.Encoding.UTF8.GetBytes("grant_type=client_credentials".ToString());
+                byte[] bytePost = System.Text.Encoding.UTF8.GetBytes("grant_type=client_credentials");
                 System.IO.Stream newStream = myWebRequest.GetRequestStream();
                 newStream.Write(bytePost, 0, bytePost.Length);
                 newStream.Close();
@@ -390,7 +390,7 @@ namespace NorreZo
                 using (var stream = myWebRequest.GetRequestStream())
                 {
                     string jsonString = js.Serialize(file);
-                    byte[] bytePost = System.Text.Encoding.UTF8.GetBytes(jsonString.ToString());
+                    byte[] bytePost = System.Text.Encoding.UTF8.GetBytes(jsonString);
                     stream.Write(bytePost, 0, bytePost.Length);
                 }
 
