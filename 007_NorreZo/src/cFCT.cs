@@ -334,9 +334,7 @@ namespace NorreZo
                                 {
                                     // Each child of detail is read in turn; when several are
                                     // present, later values overwrite earlier ones.
-                                    XmlNode errorsNode = errors;
-
-                                    foreach (XmlNode code_desc in errorsNode.ChildNodes)
+                                    foreach (XmlNode code_desc in errors.ChildNodes)
                                     {
                                         if (code_desc.Name.ToLower() == "code")
                                         {
