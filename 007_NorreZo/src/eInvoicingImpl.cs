@@ -40,7 +40,6 @@ namespace NorreZo
             {
                 casasdec = 0;
             }
-            string res = "0";
             NumberFormatInfo nfi = new NumberFormatInfo();
             nfi.NegativeSign = "-";
             nfi.NumberDecimalDigits = 12;
@@ -52,8 +51,7 @@ namespace NorreZo
             // With 0 decimals the pattern ends in "0." and prints no fraction, e.g. 12.6 becomes
             // "13".
             string format = string.Format("##################0.{0}", castdec);
-            res = val.ToString(format, nfi);
-            return res;
+            return val.ToString(format, nfi);
         }
         #endregion
         private bool isDalnefen = false;
