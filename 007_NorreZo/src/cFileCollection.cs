@@ -451,8 +451,8 @@ namespace NorreZo
         void mBackProcess_DoWork(object sender, DoWorkEventArgs e)
         {
             bgArgs arg = (bgArgs)e.Argument;
-            string mTempPath = arg.path;
-            string OutText = string.Format("{0}\\barcoderesult.txt", mTempPath);
+            string tempPath = arg.path;
+            string OutText = string.Format("{0}\\barcoderesult.txt", tempPath);
 
             // Polls the helper every 250 ms; on cancellation it is killed and any result file
             // already written is still read.
@@ -488,7 +488,7 @@ namespace NorreZo
                     // Reading is retried up to 4 times, one second apart, e.g. while the helper
                     // still holds the file; codes gathered by a failed attempt stay in the
                     // builder, so a retry can repeat them.
-                    Result.FileName = mTempPath;
+                    Result.FileName = tempPath;
                     //Read The Result File
                     string[] ResF = new string[] { };
                     // With no result file, no lines are read, so QRCodes stays empty and State
