@@ -77,9 +77,9 @@ namespace Norrezo
             {
                 // Login failure already fills errors inside getToken, so the method returns
                 // without overwriting it.
-                bool parserOK = getToken(endpoint, client_ID, username, password, ref token, ref errors);
+                bool loginOK = getToken(endpoint, client_ID, username, password, ref token, ref errors);
 
-                if (!parserOK)
+                if (!loginOK)
                 {
                     return false;
                 }
@@ -185,9 +185,9 @@ namespace Norrezo
             {
                 // The token is obtained fresh for this call. Its errors propagate unchanged when
                 // login fails.
-                bool parserOK = getToken(endpoint, client_ID, username, password, ref token, ref errors);
+                bool loginOK = getToken(endpoint, client_ID, username, password, ref token, ref errors);
 
-                if (!parserOK)
+                if (!loginOK)
                 {
                     return false;
                 }
@@ -281,9 +281,9 @@ namespace Norrezo
 
             // Login runs on every post. The token is handed back through the ref parameter so the
             // caller can see which token was used.
-            bool parserOK = getToken(endpoint, client_ID, username, password, ref token, ref errors);
+            bool loginOK = getToken(endpoint, client_ID, username, password, ref token, ref errors);
 
-            if (!parserOK)
+            if (!loginOK)
             {
                 return false;
             }
