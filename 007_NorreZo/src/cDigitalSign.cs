@@ -569,7 +569,7 @@ namespace Norrezo
                         var cert1 = new System.Security.Cryptography.X509Certificates.X509Certificate2(cert12);
                         // The RSA key taken here is the certificate's public key. It becomes
                         // SigningKey and fills the RSAKeyValue clause below.
-                        System.Security.Cryptography.RSA privateKey = (System.Security.Cryptography.RSA)cert1.PublicKey.Key;
+                        System.Security.Cryptography.RSA publicKey = (System.Security.Cryptography.RSA)cert1.PublicKey.Key;
 
                         // Create a new XML document.
                         XmlDocument xmldoc = new XmlDocument();
@@ -586,7 +586,7 @@ namespace Norrezo
                         cDigitalSignCustomSignedXML signedXml = new cDigitalSignCustomSignedXML(filename_ori, NumDocAT, xmldoc, token, endpoint, sigCompleteBody.certAlias, authorizerID, authorizerSecret, hashAlg);
 
                         // Add the key to the SignedXml document.
-                        signedXml.SigningKey = privateKey;
+                        signedXml.SigningKey = publicKey;
 
                         // Create a reference to be signed.
                         System.Security.Cryptography.Xml.Reference reference = new System.Security.Cryptography.Xml.Reference();
@@ -606,7 +606,7 @@ namespace Norrezo
                         System.Security.Cryptography.Xml.KeyInfo keyInfo = new System.Security.Cryptography.Xml.KeyInfo();
                         // Load the certificate into a KeyInfoX509Data object
                         // and add it to the KeyInfo object.
-                        keyInfo.AddClause(new System.Security.Cryptography.Xml.RSAKeyValue(privateKey));
+                        keyInfo.AddClause(new System.Security.Cryptography.Xml.RSAKeyValue(publicKey));
 
                         System.Security.Cryptography.Xml.KeyInfoX509Data t = new System.Security.Cryptography.Xml.KeyInfoX509Data(cert12, System.Security.Cryptography.X509Certificates.X509IncludeOption.EndCertOnly);
                         t.AddIssuerSerial(cert12.Issuer, cert12.GetSerialNumberString());
