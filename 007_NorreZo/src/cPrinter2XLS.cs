@@ -104,10 +104,10 @@ namespace NorreZo
             // The helper must sit in the same folder as this assembly.
             string procname = string.Format("{0}\\{1}", Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location),
                                             "DorneNo.exe");
-            string word = string.Format("\"converteclean|{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}\"", xmlFileNameOrigem, SQLServer,
+            string args = string.Format("\"converteclean|{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}\"", xmlFileNameOrigem, SQLServer,
                                         SQLDb, SQLAuthMode, SQLLogin, SQLPwd, PrintKey, PrintKeyUser);
             frmAguarde frm = new frmAguarde();
-            frm.ShowAguarde(procname, word);
+            frm.ShowAguarde(procname, args);
             retorno = frm.Output;
 
             frm.Dispose();
@@ -125,9 +125,9 @@ namespace NorreZo
 
             string procname = string.Format("{0}\\{1}", Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location),
                                             "DorneNo.exe");
-            string word = string.Format("\"converte|{0}|{1}\"", xmlFileNameOrigem, xlsFilenameDestino);
+            string args = string.Format("\"converte|{0}|{1}\"", xmlFileNameOrigem, xlsFilenameDestino);
             frmAguarde frm = new frmAguarde();
-            frm.ShowAguarde(procname, word);
+            frm.ShowAguarde(procname, args);
             retorno = frm.Ret;
 
             frm.Dispose();
