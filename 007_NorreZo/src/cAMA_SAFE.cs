@@ -52,7 +52,7 @@ namespace NorreZo
 
             // HTTP Basic value for the client account, e.g. "u:p" encodes to "dTpw". The user's
             // access token travels separately in the SAFEAuthorization header.
-            string vai = Convert.ToBase64String(Encoding.UTF8.GetBytes(string.Format("{0}:{1}", Username, Password)));
+            string basicAuth = Convert.ToBase64String(Encoding.UTF8.GetBytes(string.Format("{0}:{1}", Username, Password)));
 
             HttpClientHandler httpClientHandler = new HttpClientHandler
             {
@@ -89,7 +89,7 @@ namespace NorreZo
                     Headers =
                             {
                             { "SAFEAuthorization", string.Format("Bearer {0}", Token) },
-                            { "Authorization"    , string.Format("Basic {0}",  vai   ) }
+                            { "Authorization"    , string.Format("Basic {0}",  basicAuth   ) }
                         },
                     Content = new StringContent(res)
                     {
@@ -146,7 +146,7 @@ namespace NorreZo
                     Headers =
                         {
                             { "SAFEAuthorization", string.Format("Bearer {0}", Token) },
-                            { "Authorization"    , string.Format("Basic {0}",  vai  ) }
+                            { "Authorization"    , string.Format("Basic {0}",  basicAuth  ) }
                         },
                     Content = new StringContent(res)
                     {
@@ -636,7 +636,7 @@ namespace NorreZo
             System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
             System.Net.ServicePointManager.Expect100Continue = false;
 
-            string vai = Convert.ToBase64String(Encoding.UTF8.GetBytes(string.Format("{0}:{1}", username, password)));
+            string basicAuth = Convert.ToBase64String(Encoding.UTF8.GetBytes(string.Format("{0}:{1}", username, password)));
 
             HttpClientHandler httpClientHandler = new HttpClientHandler
             {
@@ -668,7 +668,7 @@ namespace NorreZo
                     Headers =
                     {
                         { "SAFEAuthorization"   , string.Format("Bearer {0}", token)                       },
-                        { "Authorization"       , string.Format("Basic {0}",  vai)                         }
+                        { "Authorization"       , string.Format("Basic {0}",  basicAuth)                         }
                     },
                     Content = new StringContent(res)
                     {
@@ -734,7 +734,7 @@ namespace NorreZo
             System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
             System.Net.ServicePointManager.Expect100Continue = false;
 
-            string vai = Convert.ToBase64String(Encoding.UTF8.GetBytes(string.Format("{0}:{1}", username, password)));
+            string basicAuth = Convert.ToBase64String(Encoding.UTF8.GetBytes(string.Format("{0}:{1}", username, password)));
 
             HttpClientHandler httpClientHandler = new HttpClientHandler
             {
@@ -762,7 +762,7 @@ namespace NorreZo
                     Headers =
                     {
                         { "SAFEAuthorization"   , string.Format("Bearer {0}", token) },
-                        { "Authorization"       , string.Format("Basic {0}",  vai  ) }
+                        { "Authorization"       , string.Format("Basic {0}",  basicAuth  ) }
                     },
                     Content = new StringContent(res)
                     {
@@ -909,7 +909,7 @@ namespace NorreZo
             System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
             System.Net.ServicePointManager.Expect100Continue = false;
 
-            string vai = Convert.ToBase64String(Encoding.UTF8.GetBytes(string.Format("{0}:{1}", username, password)));
+            string basicAuth = Convert.ToBase64String(Encoding.UTF8.GetBytes(string.Format("{0}:{1}", username, password)));
 
             HttpClientHandler httpClientHandler = new HttpClientHandler
             {
@@ -940,7 +940,7 @@ namespace NorreZo
                     Headers =
                         {
                             { "SAFEAuthorization", string.Format("Bearer {0}", refreshtoken) },
-                            { "Authorization",     string.Format("Basic {0}",  vai)          }
+                            { "Authorization",     string.Format("Basic {0}",  basicAuth)          }
                         },
                     Content = new StringContent(res)
                     {
