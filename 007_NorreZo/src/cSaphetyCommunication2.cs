@@ -615,7 +615,7 @@ namespace NorreZo
                         {
                             for ( int i = 0; i < result_data.Data.Count; i++)
                             {
-                                Saphety2_documentFormats_Response_Datum el = (Saphety2_documentFormats_Response_Datum) result_data.Data[i];
+                                Saphety2_documentFormats_Response_Datum el = result_data.Data[i];
                                 // Every format whose FormatType is "pdf", in any case, is
                                 // downloaded to the same file, so with several PDF entries the
                                 // last one wins. With no PDF entry the method still returns true
