@@ -337,7 +337,6 @@ namespace Norrezo
             try
             {
                 var sheet = wb.GetSheetAt(SheetIndex);
-                // CreateRow already takes an int, so the cast changes nothing.
                 var row = sheet.GetRow(RowIndex) ?? sheet.CreateRow(RowIndex);
                 var cell = row.GetCell(ColIndex) ?? row.CreateCell(ColIndex);
 
