@@ -23,15 +23,9 @@ namespace RallaTro
 
         public static string getConnStr(string server, string dbname, string login, string password, int timeout)
         {
-            // Values are quoted by the builder, so a semicolon inside a password or name stays
-            // part of that value.
-            SqlConnectionStringBuilder csb = new SqlConnectionStringBuilder();
-            csb.DataSource = server ?? "";
-            csb.InitialCatalog = dbname ?? "";
-            csb.UserID = login ?? "";
-            csb.Password = password ?? "";
-            csb.ConnectTimeout = timeout;
-            return csb.ConnectionString;
+            // MainMod.ConnStrManual quotes the values, so a semicolon inside a password or name
+            // stays part of that value.
+            return MainMod.ConnStrManual(server, dbname, login, password, timeout);
         }
         /// <summary>
         /// The connection must be open and able to read sysdatabases, normally one pointed at

@@ -5,7 +5,6 @@ using System.Net;
 using System.IO;
 using System.Security.Cryptography.X509Certificates;
 using System.Xml;
-using System.Security;
 
 namespace NorreZo
 {
@@ -111,11 +110,11 @@ namespace NorreZo
             // throws at ToUpper.
             if (PaisCliente.Equals("PT"))
             {
-                ssc.AppendFormat(Invoice_CustomerTaxID, SecurityElement.Escape(NifCliente));
+                ssc.AppendFormat(Invoice_CustomerTaxID, MainMod.CheckXmlString(NifCliente));
             }
             else
             {
-                ssc.AppendFormat(Invoice_InternationalCustomerTaxID, SecurityElement.Escape(NifCliente), SecurityElement.Escape(PaisCliente));
+                ssc.AppendFormat(Invoice_InternationalCustomerTaxID, MainMod.CheckXmlString(NifCliente), MainMod.CheckXmlString(PaisCliente));
             }
             StringBuilder sbtaxlines = new StringBuilder();
 
@@ -125,7 +124,7 @@ namespace NorreZo
                 // An exemption reason is emitted only for lines taxed at exactly zero percent; any
                 // other rate leaves placeholder {5} empty.
                 if (ln.TaxPercentage.Equals(0d)) {
-                    sTaxExemptionReason = string.Format(TaxExemptionReason, SecurityElement.Escape(ln.TaxExemptionReason));
+                    sTaxExemptionReason = string.Format(TaxExemptionReason, MainMod.CheckXmlString(ln.TaxExemptionReason));
                 }
                 string sTaxPercentage = MainMod.ValorToXML(ln.TaxPercentage, -1);
                 string SumMov = MainMod.ValorToXML(ln.Amount, -1);
@@ -159,7 +158,7 @@ namespace NorreZo
             StringBuilder sbBase = new StringBuilder();
             // String values are XML-escaped before insertion; a literal brace in a value is
             // harmless, but braces in the template itself would break AppendFormat.
-            sbBase = sbBase.AppendFormat(sBase, SecurityElement.Escape(Header_Username), SecurityElement.Escape(Header_Password), SecurityElement.Escape(Header_Nonce), SecurityElement.Escape(Header_Created), SecurityElement.Escape(NifEmpresa), SecurityElement.Escape(InvoiceNo), SecurityElement.Escape(InvoiceDate), SecurityElement.Escape(InvoiceType), SecurityElement.Escape(InvoiceStatus), ssc.ToString(), sbtaxlines, sIva, sValIliq, sTotDoc);
+            sbBase = sbBase.AppendFormat(sBase, MainMod.CheckXmlString(Header_Username), MainMod.CheckXmlString(Header_Password), MainMod.CheckXmlString(Header_Nonce), MainMod.CheckXmlString(Header_Created), MainMod.CheckXmlString(NifEmpresa), MainMod.CheckXmlString(InvoiceNo), MainMod.CheckXmlString(InvoiceDate), MainMod.CheckXmlString(InvoiceType), MainMod.CheckXmlString(InvoiceStatus), ssc.ToString(), sbtaxlines, sIva, sValIliq, sTotDoc);
 
 
             // Stripping CR and LF collapses the template's layout; any line break inside a value
