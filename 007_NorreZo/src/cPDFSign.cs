@@ -82,7 +82,7 @@ namespace NorreZo
 
                 signatureAppeareance.Reason = MotivoAssinatura;
 
-                signatureAppeareance.LocationCaption = Localizacao;
+                signatureAppeareance.Location = Localizacao;
 
                 //Posição da assinatura no documento número e coordernadas
 

@@ -58,6 +58,7 @@ namespace Enterprise.Tests.NorreZo
             Assert.Equal(before, File.ReadAllBytes(pdf));
             Assert.True(signer.SignPDF(pdf, pfx, "segredo", "Lisboa", "Aprovação"));
             Assert.True(SigningFixture.SignedBy(pdf, cert));
+            Assert.Contains("/Location(Lisboa)", File.ReadAllText(pdf));
             Assert.False(File.Exists(pdf + "_signed.pdf"));
         }
 
