@@ -383,8 +383,8 @@ namespace Norrezo
                 try
                 {
                     // A WebException without an HTTP response, such as a connection failure, has a
-                    // null Response; the resulting exception is caught below and rethrown with the
-                    // empty body text.
+                    // null Response; the resulting exception is caught below and returned after "exp_"
+                    // with the empty body text.
                     WebResponse webResponse = wre.Response;
                     Stream resStream = webResponse.GetResponseStream();
                     StreamReader reader = new StreamReader(resStream, Encoding.UTF8);
@@ -436,7 +436,7 @@ namespace Norrezo
                 }
                 catch (Exception xp)
                 {
-                    throw new Exception(string.Format("{0}\r\n{1}", resultstr,xp.Message));
+                    s = string.Format("exp_{0}\r\n{1}", resultstr, xp.Message);
                 }
             }
             catch (Exception e)

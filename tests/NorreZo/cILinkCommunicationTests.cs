@@ -73,6 +73,9 @@ namespace Enterprise.Tests.NorreZo
             string noNumber = Path.Combine(dir, "semnumero.xml");
             File.WriteAllText(noNumber, "<Invoice><Total>1</Total></Invoice>");
             Assert.Equal("exp_422\r\nThe number field is required.", ilink.iLinkSend(noNumber, address, Token, keyA));
+            string refused = ilink.iLinkSend(Ubl("FT 2026/4", nifB), address, "errado", keyA);
+            Assert.StartsWith("exp_", refused);
+            Assert.Contains("Unauthenticated.", refused);
 
             string ids = "";
             Assert.Equal(-1, ilink.Documents(address, keyB, "", ref ids, ref err));
