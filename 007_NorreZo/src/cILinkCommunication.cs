@@ -343,18 +343,19 @@ namespace Norrezo
             request.UserAgent = "Jalridor";
             request.Headers.Add("Authorization", string.Format("Bearer {0}", authToken));
             request.Headers.Add("entity", entityKey);
-            using (Stream s2 = request.GetRequestStream())
-            {
-                StreamWriter sw = new StreamWriter(s2);
-                sw.Write(sb.ToString());
-                sw.Flush();
-                sw.Close();
-                sw.Dispose();
-            }
 
             WebResponse response = null;
             try
             {
+                using (Stream s2 = request.GetRequestStream())
+                {
+                    StreamWriter sw = new StreamWriter(s2);
+                    sw.Write(sb.ToString());
+                    sw.Flush();
+                    sw.Close();
+                    sw.Dispose();
+                }
+
                 response = request.GetResponse();
                 Stream responseStream = response.GetResponseStream();
                 StreamReader reader = new StreamReader(responseStream, Encoding.UTF8);

@@ -76,6 +76,7 @@ namespace Enterprise.Tests.NorreZo
             string refused = ilink.iLinkSend(Ubl("FT 2026/4", nifB), address, "errado", keyA);
             Assert.StartsWith("exp_", refused);
             Assert.Contains("Unauthenticated.", refused);
+            Assert.StartsWith("exp_", ilink.iLinkSend(Ubl("FT 2026/5", nifB), "http://127.0.0.1:" + SoapStandIns.SoapHost.FreePort(), Token, keyA));
 
             string ids = "";
             Assert.Equal(-1, ilink.Documents(address, keyB, "", ref ids, ref err));
