@@ -698,17 +698,16 @@ namespace Norrezo
                 StringBuilder sbInParams = new StringBuilder();
                 if (status)
                 {
-                    // The quotes are part of the posted text as built here; the body is sent
-                    // exactly as this string after ASCII encoding.
-                    sbInParams.Append("'success=1'&'response='");
+                    // The body is sent exactly as this string after ASCII encoding.
+                    sbInParams.Append("success=1&response=");
                 }
                 else
                 {
-                    sbInParams.AppendFormat("'success=0'&'response={0}'", statusdeniedreason);
+                    sbInParams.AppendFormat("success=0&response={0}", System.Web.HttpUtility.UrlEncode(statusdeniedreason));
                 }
 
-                // ASCII encoding turns each non-ASCII character of statusdeniedreason into '?', so
-                // accented text in the reason does not reach the service unchanged.
+                // The reason is URL-encoded (UTF-8 bytes as %XX), so the ASCII encoding keeps it
+                // whole, accents and '&' included.
                 byte[] outparams = Encoding.ASCII.GetBytes(sbInParams.ToString());
 
                 HttpWebRequest request =

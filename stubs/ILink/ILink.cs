@@ -9,8 +9,8 @@
 //   GET    documents                     the documents delivered to the entity and not yet imported
 //   GET    documents/{id}                one document: attachments (its XML, at files/{id}.xml), state
 //                                         (state_edi_document.alias_espap) and reasons
-//   POST   documents/{id}/accepted       the receiver accepts ('success=1') or rejects ('success=0' with
-//                                         'response=<reason>'); once only
+//   POST   documents/{id}/accepted       the receiver accepts (form success=1) or rejects (success=0 with
+//                                         response=<reason>, URL-encoded); once only
 //   POST   documents/{id}                the receiver marks it imported: it leaves the list
 // States move 1 (Iniciado) on upload, 11 (Processado) once the receiver has fetched it, ACCEPTED or
 // ERROR (with the reason) on its answer. Every call needs "Authorization: Bearer <app token>" with one
@@ -118,9 +118,9 @@ namespace ILink
                 return Fail(403, "403", "Only the customer may answer or import the document");
             if (m.Groups[2].Success)
             {
-                // The body as cILinkCommunication writes it: 'success=1'&'response=<reason>'
-                var form = body.Split('&').Select(p => p.Trim('\'')).Where(p => p.Contains('='))
-                               .ToDictionary(p => p.Substring(0, p.IndexOf('=')), p => p.Substring(p.IndexOf('=') + 1));
+                // A form body (application/x-www-form-urlencoded): success=1&response=<reason>
+                var f = System.Web.HttpUtility.ParseQueryString(body);
+                var form = f.AllKeys.Where(k => k != null).ToDictionary(k => k, k => f[k]);
                 if (doc.Answered)
                     return Fail(200, "409", "Document already answered");
                 string ok;

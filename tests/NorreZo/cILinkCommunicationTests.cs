@@ -52,10 +52,10 @@ namespace Enterprise.Tests.NorreZo
             Assert.Equal("11", status);
 
             Assert.Equal(1, ilink.DocumentAccepted(address, keyB, Token, id1, true, "", ref err));
-            Assert.Equal(1, ilink.DocumentAccepted(address, keyB, Token, id2, false, "Preco errado", ref err));
+            Assert.Equal(1, ilink.DocumentAccepted(address, keyB, Token, id2, false, "Preço & IVA errados", ref err));
             Assert.True(ilink.getDocumentStatus(address, keyA, Token, id2, ref status, ref info, ref err));
             Assert.Equal("ERROR", status);
-            Assert.Equal("Preco errado", info);
+            Assert.Equal("Preço & IVA errados", info);
             Assert.True(ilink.getDocumentStatus(address, keyA, Token, id1, ref status, ref info, ref err));
             Assert.Equal("ACCEPTED", status);
 
