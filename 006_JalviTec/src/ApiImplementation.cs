@@ -106,6 +106,7 @@ namespace JalviTec
                 if (err != BS2ErrorCode.BS_SDK_SUCCESS)
                 {
                     API.BS2_ReleaseContext(this.sdkContext);
+                    this.sdkContext = IntPtr.Zero;
                     InitErrorMsg = string.Format("SetDeviceEvent {0}", err.ToString());
                 }
 
