@@ -394,13 +394,13 @@ namespace JalviTec
                 try
                 {
                     ApiImplementation.getInstance().User_AddUserToTerminal(deviceID, user);
+                    downloaded = true;
                 }
                 catch (Exception ex)
                 {
                     ret.ErrorNumber = -1500;
                     ret.ErrorMessage = ex.Message ;
                 }
-                downloaded = true;
                 if (downloaded)
                 {
                     SqlConnection conn = new SqlConnection(StaticMembers.ServerConfig.SQLConnStr);

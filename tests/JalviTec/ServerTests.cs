@@ -52,6 +52,9 @@ namespace Enterprise.Tests.JalviTec
             Assert.Equal(-1, r.ErrorNumber);
             Assert.Equal("User Not Found", r.ErrorMessage);
             Assert.Equal(-1, c.User_GetUserInfo("404").RetError);
+            Assert.Equal(0, c.User_EnrollUser(NewUser("1004")).ErrorNumber);
+            Assert.Equal(-1500, c.User_AddUserToTerminal("5400003011", "1004").ErrorNumber); // a serial number mistyped: no such terminal
+            Assert.Equal(-1, c.User_GetUsersInDevice("5400003011").Single().RetError); // and none recorded there
             Assert.True(string.IsNullOrEmpty(c.Device_TestConnection("127.0.0.9", 0).SerialNumber)); // no terminal at that address
             Assert.False(string.IsNullOrEmpty(c.Log_GetLogs("%", "ontem", "hoje").Single().Error));
         }
