@@ -459,13 +459,13 @@ namespace JalviTec
                 try
                 {
                     ApiImplementation.getInstance().User_DeleteUserFromDevice(deviceID, user.ID);
+                    deleted = true;
                 }
                 catch (Exception ex)
                 {
                     ret.ErrorNumber = -1500;
                     ret.ErrorMessage = ex.Message;
                 }
-                deleted = true;
                 if (deleted)
                 {
                     SqlConnection conn = new SqlConnection(StaticMembers.ServerConfig.SQLConnStr);

@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -55,6 +56,13 @@ namespace Enterprise.Tests.JalviTec
             Assert.Equal(0, c.User_EnrollUser(NewUser("1004")).ErrorNumber);
             Assert.Equal(-1500, c.User_AddUserToTerminal("5400003011", "1004").ErrorNumber); // a serial number mistyped: no such terminal
             Assert.Equal(-1, c.User_GetUsersInDevice("5400003011").Single().RetError); // and none recorded there
+            using (var conn = new SqlConnection(fx.Config.SQLConnStr)) // a mapping an earlier add left there
+            {
+                conn.Open();
+                new SqlCommand("Insert Into DeviceUsers (DeviceSerialNumber, UserID) values ('5400003011', '1004')", conn).ExecuteNonQuery();
+            }
+            Assert.Equal(-1500, c.User_RemoveUserFromTerminal("5400003011", "1004").ErrorNumber); // the terminal call throws: the mapping stays
+            Assert.Equal("1004", c.User_GetUsersInDevice("5400003011").Single().ID);
             Assert.True(string.IsNullOrEmpty(c.Device_TestConnection("127.0.0.9", 0).SerialNumber)); // no terminal at that address
             Assert.False(string.IsNullOrEmpty(c.Log_GetLogs("%", "ontem", "hoje").Single().Error));
         }
