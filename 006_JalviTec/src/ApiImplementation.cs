@@ -1590,9 +1590,13 @@ namespace JalviTec
             err = BS2ErrorCode.BS_SDK_SUCCESS;
             try
             {
-                // result becomes true once the call returns, whatever error code it gives. Only an
-                // exception makes this method fail.
+                // result becomes true once the device has taken the config. An error code it gives
+                // makes this method fail with an exception, as the enrol does.
                 err = (BS2ErrorCode)API.BS2_SetAuthConfig(this.sdkContext, deviceId, ref deviceAuthConfig);
+                if (err != BS2ErrorCode.BS_SDK_SUCCESS)
+                {
+                    throw new Exception(string.Format("Error {0}", err));
+                }
                 result = true;
             }
             catch (Exception e)

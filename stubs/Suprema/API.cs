@@ -462,7 +462,13 @@ namespace Suprema
             if (config.operators == null || config.operators.Length != BS2Environment.BS2_MAX_OPERATORS || config.numOperators > BS2Environment.BS2_MAX_OPERATORS)
                 return (int)BS2ErrorCode.BS_SDK_ERROR_INVALID_PARAM;
             BS2AuthConfig copy = Clone(config);
-            return OnTerminal(context, deviceId, true, (c, t) => { t.Auth = copy; return OK; });
+            return OnTerminal(context, deviceId, true, (c, t) =>
+            {
+                if (File.Exists(Terminal.SensorFile(deviceId, "refuse")))
+                    return (int)BS2ErrorCode.BS_SDK_ERROR_CANNOT_WRITE_CONFIG_FILE;
+                t.Auth = copy;
+                return OK;
+            });
         }
         #endregion
 

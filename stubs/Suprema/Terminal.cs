@@ -16,6 +16,8 @@
 //                    the T&A key pressed. The terminal takes the file (deletes it), identifies the
 //                    finger against its users' templates and logs IDENTIFY_SUCCESS_FINGER with the
 //                    user id, or IDENTIFY_FAIL_FINGER; a locked terminal leaves it lying.
+//     <id>.refuse    while it lies there, the terminal refuses to store its operators: BS2_SetAuthConfig
+//                    gives BS_SDK_ERROR_CANNOT_WRITE_CONFIG_FILE.
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -63,6 +63,13 @@ namespace Enterprise.Tests.JalviTec
             }
             Assert.Equal(-1500, c.User_RemoveUserFromTerminal("5400003011", "1004").ErrorNumber); // the terminal call throws: the mapping stays
             Assert.Equal("1004", c.User_GetUsersInDevice("5400003011").Single().ID);
+            User admin = NewUser("1005");
+            admin.Level = 1;
+            Assert.Equal(0, c.User_EnrollUser(admin).ErrorNumber);
+            string refuse = Path.Combine(fx.Sql.DataDir, JalviTecFixture.Terminal1 + ".refuse");
+            File.WriteAllText(refuse, "");
+            try { Assert.Equal(-1500, c.User_AddUserToTerminal(JalviTecFixture.Terminal1, "1005").ErrorNumber); } // the terminal refuses the administrator
+            finally { File.Delete(refuse); }
             Assert.True(string.IsNullOrEmpty(c.Device_TestConnection("127.0.0.9", 0).SerialNumber)); // no terminal at that address
             Assert.False(string.IsNullOrEmpty(c.Log_GetLogs("%", "ontem", "hoje").Single().Error));
         }
