@@ -1014,6 +1014,7 @@ namespace JalviTec
 
                 if (imageFiles[i].Trim().Length != 0)
                 {                    
+                    Marshal.FreeHGlobal(imageData); // loaded again just below
                     if (!Util.LoadBinary(imageFiles[i], out imageData, out imageSize))
                     {
                         string message = "";
@@ -1027,10 +1028,10 @@ namespace JalviTec
                 }
                 
                 bs2Resource.type = (byte)resourceType;
-                // numResData is set to 1 on every pass, so only resData[0] is freed after the
-                // upload below.
-                bs2Resource.numResData = 1;                
-                bs2Resource.resData[i].index = 0;
+                // numResData counts the images set so far, so every image is sent, under its own
+                // index, and freed after the upload below.
+                bs2Resource.numResData = (uint)(i + 1);
+                bs2Resource.resData[i].index = (byte)i;
                 bs2Resource.resData[i].data = imageData;
                 bs2Resource.resData[i].dataLen = imageSize;
             }
