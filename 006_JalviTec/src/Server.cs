@@ -668,7 +668,7 @@ namespace JalviTec
                             user.IDAuthMode = (IDAuthModeEnum)MainMod.drint(rd["IDAuthMode"]);
                             user.Level = MainMod.drint(rd["Level"]);
                             user.Name = rd["Name"].ToString();
-                            user.Pin = rd["Pin"].ToString();
+                            user.Pin = StaticMembers.ServerConfig.unen(rd["Pin"].ToString());
                             user.RestrictDates = MainMod.IntToBool(MainMod.drint(rd["RestrictDates"]));
                             user.RetError = 0;
                             user.RetErrorDesc = "";

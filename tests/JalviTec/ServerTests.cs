@@ -37,6 +37,7 @@ namespace Enterprise.Tests.JalviTec
             Assert.Equal(0, c.User_AddUserToTerminal(JalviTecFixture.Terminal1, "1001").ErrorNumber);
             var onTerminal = c.User_GetUsersInDevice(JalviTecFixture.Terminal1).Select(x => x.ID).ToList();
             Assert.Contains("1001", onTerminal);
+            Assert.Equal("4321", c.User_GetUsersInDevice(JalviTecFixture.Terminal1).Single(x => x.ID == "1001").Pin);
             Assert.DoesNotContain("1002", onTerminal);
 
             // 1002 never clocked in: no records.
