@@ -70,7 +70,7 @@ namespace Norrezo {
                 Sb.AppendLine("syscolumns.scale, syscolumns.prec ");
                 Sb.AppendLine("from sysobjects  with (nolock) ");
                 Sb.AppendLine("inner join syscolumns  with (nolock) on syscolumns.id = sysobjects.id "); 
-                Sb.AppendLine("left outer join systypes  with (nolock) on systypes.xtype = syscolumns.xtype ");
+                Sb.AppendLine("left outer join systypes  with (nolock) on systypes.xusertype = syscolumns.xtype ");
                 Sb.AppendLine("where sysobjects.xtype='u' ");
                 Sb.AppendLine("order by sysobjects.name, syscolumns.colorder ");
                 sqlCmd.CommandText=Sb.ToString();
@@ -344,7 +344,7 @@ namespace Norrezo {
                 Sb.AppendLine("syscolumns.scale, syscolumns.prec ");
                 Sb.AppendLine("from sysobjects  with (nolock) ");
                 Sb.AppendLine("inner join syscolumns  with (nolock) on syscolumns.id = sysobjects.id ");
-                Sb.AppendLine("left outer join systypes  with (nolock)  on systypes.xtype = syscolumns.xtype ");
+                Sb.AppendLine("left outer join systypes  with (nolock)  on systypes.xusertype = syscolumns.xtype ");
                 Sb.AppendLine("where sysobjects.xtype='u' ");
                 Sb.AppendLine("order by sysobjects.name, syscolumns.colorder ");
                 sqlCmd.CommandText=Sb.ToString();

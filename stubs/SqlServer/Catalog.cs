@@ -1,6 +1,6 @@
 // Stand-in for SQL Server: its system catalog as SQLite TEMP views over sqlite_master (sysobjects,
 // in tempdb with every session's temporary tables,
-// syscolumns, systypes, sysindexes, sysdatabases, INFORMATION_SCHEMA), SQLite errors turned into
+// syscolumns, systypes with sysname as nvarchar's user type 256, sysindexes, sysdatabases, INFORMATION_SCHEMA), SQLite errors turned into
 // SQL Server's numbers and messages, and RPC parameter values as SqlClient sends them.
 using System;
 using System.Collections.Generic;
@@ -30,7 +30,7 @@ namespace SqlServerStandIn
                 + "tds_xtype(p.type) AS xtype, tds_xtype(p.type) AS xusertype, tds_length(p.type) AS length, tds_prec(p.type) AS prec, tds_scale(p.type) AS scale, "
                 + "CASE WHEN p.[notnull] = 1 OR p.pk = 1 THEN 0 ELSE 1 END AS isnullable " + Columns,
             "CREATE TEMP TABLE systypes (name TEXT COLLATE NOCASE, xtype INTEGER, xusertype INTEGER)",
-            "INSERT INTO systypes " + string.Join(" UNION ALL ", Col.XTypes.Select(t => string.Format("SELECT '{0}', {1}, {1}", t.Key, t.Value))),
+            "INSERT INTO systypes " + string.Join(" UNION ALL ", Col.XTypes.Select(t => string.Format("SELECT '{0}', {1}, {1}", t.Key, t.Value))) + " UNION ALL SELECT 'sysname', 231, 256",
             "CREATE TEMP VIEW sysindexes AS SELECT m.name COLLATE NOCASE AS name, t.rowid AS id, m.rowid AS indid FROM sqlite_master m "
                 + "JOIN sqlite_master t ON t.type = 'table' AND t.name = m.tbl_name WHERE m.type = 'index' AND m.name NOT LIKE 'sqlite%'",
             "CREATE TEMP VIEW INFORMATION_SCHEMA_TABLES AS SELECT 'dbo' AS TABLE_SCHEMA, m.name COLLATE NOCASE AS TABLE_NAME, "
