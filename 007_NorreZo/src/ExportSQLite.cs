@@ -447,6 +447,9 @@ namespace Norrezo {
                     }else if(ColType=="tinyint"){
                         CurTable.spars.Add(new SqlParameter(String.Format("@{0}",ColName), System.Data.SqlDbType.TinyInt));
                         SbInsertValues.Append(ParameterName);
+                    }else if(ColType=="bigint" || ColType=="bit"){
+                        CurTable.spars.Add(new SqlParameter(String.Format("@{0}",ColName), ColType=="bit" ? System.Data.SqlDbType.Bit : System.Data.SqlDbType.BigInt));
+                        SbInsertValues.Append(ParameterName);
                     }else if(ColType=="money"){
                         CurTable.spars.Add(new SqlParameter(String.Format("@{0}",ColName), System.Data.SqlDbType.Money));
                         SbInsertValues.Append(ParameterName);

@@ -24,10 +24,10 @@ namespace Enterprise.Tests.NorreZo
             using (var c = new SqlConnection(sql.ConnectionString("master"))) { c.Open(); new SqlCommand("Create Database Loja", c).ExecuteNonQuery(); }
             foreach (string s in new[] {
                 "Create Table Clientes (numregisto int identity(1,1), Codigo varchar(10) null, Nome nvarchar(60) null, Saldo money null, DataSys datetime null)",
-                "Create Table Artigos (numregisto int identity(1,1), Ref varchar(20) null, Preco decimal(12,2) null)",
+                "Create Table Artigos (numregisto int identity(1,1), Ref varchar(20) null, Preco decimal(12,2) null, Ativo bit null, Stock bigint null)",
                 "Insert into Clientes (Codigo, Nome, Saldo, DataSys) values ('C1', 'Ana Sousa', 120.5, '2024-03-01 10:00:00')",
                 "Insert into Clientes (Codigo, Nome, Saldo, DataSys) values ('C2', 'Rui Melo', 0, '2024-03-02 11:30:00')",
-                "Insert into Artigos (Ref, Preco) values ('A-100', 9.99)" })
+                "Insert into Artigos (Ref, Preco, Ativo, Stock) values ('A-100', 9.99, 1, 5000000000)" })
                 Scalar(s);
             string dir = Path.Combine(Path.GetTempPath(), "nz-exp-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -49,6 +49,7 @@ namespace Enterprise.Tests.NorreZo
             Assert.Equal(2, Convert.ToInt32(Scalar("Select count(*) from Clientes")));
             Assert.Equal("Ana Sousa", Scalar("Select Nome from Clientes Where Codigo = 'C1'"));
             Assert.Equal(1, Convert.ToInt32(Scalar("Select count(*) from Artigos")));
+            Assert.Equal(5000000000L, Convert.ToInt64(Scalar("Select Stock from Artigos Where Ativo = 1")));
 
             string zip = Path.Combine(dir, "Loja.zip");   // and back from a zip, its name as given
             Assert.True(ex.ExportDatabaseToSQLite(sql.Server, "Loja", "sa", "x", zip, ""));
