@@ -47,6 +47,10 @@ namespace Norrezo
         /// they receive before indexing wb.
         /// </summary>
         bool mRowColSetIndexTo1 = true;
+        /// <summary>
+        /// The styles of wb by format, emptied whenever wb is replaced.
+        /// </summary>
+        System.Collections.Generic.Dictionary<string, NPOI.SS.UserModel.ICellStyle> mEstilosXLS = new System.Collections.Generic.Dictionary<string, NPOI.SS.UserModel.ICellStyle>();
         #endregion
 
         #region Propriedades
@@ -105,6 +109,7 @@ namespace Norrezo
                     }
                     else {
                         wb = new NPOI.HSSF.UserModel.HSSFWorkbook(file);
+                        mEstilosXLS.Clear();
 
                         is_XLSX = false;
                         mActiveSheet = 0; 
@@ -484,6 +489,7 @@ namespace Norrezo
             }
 
             wb = new NPOI.HSSF.UserModel.HSSFWorkbook();
+            mEstilosXLS.Clear();
             wb_x = new XLWorkbook();
             mActiveSheet = 0;
             mActiveSheet_x = 1;
@@ -805,10 +811,13 @@ namespace Norrezo
                 cell = sheet.GetRow(Line).GetCell(Column);
                 if (cell == null) cell = sheet.GetRow(Line).CreateCell(Column);
 
-                // A new style is created for every call, because the legacy format has a fixed
-                // ceiling on the number of cell styles and many writes can reach it. Once that
-                // happens, the exception is swallowed and the cell keeps whatever was set before.
-                NPOI.SS.UserModel.ICellStyle style = wb.CreateCellStyle();
+                // One style (and its font) is kept for each distinct format, because the legacy
+                // format has a fixed ceiling on the number of cell styles that a new style for
+                // every call would reach after a few thousand writes.
+                string formato = String.Join("|", Align, TipoCampo == XTipoCampo.xtDdMmYyyy, mCurrentFont?.Name, mCurrentFont?.Size, mCurrentFont?.Style, mForeColor, mBackColor, mBorderColor, BorderAll, BorderTop, BorderLeft, BorderBottom, BorderRight);
+                NPOI.SS.UserModel.ICellStyle style;
+                bool novoEstilo = !mEstilosXLS.TryGetValue(formato, out style);
+                if (novoEstilo) mEstilosXLS[formato] = style = wb.CreateCellStyle();
                 cell.CellStyle = style;
 
                 if (Value == null)
@@ -849,7 +858,7 @@ namespace Norrezo
                     cell.SetCellValue(Value.ToString());
                 }
 
-                if (mCurrentFont != null)
+                if (novoEstilo && mCurrentFont != null)
                 {
                     var font = wb.CreateFont();
                     font.FontName = mCurrentFont.Name;

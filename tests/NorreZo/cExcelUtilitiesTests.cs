@@ -19,6 +19,8 @@ namespace Enterprise.Tests.NorreZo
             xl.SetValue(2, 1, "12.5", true, 0, 0, XLAlign.xlRight, XTipoCampo.xtValor, 2, false, false, false, false);
             xl.SetValue(2, 2, "7.5", false, 0, 0, XLAlign.xlCenter, XTipoCampo.xtPercent, 1, false, false, false, false);
             xl.SetValue(3, 1, "0042", false, 0, 0, XLAlign.xlLeft, XTipoCampo.xtDefault, 0, false, false, false, false);
+            for (int i = 0; i < 4100; i++)   // more cells than an .xls has room for cell styles
+                xl.SetValue(10 + i / 10, 1 + i % 10, i, false, 1, 0, XLAlign.xlLeft, XTipoCampo.xtValor, 0, false, false, false, false);
             xl.SaveChanges(Path.Combine(dir, "a.xlsx"));
             xl.SaveChanges(Path.Combine(dir, "a.xls"));
 
@@ -30,6 +32,7 @@ namespace Enterprise.Tests.NorreZo
                 Assert.Equal(12.5, Convert.ToDouble(back.GetSheetCellValue(0, 1, 0, null)));
                 Assert.Equal(0.075, Convert.ToDouble(back.GetSheetCellValue(0, 1, 1, null)), 6);
                 Assert.Equal("0042", back.GetSheetCellValue(0, 2, 0, null).ToString());
+                Assert.Equal(4099, Convert.ToDouble(back.GetSheetCellValue(0, 418, 9, null)));
             }
             using (var wb = new XLWorkbook(Path.Combine(dir, "a.xlsx")))
             {
