@@ -335,6 +335,8 @@ namespace Norrezo
             MainMod.AddField(conDb, "HistDeclaracoesFiles", "FileName", "varchar (128) null", true);
             MainMod.AddField(conDb, "HistDeclaracoesFiles", "FileBlob", "image null", true);
             MainMod.CreateIndex(conDb, "Ix_DecID", "HistDeclaracoesFiles", "DecID", false);
+            conDb.Close();
+            conDb.Dispose();
 
             return true;
         }
@@ -725,6 +727,8 @@ namespace Norrezo
                         else
                             connStrComMultiEmp = MainMod.ConnStrManualWinAuth(mSqlServer, row["Name"].ToString());
 
+                        if (connLoop != null)
+                            connLoop.Dispose();
                         connLoop = new SqlConnection(connStrComMultiEmp);
                         connLoop.Open();
                         cmdLoop.Connection = connLoop;

@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.IO;
 using System.Threading;
 using Enterprise.Tests.SqlServer;
 using Norrezo;
@@ -63,6 +65,15 @@ namespace Enterprise.Tests.NorreZo
             Assert.Equal("20012345678", ent.NISS);
             Assert.Contains("503000111 EuroPoc2024", carregadas);
             Assert.Contains("503000111 EuroSal2024", carregadas);
+
+            // no connection to a company database is left open by the load (the pooled ones close here)
+            SqlConnection.ClearAllPools();
+            string porta = ":" + int.Parse(sql.Server.Split(',')[1]).ToString("X4");
+            Assert.DoesNotContain(File.ReadAllLines("/proc/net/tcp"), l =>
+            {
+                string[] f = l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                return f[2].EndsWith(porta) && f[3] == "01";   // remote address the stand-in's port, established
+            });
         }
     }
 }
