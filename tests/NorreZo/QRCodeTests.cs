@@ -142,7 +142,11 @@ namespace Enterprise.Tests.NorreZo
                 Assert.Equal(1, Convert.ToInt32(cmd.ExecuteScalar()));
             }
 
-            JObject app = (JObject)JObject.Parse(QrFiles.ReadQr(png))["App1"];
+            // The images hold the code alone; ZXing's finder-pattern search misses about 1 in 150 such codes.
+            var pure = new ZXing.BarcodeReader { Options = { PureBarcode = true } };
+            string text;
+            using (var b = new Bitmap(png)) text = pure.Decode(b)?.Text;
+            JObject app = (JObject)JObject.Parse(text)["App1"];
             Assert.Equal("10.0.0.5", (string)app["servidor"]);
             Assert.Equal("segredo", new CSSL().Decrypt((string)app["senha"], MainMod.bEnc));
 
@@ -153,13 +157,13 @@ namespace Enterprise.Tests.NorreZo
             {
                 t.Stop();
                 Form f = Application.OpenForms[Application.OpenForms.Count - 1];
-                shot = new Bitmap(f.ClientSize.Width, f.ClientSize.Height);
-                using (var g = Graphics.FromImage(shot)) g.CopyFromScreen(f.PointToScreen(Point.Empty), Point.Empty, f.ClientSize);
+                shot = new Bitmap(400, 400); // the picture box, at (10, 10) in the window
+                using (var g = Graphics.FromImage(shot)) g.CopyFromScreen(f.PointToScreen(new Point(10, 10)), Point.Empty, shot.Size);
                 f.Close();
             };
             t.Start();
             cfg.ShowQRCode();
-            Assert.StartsWith("{\"App1\":{\"servidor\":\"10.0.0.5\"", new ZXing.BarcodeReader().Decode(shot)?.Text);
+            Assert.StartsWith("{\"App1\":{\"servidor\":\"10.0.0.5\"", pure.Decode(shot)?.Text);
         }
 
         [Fact]
