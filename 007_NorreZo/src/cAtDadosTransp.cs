@@ -285,6 +285,12 @@ namespace Norrezo
                     Ret.ReturnMessage = "O Certificado da Empresa Emitente não foi detetado no sistema!";
                     return Ret;
                 }
+                if (atCCert == null)
+                {
+                    Ret.ReturnCode = -1002;
+                    Ret.ReturnMessage = "O Certificado da AT não foi detetado no sistema!";
+                    return Ret;
+                }
 
                 //B) Geração combinada de chave simetrica 
                 //   criação de NONCE e CREATED valores dinâmicos
@@ -952,6 +958,12 @@ namespace Norrezo
                     Ret.ReturnMessage = "O Certificado da Empresa Emitente não foi detetado no sistema!";
                     return Ret;
                 }
+                if (atCCert == null)
+                {
+                    Ret.ReturnCode = -1002;
+                    Ret.ReturnMessage = "O Certificado da AT não foi detetado no sistema!";
+                    return Ret;
+                }
 
                 //B) Geração combinada de chave simetrica 
                 //   criação de NONCE e CREATED valores dinâmicos
@@ -1302,6 +1314,12 @@ namespace Norrezo
                 {
                     Ret.ReturnCode = -1002;
                     Ret.ReturnMessage = "O Certificado da Empresa Emitente não foi detetado no sistema!";
+                    return Ret;
+                }
+                if (atCCert == null)
+                {
+                    Ret.ReturnCode = -1002;
+                    Ret.ReturnMessage = "O Certificado da AT não foi detetado no sistema!";
                     return Ret;
                 }
 

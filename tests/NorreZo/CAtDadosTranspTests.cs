@@ -9,9 +9,9 @@ namespace Enterprise.Tests.NorreZo
         private readonly AtFixture at;
         public CAtDadosTranspTests(AtFixture f) { at = f; }
 
-        private cAtDadosTransp_Ret Regista(cAtDadosTransp d, string numero, string inicio, string certSN = null)
+        private cAtDadosTransp_Ret Regista(cAtDadosTransp d, string numero, string inicio, string certSN = null, string atSN = null)
         {
-            return d.RegistaDocTransp_new(true, certSN ?? at.ClientSN, at.ATSN, "1", "segredo", "500000000", "Empresa Teste Lda", "Rua A 1", "Lisboa", "1000-001", "PT",
+            return d.RegistaDocTransp_new(true, certSN ?? at.ClientSN, atSN ?? at.ATSN, "1", "segredo", "500000000", "Empresa Teste Lda", "Rua A 1", "Lisboa", "1000-001", "PT",
                 numero, "2026-12-14", "", "N", "GT", "C", "123456789", "Cliente SA", "Rua B 2", "Porto", "4000-001", "PT",
                 "Rua A 1", "Lisboa", "1000-001", "PT", "Rua B 2", "Porto", "4000-001", "PT", inicio, "", "AA-00-BB");
         }
@@ -40,6 +40,7 @@ namespace Enterprise.Tests.NorreZo
             Assert.Equal(-3, r.ReturnCode);
             Assert.Contains("MovementStartTime", r.ReturnMessage);
             Assert.Equal(-1002, Regista(d, "GT 2026/3", "2026-12-14T15:00:00", "00FF").ReturnCode);
+            Assert.Equal("O Certificado da AT não foi detetado no sistema!", Regista(d, "GT 2026/4", "2026-12-14T15:00:00", null, "00FF").ReturnMessage);
         }
 
         [Fact]
