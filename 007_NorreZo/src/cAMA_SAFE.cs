@@ -243,7 +243,8 @@ namespace NorreZo
                 {
                     token = new_accesstoken;
                     refreshtoken = new_refreshtoken;
-                    UpdateDBTokens(sqlServer, sqlDatabase, sqlLogin, sqlPWD, new_accesstoken, new_refreshtoken, ssl_pwd);
+                    error = UpdateDBTokens(sqlServer, sqlDatabase, sqlLogin, sqlPWD, new_accesstoken, new_refreshtoken, ssl_pwd);
+                    if (error.Trim().Length > 0) { throw new Exception(error); }
 
                     if (newCredentialID.Trim().Length == 0)
                     {
@@ -284,7 +285,8 @@ namespace NorreZo
                     {
                         token = new_accesstoken;
                         refreshtoken = new_refreshtoken;
-                        UpdateDBTokens(sqlServer, sqlDatabase, sqlLogin, sqlPWD, new_accesstoken, new_refreshtoken, ssl_pwd);
+                        error = UpdateDBTokens(sqlServer, sqlDatabase, sqlLogin, sqlPWD, new_accesstoken, new_refreshtoken, ssl_pwd);
+                        if (error.Trim().Length > 0) { throw new Exception(error); }
                     }
                     else
                     {

@@ -78,6 +78,12 @@ namespace Enterprise.Tests.NorreZo
             Assert.Equal(32, stored.Length);
             Assert.NotEqual(tokens[0], stored);
             Assert.Contains("invalid client credentials", Assert.ThrowsAny<Exception>(() => Sign(endpoint, tokens, "errada", "cred-jalridor", xml, false)).Message);
+
+            // a refreshed pair that can't be stored fails the run instead of being lost
+            string[] stored2 = { stored, new ExportSQLite().DecryptString((string)Exec(db, "Select SAFE_RefreshToken From ECU4_Sign_Configura"), "sslpwd") };
+            Exec(db, "Drop Table ECU4_Sign_Configura");
+            Thread.Sleep(1500);
+            Assert.Contains("ECU4_Sign_Configura", Assert.ThrowsAny<Exception>(() => Sign(endpoint, stored2, "segredo", "cred-jalridor", xml, false)).Message);
         }
     }
 }
