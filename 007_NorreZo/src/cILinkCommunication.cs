@@ -228,10 +228,8 @@ namespace Norrezo
                             throw new Exception("Documento Inexistente!");
                         }
                         StringBuilder sbaux = new StringBuilder();
-                        // A reply without a reasons array leaves reasons null, and this loop then
-                        // throws into the catch below, so the call fails even though the state was
-                        // read.
-                        foreach (cILinkCommunication.Reason r in result.response.data.reasons)
+                        // A reply without a reasons array leaves reasons null: no additional info.
+                        foreach (cILinkCommunication.Reason r in result.response.data.reasons ?? new List<cILinkCommunication.Reason>())
                         {
                             // CRLF separates reasons only between entries, so a single reason is
                             // returned without a line break.

@@ -8,7 +8,8 @@
 //                                         customer's (AccountingCustomerParty CompanyID); 422 without ID
 //   GET    documents                     the documents delivered to the entity and not yet imported
 //   GET    documents/{id}                one document: attachments (its XML, at files/{id}.xml), state
-//                                         (state_edi_document.alias_espap) and reasons
+//                                         (state_edi_document.alias_espap) and reasons (left out while
+//                                         there are none)
 //   POST   documents/{id}/accepted       the receiver accepts (form success=1) or rejects (success=0 with
 //                                         response=<reason>, URL-encoded); once only
 //   POST   documents/{id}                the receiver marks it imported: it leaves the list
@@ -111,7 +112,8 @@ namespace ILink
                 JObject d = Summary(doc);
                 d["attachments"] = new JArray(new JObject { ["type"] = "xml", ["file"] = baseUrl + "/files/" + doc.Id + ".xml" });
                 d["state_edi_document"] = new JObject { ["id"] = doc.State, ["alias"] = doc.State, ["alias_espap"] = doc.State };
-                d["reasons"] = new JArray(doc.Reasons.Select(r => new JObject { ["reason"] = r, ["created_at"] = DateTime.Now.ToString("s") }));
+                if (doc.Reasons.Count > 0)
+                    d["reasons"] = new JArray(doc.Reasons.Select(r => new JObject { ["reason"] = r, ["created_at"] = DateTime.Now.ToString("s") }));
                 return Json(200, new JObject { ["success"] = true, ["response"] = new JObject { ["data"] = d } });
             }
             if (!receiver)
