@@ -566,6 +566,9 @@ namespace Norrezo {
                                     SQLiteCommand.Dispose();
                                     sqliteConn.Close();
                                     sqliteConn.Dispose();
+                                    SqlServerCommand.Parameters.Clear();
+                                    SqlServerCommand.CommandText = String.Format("Alter Table {0} CHECK CONSTRAINT ALL", tab.TableName);
+                                    SqlServerCommand.ExecuteNonQuery();
                                     SqlServerCommand.Dispose();
                                     sqlConn.Dispose();
                                     throw new Exception(String.Format("{0} Erro ao Inserir Registo na Tabela {1}\r\nParâmetro: {2}", excinsert.Message, tab.TableName, PName));
