@@ -219,6 +219,8 @@ namespace NorreZo
 
             request.Headers.Add("SOAPAction:http://www.fundoscompensacao.pt/ws/gfct/cessarContrato/cessarContratoRequest");
 
+            request.Credentials = new NetworkCredential(NISS_Empresa, PWD_Empresa);
+
             using (Stream stm = request.GetRequestStream())
             {
                 if (doc != null)
@@ -226,8 +228,6 @@ namespace NorreZo
                     doc.Save(stm);
                 }
             }
-
-            request.Credentials = new NetworkCredential(NISS_Empresa, PWD_Empresa);
 
             WebResponse wsr = null;
             XmlDocument retDoc = new XmlDocument();
