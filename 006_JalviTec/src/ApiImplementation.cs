@@ -1333,9 +1333,9 @@ namespace JalviTec
                     }
                 }
 
-                // The finger index is derived from the count of fingers before this one is added,
-                // minus one. With no existing fingers this is 255 after the byte cast.
-                rawFing.index = (byte)(result.Fingers.Count - 1);
+                // The finger index is the count of fingers before this one is added, so the first
+                // finger gets index 0 and, with fingers 0..n-1 already held, the new one gets n.
+                rawFing.index = (byte)result.Fingers.Count;
                 rawFing.flag = 0;
 
                 FingerData fd = new FingerData();

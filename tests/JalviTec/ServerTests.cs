@@ -108,7 +108,10 @@ namespace Enterprise.Tests.JalviTec
             for (int i = 0; i < 50 && !c.Device_Search().Single(d => d.SerialNumber == JalviTecFixture.Terminal2).OnLogMonitoring; i++) Thread.Sleep(200);
             File.WriteAllText(Path.Combine(fx.Sql.DataDir, JalviTecFixture.Terminal2 + ".finger"), "ana-indicador");
             User u = NewUser("1003");
-            u.FingerPrints.AddRange(c.User_ExtractFP(JalviTecFixture.Terminal2, new FPEnrollResult()).Fingers);
+            FPEnrollResult fps = c.User_ExtractFP(JalviTecFixture.Terminal2, new FPEnrollResult());
+            fps = c.User_ExtractFP(JalviTecFixture.Terminal2, fps); // a second finger beside the first
+            Assert.Equal(new byte[] { 0, 1 }, fps.Fingers.Select(f => f.Index));
+            u.FingerPrints.AddRange(fps.Fingers);
             Assert.Equal(0, c.User_EnrollUser(u).ErrorNumber);
             Assert.Equal(0, c.User_AddUserToTerminal(JalviTecFixture.Terminal2, "1003").ErrorNumber);
 
