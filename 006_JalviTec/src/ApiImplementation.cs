@@ -1763,9 +1763,10 @@ namespace JalviTec
             #endregion
                         
             #region pin
-            // A PIN of exactly four characters, ignoring surrounding whitespace, is passed through
-            // BS2_MakePinCode to produce the 32-byte encoded form the device expects.
-            if (inUser.Pin.Trim().Length == 4)
+            // A PIN of four characters (ignoring surrounding whitespace) or longer is passed through
+            // BS2_MakePinCode to produce the 32-byte encoded form the device expects; the raw
+            // branch below is no longer taken, and a shorter PIN leaves the pin field empty.
+            if (inUser.Pin.Trim().Length == 4 || inUser.Pin.Length > 4)
             {
                 IntPtr intPinCode = Marshal.AllocHGlobal(32);
                 IntPtr rawPin = Marshal.StringToHGlobalAnsi(inUser.Pin);

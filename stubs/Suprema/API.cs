@@ -5,7 +5,8 @@
 // up): once a context is initialised and given its device listener, every configured terminal
 // "connects to the server" (OnDeviceAccepted). Other calls act on the terminal's memory and
 // need it connected (BS2_ConnectDevice); events the terminals log are also passed to the
-// BS2_StartMonitoringLog callback.
+// BS2_StartMonitoringLog callback. For 006's test of a six-digit PIN, BS2_EnrolUser refuses a user
+// blob whose pin array is shorter than BS2_PIN_HASH_SIZE, as the P/Invoke marshaller does.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -390,6 +391,9 @@ namespace Suprema
         {
             if (userBlob == null || userBlob.Length < userCount)
                 return (int)BS2ErrorCode.BS_SDK_ERROR_INVALID_PARAM;
+            foreach (BS2UserBlob b in userBlob) // as the wrapper's P/Invoke marshaller (.NET Framework) does
+                if (b.pin != null && b.pin.Length < BS2Environment.BS2_PIN_HASH_SIZE)
+                    throw new ArgumentException("Type could not be marshaled because the length of an embedded array instance does not match the declared length in the layout.");
             return OnTerminal(context, deviceId, true, (c, t) =>
             {
                 for (int i = 0; i < userCount; i++)

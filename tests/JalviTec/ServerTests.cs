@@ -39,6 +39,10 @@ namespace Enterprise.Tests.JalviTec
             Assert.Contains("1001", onTerminal);
             Assert.Equal("4321", c.User_GetUsersInDevice(JalviTecFixture.Terminal1).Single(x => x.ID == "1001").Pin);
             Assert.DoesNotContain("1002", onTerminal);
+            User six = NewUser("1006");
+            six.Pin = "123456"; // longer than four digits: encoded as a four-digit PIN is
+            Assert.Equal(0, c.User_EnrollUser(six).ErrorNumber);
+            Assert.Equal("", c.User_AddUserToTerminal(JalviTecFixture.Terminal1, "1006").ErrorMessage);
 
             // 1002 never clocked in: no records.
             EventLogRecord log = c.Log_GetLogs("1002", "2026-01-01 00:00:00", "2099-12-31 23:59:59").Single();
