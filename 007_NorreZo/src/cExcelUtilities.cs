@@ -193,9 +193,8 @@ namespace Norrezo
                 SheetIndex++;
                 if (wb_x == null || SheetIndex < 0 || SheetIndex > wb_x.Worksheets.Count)
                     return -1;
-                // LastColumnUsed returns null on an empty worksheet, so this call throws there
-                // rather than returning 0.
-                return wb_x.Worksheet(SheetIndex).LastColumnUsed().ColumnNumber();
+                // LastColumnUsed returns null on an empty worksheet, which counts 0 columns.
+                return wb_x.Worksheet(SheetIndex).LastColumnUsed()?.ColumnNumber() ?? 0;
             }
             else
             {
@@ -223,16 +222,16 @@ namespace Norrezo
                 if (wb_x == null|| SheetIndex < 0 || SheetIndex > wb_x.Worksheets.Count)
                     return -1;
                 // As with the column count, LastRowUsed is null on an empty worksheet.
-                return wb_x.Worksheet(SheetIndex).LastRowUsed().RowNumber();
+                return wb_x.Worksheet(SheetIndex).LastRowUsed()?.RowNumber() ?? 0;
             }
             else
             {
                 if (wb == null || SheetIndex < 0 || SheetIndex >= wb.NumberOfSheets)
                     return -1;
                 var sheet = wb.GetSheetAt(SheetIndex);
-                // An empty sheet reports LastRowNum below 0. Otherwise the 0-based last row index
-                // is turned into a count, for example 4 becomes 5.
-                if (sheet.LastRowNum < 0)
+                // An empty sheet has no rows (its LastRowNum is 0, as for one row). Otherwise the
+                // 0-based last row index is turned into a count, for example 4 becomes 5.
+                if (sheet.PhysicalNumberOfRows == 0)
                     return 0;
                 return sheet.LastRowNum + 1;
             }

@@ -33,6 +33,8 @@ namespace Enterprise.Tests.NorreZo
                 Assert.Equal(0.075, Convert.ToDouble(back.GetSheetCellValue(0, 1, 1, null)), 6);
                 Assert.Equal("0042", back.GetSheetCellValue(0, 2, 0, null).ToString());
                 Assert.Equal(4099, Convert.ToDouble(back.GetSheetCellValue(0, 418, 9, null)));
+                Assert.Equal(0, back.GetSheetRowCount(1));   // the empty second sheet
+                Assert.Equal(0, back.GetSheetColumnCount(1));
             }
             using (var wb = new XLWorkbook(Path.Combine(dir, "a.xlsx")))
             {
