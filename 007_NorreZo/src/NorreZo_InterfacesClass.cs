@@ -384,8 +384,8 @@ namespace NorreZo
         [DispId(5)] int GetSheetRowCount(int SheetIndex);
         [DispId(6)] object GetSheetCellValue(int SheetIndex, int RowIndex, int ColIndex, object defValue);
         [DispId(7)] void SetSheetCellValue(int SheetIndex, int RowIndex, int ColIndex, object value); // grava valores em qualquer célula da folha
-        [DispId(8)] void SaveChanges(string wbpath);
-        [DispId(9)] void SaveChangesFormat(string wbpath, bool XLSX);
+        [DispId(8)] bool SaveChanges(string wbpath);
+        [DispId(9)] bool SaveChangesFormat(string wbpath, bool XLSX);
         [DispId(10)] void CloseWorkBook();
         /// <summary>
         /// ZeroBased picks the index base for each call. The two conversions agree only when they
@@ -410,7 +410,7 @@ namespace NorreZo
         [DispId(15)] void SetValue(int Line, int Column, object Value, bool BorderAll = false, int Width = 0, int Height = 0, XLAlign Align = XLAlign.xlDefault, XTipoCampo TipoCampo = XTipoCampo.xtDefault, int NumDec=0, bool BorderTop=false, bool BorderLeft=false, bool BorderBottom=false, bool BorderRight=false);
 
         [DispId(16)] void SetCellPos(int Linha, int Colunas);
-        [DispId(17)] void SaveSheet(string FileName,bool ForceXlsx= false);
+        [DispId(17)] bool SaveSheet(string FileName,bool ForceXlsx= false);
         [DispId(18)] void CloseSheet();
         [DispId(19)] void PrintSheet();
 

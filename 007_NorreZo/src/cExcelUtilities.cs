@@ -366,26 +366,28 @@ namespace Norrezo
 
         /// <summary>
         /// The format is chosen from the target file's extension, not from is_XLSX. Any extension
-        /// other than .xlsx writes the legacy workbook, and save errors are swallowed.
+        /// other than .xlsx writes the legacy workbook. Returns false when the file was not written.
         /// </summary>
-        public void SaveChanges(string wbpath)
+        public bool SaveChanges(string wbpath)
         {
+            bool res = true;
             FileInfo fi = new FileInfo(wbpath);
             if (fi.Extension.ToLower().Contains(".xlsx"))
             {
                 if (wb_x == null)
-                    return;
+                    return false;
                 try
                 {
                     wb_x.SaveAs(wbpath);
                 }
                 catch  {
+                    res = false;
                 }
             }
             else
             {
                 if (wb == null)
-                    return;
+                    return false;
                 try
                 {
                     using (FileStream file = new FileStream(wbpath, System.IO.FileMode.Create, System.IO.FileAccess.Write))
@@ -394,31 +396,35 @@ namespace Norrezo
                     }
                 }
                 catch  {
+                    res = false;
                 }
             }
+            return res;
         }
 
         /// <summary>
         /// The XLSX argument is ignored, so this behaves exactly like SaveChanges.
         /// </summary>
-        public void SaveChangesFormat(string wbpath, bool XLSX)
+        public bool SaveChangesFormat(string wbpath, bool XLSX)
         {
+            bool res = true;
             FileInfo fi = new FileInfo(wbpath);
             if (fi.Extension.ToLower().Contains(".xlsx"))
             {
                 if (wb_x == null)
-                    return;
+                    return false;
                 try
                 {
                     wb_x.SaveAs(wbpath);
                 }
                 catch  {
+                    res = false;
                 }
             }
             else
             {
                 if (wb == null)
-                    return;
+                    return false;
                 try
                 {
                     using (FileStream file = new FileStream(wbpath, System.IO.FileMode.Create, System.IO.FileAccess.Write))
@@ -427,44 +433,49 @@ namespace Norrezo
                     }
                 }
                 catch  {
+                    res = false;
                 }
             }
+            return res;
         }
 
         /// <summary>
-        /// The output name is built from the file name alone, with no directory. It therefore lands
-        /// in the current working directory, under the original base name plus .xlsx or .xls.
-        /// ForceXlsx is ignored.
+        /// The output goes to FileName's folder, under the original base name plus .xlsx or .xls.
+        /// ForceXlsx is ignored. Returns false when the file was not written.
         /// </summary>
-        public void SaveSheet(string FileName, bool ForceXlsx)
+        public bool SaveSheet(string FileName, bool ForceXlsx)
         {
+            bool res = true;
             FileInfo fi = new FileInfo(FileName);
             if (fi.Extension.ToLower().Contains(".xlsx"))
             {
                 if (wb_x == null)
-                    return;
+                    return false;
                 try
                 {
-                    wb_x.SaveAs(String.Format("{0}.xlsx", Path.GetFileNameWithoutExtension(FileName)));
+                    wb_x.SaveAs(Path.ChangeExtension(FileName, ".xlsx"));
                 }
                 catch  {
+                    res = false;
                 }
             }
             else
             {
                 if (wb == null)
-                    return;
+                    return false;
                 try
                 {
-                    using (FileStream file = new FileStream(String.Format("{0}.xls", Path.GetFileNameWithoutExtension(FileName)), System.IO.FileMode.Create, System.IO.FileAccess.Write))
+                    using (FileStream file = new FileStream(Path.ChangeExtension(FileName, ".xls"), System.IO.FileMode.Create, System.IO.FileAccess.Write))
                     {
                         wb.Write(file);
                     }
 
                 }
                 catch  {
+                    res = false;
                 }
             }
+            return res;
         }
 
         /// <summary>

@@ -21,10 +21,12 @@ namespace Enterprise.Tests.NorreZo
             xl.SetValue(3, 1, "0042", false, 0, 0, XLAlign.xlLeft, XTipoCampo.xtDefault, 0, false, false, false, false);
             for (int i = 0; i < 4100; i++)   // more cells than an .xls has room for cell styles
                 xl.SetValue(10 + i / 10, 1 + i % 10, i, false, 1, 0, XLAlign.xlLeft, XTipoCampo.xtValor, 0, false, false, false, false);
-            xl.SaveChanges(Path.Combine(dir, "a.xlsx"));
-            xl.SaveChanges(Path.Combine(dir, "a.xls"));
+            Assert.True(xl.SaveChanges(Path.Combine(dir, "a.xlsx")));
+            Assert.True(xl.SaveChanges(Path.Combine(dir, "a.xls")));
+            Assert.True(xl.SaveSheet(Path.Combine(dir, "b.xls"), false));   // in dir, not the working directory
+            Assert.False(xl.SaveChanges(Path.Combine(dir, "no", "c.xls")) || xl.SaveSheet(Path.Combine(dir, "no", "c.xls"), false));
 
-            foreach (string f in new[] { "a.xlsx", "a.xls" })
+            foreach (string f in new[] { "a.xlsx", "a.xls", "b.xls" })
             {
                 var back = new cExcelUtilities();
                 Assert.True(back.OpenExcelBook(Path.Combine(dir, f)));
