@@ -353,7 +353,7 @@ namespace Norrezo
                 else if (value is double || value is float || value is decimal)
                     cell.SetCellValue(Convert.ToDouble(value));
                 else if (value is int || value is long)
-                    cell.SetCellValue(Convert.ToInt32(value));                
+                    cell.SetCellValue(Convert.ToDouble(value));                
                 else
                     cell.SetCellValue(value.ToString());
             }

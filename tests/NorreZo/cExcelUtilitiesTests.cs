@@ -16,6 +16,7 @@ namespace Enterprise.Tests.NorreZo
             Directory.CreateDirectory(dir);
             var xl = new cExcelUtilities();
             xl.SetSheetCellValue(0, 0, 0, "Código");
+            xl.SetSheetCellValue(0, 5, 0, 3000000000L);
             xl.SetValue(2, 1, "12.5", true, 0, 0, XLAlign.xlRight, XTipoCampo.xtValor, 2, false, false, false, false);
             xl.SetValue(2, 2, "7.5", false, 0, 0, XLAlign.xlCenter, XTipoCampo.xtPercent, 1, false, false, false, false);
             xl.SetValue(3, 1, "0042", false, 0, 0, XLAlign.xlLeft, XTipoCampo.xtDefault, 0, false, false, false, false);
@@ -35,6 +36,7 @@ namespace Enterprise.Tests.NorreZo
                 Assert.Equal(0.075, Convert.ToDouble(back.GetSheetCellValue(0, 1, 1, null)), 6);
                 Assert.Equal("0042", back.GetSheetCellValue(0, 2, 0, null).ToString());
                 Assert.Equal(4099, Convert.ToDouble(back.GetSheetCellValue(0, 418, 9, null)));
+                Assert.Equal(3e9, Convert.ToDouble(back.GetSheetCellValue(0, 5, 0, null)));
                 Assert.Equal(0, back.GetSheetRowCount(1));   // the empty second sheet
                 Assert.Equal(0, back.GetSheetColumnCount(1));
             }
